@@ -209,6 +209,29 @@ public partial class EnterYourName : MonoBehaviour {
 		
 	}
 	
+	/// <summary>
+	/// Sets newName to s without the spaces at its end, so "Anna  " is stored as "Anna"; a name of
+	/// spaces only becomes empty, which newPlayerName rejects.
+	/// </summary>
+	public void lastSpace(string s){
+		
+		newName=s.TrimEnd(' ');
+	}
+	
+	/// <summary>
+	/// The name field of the open name window: keys typed into it replace the "Enter Name"
+	/// placeholder, and each change goes through changeLength.
+	/// </summary>
+	public void OnGUI(){
+		if(windowName){
+			string typed = GUI.TextField(new Rect(640+windowAll.position.x+XX1, 360-windowAll.position.y+YY1, 300, 40), newName=="Enter Name" ? "" : newName, textStyle);
+			if(typed!=newName && (typed!="" || newName!="Enter Name")){
+				newName=typed;
+				changeLength();
+			}
+		}
+	}
+	
 
 	
 	bool choiceLock=false;

@@ -79,7 +79,7 @@ public class levels : MonoBehaviour
 	/// Components that read these statics in their own Start see this level only if this Start runs
 	/// first.
 	/// </summary>
-	public override void Start()
+	public virtual void Start()
 	{
 		// Slot 8 of the saved options holds the level entry. It is typed object, so its element is
 		// reached through Boo's late-bound indexing.
@@ -12714,7 +12714,7 @@ public class levels : MonoBehaviour
 	/// coordinates arrive boxed and are unboxed to float, so they must hold numbers. The copy is
 	/// neither kept nor parented here, so it stays in the scene until something else removes it.
 	/// </summary>
-	public override void createSmth(string s, object x, object y, object z)
+	public virtual void createSmth(string s, object x, object y, object z)
 	{
 		GameObject val = null;
 		// Resources.Load returns null when no asset exists at the path, and Instantiate then
@@ -12725,7 +12725,7 @@ public class levels : MonoBehaviour
 		UnityEngine.Object.Instantiate(val, new Vector3(RuntimeServices.UnboxSingle(x), RuntimeServices.UnboxSingle(y), RuntimeServices.UnboxSingle(z)), Quaternion.Euler((float)0, (float)0, (float)0));
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
 using UnityEngine;
+using Boo.Lang.Runtime;
 
-[Serializable]
 public partial class match3 : MonoBehaviour
 {
     /// <summary>
@@ -16,21 +16,21 @@ public partial class match3 : MonoBehaviour
         {
             for (int j = 0; j < fieldRows; j++)
             {
-                if (spriteArray[i][j] != null)
+                if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j}), null))
                 {
                     // Testing both less-than and greater-than is an exact float inequality, so any
                     // drift at all, however small, is snapped.
-                    if (spriteArray[i][j].transform.position.y < j * spacing + offsetY || spriteArray[i][j].transform.position.y > j * spacing + offsetY)
+                    if (((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position.y < j * spacing + offsetY || ((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position.y > j * spacing + offsetY)
                     {
-                        Vector3 position = spriteArray[i][j].transform.position;
+                        Vector3 position = ((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position;
                         position.y = j * spacing + offsetY;
-                        spriteArray[i][j].transform.position = position;
+                        ((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position = position;
                     }
-                    else if (spriteArray[i][j].transform.position.x < i * spacing + offsetX || spriteArray[i][j].transform.position.x > i * spacing + offsetX)
+                    else if (((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position.x < i * spacing + offsetX || ((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position.x > i * spacing + offsetX)
                     {
-                        Vector3 position = spriteArray[i][j].transform.position;
+                        Vector3 position = ((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position;
                         position.x = i * spacing + offsetX;
-                        spriteArray[i][j].transform.position = position;
+                        ((GameObject)RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j})).transform.position = position;
                     }
                 }
             }
@@ -95,7 +95,7 @@ public partial class match3 : MonoBehaviour
 
                     // A gem is cleared only on a used cell with no block and no cloud. Otherwise
                     // the hit goes to the block or cloud below instead, and the gem stays.
-                    if (!Equals(((IList)TempList[i])[j], "null") && spriteArray[temp1][temp2] != "null" && grid[temp1][temp2] != "unUsed" && !cellBlocksArray[temp1][temp2] && cellCloudArray[temp1][temp2] == 0)
+                    if (!Equals(((IList)TempList[i])[j], "null") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2}), "null") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "unUsed") && !RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2}), 0))
                     {
                         if (Sndm3b == 0)
                         {
@@ -106,11 +106,11 @@ public partial class match3 : MonoBehaviour
                         GameObject go = null;
                         // Bomb gems score by tier (5, 10, 20, 30) and each one also feeds the
                         // freeze and swap bonus counters.
-                        if (grid[temp1][temp2] == "GemBomb01")
+                        if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb01"))
                         {
-                            Instantiate(resourceAll[9], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
+                            Instantiate((UnityEngine.Object)resourceAll[9], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
                             pointsCount += 5;
-                            pointsStatistics[2] = pointsStatistics[2] + 1;
+                            pointsStatistics[2] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[2], 1);
                             music_sounds_match3.numSoundM3b = 1;
 
                             bonusFreezeCount += 1;
@@ -122,11 +122,11 @@ public partial class match3 : MonoBehaviour
                                 createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
                             }
                         }
-                        else if (grid[temp1][temp2] == "GemBomb02")
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb02"))
                         {
-                            Instantiate(resourceAll[10], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
+                            Instantiate((UnityEngine.Object)resourceAll[10], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
                             pointsCount += 10;
-                            pointsStatistics[3] = pointsStatistics[3] + 1;
+                            pointsStatistics[3] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[3], 1);
                             music_sounds_match3.numSoundM3b = 2;
 
                             bonusFreezeCount += 1;
@@ -136,10 +136,10 @@ public partial class match3 : MonoBehaviour
                                 createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
                             }
                         }
-                        else if (grid[temp1][temp2] == "GemBomb03")
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb03"))
                         {
                             pointsCount += 20;
-                            pointsStatistics[4] = pointsStatistics[4] + 1;
+                            pointsStatistics[4] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[4], 1);
                             music_sounds_match3.numSoundM3b = 3;
 
                             bonusFreezeCount += 1;
@@ -149,10 +149,10 @@ public partial class match3 : MonoBehaviour
                                 createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
                             }
                         }
-                        else if (grid[temp1][temp2] == "GemBomb04")
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb04"))
                         {
                             pointsCount += 30;
-                            pointsStatistics[5] = pointsStatistics[5] + 1;
+                            pointsStatistics[5] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[5], 1);
                             music_sounds_match3.numSoundM3b = 4;
 
                             bonusFreezeCount += 1;
@@ -174,28 +174,28 @@ public partial class match3 : MonoBehaviour
 
                         // Ice absorbs the hit. With tIce set to 1, the gem is not destroyed this
                         // round and the cell below it is not touched.
-                        if (iceTrue == trueValue && iceCellArray[temp1][temp2] == 1)
+                        if (iceTrue == trueValue && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(iceCellArray[temp1], string.Empty, new object[] {temp2}), 1))
                         {
-                            getTransform = spriteArray[temp1][temp2].transform.Find("plane/gem/cell_ice(Clone)");
+                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane/gem/cell_ice(Clone)");
                             iceCounter -= 1;
                             tIce = 1;
                             getTransform.GetComponent<Renderer>().enabled = false;
-                            iceCellArray[temp1][temp2] = 0;
+                            RuntimeServices.SetSlice(iceCellArray[temp1], string.Empty, new object[] {temp2, 0});
                             createSmth("particles/match3/p_cell_ice_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
                             music_sounds_match3.numSoundM3c = 3;
                         }
 
-                        if (!cellDarkArray[temp1][temp2] && tIce == 0)
+                        if (!RuntimeServices.ToBool(RuntimeServices.GetSlice(cellDarkArray[temp1], string.Empty, new object[] {temp2})) && tIce == 0)
                         {
                             // A live cell under the gem is consumed once for 25 points, and
                             // cellList counts down the ones left.
-                            if (cellAliveArray[temp1][temp2] == 1)
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[temp1], string.Empty, new object[] {temp2}), 1))
                             {
-                                Instantiate(resourceAll[3], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
+                                Instantiate((UnityEngine.Object)resourceAll[3], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
                                 pointsCount += 25;
-                                pointsStatistics[0] = pointsStatistics[0] + 1;
-                                Destroy(cellArray[temp1][temp2]);
-                                cellAliveArray[temp1][temp2] = 0;
+                                pointsStatistics[0] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[0], 1);
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
+                                RuntimeServices.SetSlice(cellAliveArray[temp1], string.Empty, new object[] {temp2, 0});
 
                                 if (Sndm3 == 0)
                                 {
@@ -205,7 +205,7 @@ public partial class match3 : MonoBehaviour
 
                                 cellList -= 1;
                             }
-                            else if (cellAliveArray[temp1][temp2] == 0)
+                            else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[temp1], string.Empty, new object[] {temp2}), 0))
                             {
                                 int getTCell = 0;
                                 GameObject creatCell = null;
@@ -220,7 +220,7 @@ public partial class match3 : MonoBehaviour
                                     }
                                 }
 
-                                if (grid[temp1][temp2] != "null")
+                                if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "null"))
                                 {
                                     if (getTCell == 1)
                                     {
@@ -235,25 +235,25 @@ public partial class match3 : MonoBehaviour
                                 }
                             }
                         }
-                        else if (cellDarkArray[temp1][temp2] && tIce == 0)
+                        else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellDarkArray[temp1], string.Empty, new object[] {temp2})) && tIce == 0)
                         {
                             // A dark cell breaks instead of the cell effect. The gem itself is
                             // still destroyed below when there is no ice.
-                            Destroy(cellDarkArray[temp1][temp2]);
+                            Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellDarkArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
                             createSmth("particles/match3/p_cell3_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
                             music_sounds_match3.numSoundM3c2 = 1;
                         }
 
                         if (MoveCountMode == trueValue || addModeBright == trueValue)
                         {
-                            getTransform = spriteArray[temp1][temp2].transform.Find("plane");
+                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane");
                             // More than one child under "plane" marks a bright gem, worth 100
                             // points.
                             if (getTransform.transform.childCount > 1)
                             {
                                 BrightGemsCount += 1;
                                 pointsCount += 100;
-                                pointsStatistics[6] = pointsStatistics[6] + 1;
+                                pointsStatistics[6] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[6], 1);
 
                                 brightCount -= 1;
                                 createSmth("particles/match3/p_brightGemBoom", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
@@ -265,8 +265,8 @@ public partial class match3 : MonoBehaviour
                         // is the column, so the gems above it drop.
                         if (tIce == 0)
                         {
-                            Destroy(spriteArray[temp1][temp2]);
-                            grid[temp1][temp2] = "null";
+                            Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
+                            RuntimeServices.SetSlice(grid[temp1], string.Empty, new object[] {temp2, "null"});
                             affectAboveList.Add(((IList)TempList[i])[j]);
                             affectAboveListInd.Add(temp1);
                         }
@@ -283,7 +283,7 @@ public partial class match3 : MonoBehaviour
                         // effect at the end of the frame, so the object can still be queried here.
                         if (m3_button_freeze.bonusFreeze == 10 && !MoveCountMode && !addModeBright)
                         {
-                            getTransform = spriteArray[temp1][temp2].transform.Find("plane");
+                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane");
                             freezeGemPos = new Vector2(99, 99);
 
                             if (getTransform.transform.childCount > 1)
@@ -298,16 +298,16 @@ public partial class match3 : MonoBehaviour
                         // untouched by adjacent clears and break only when hit directly.
                         if (temp1 + 1 < fieldCols)
                         {
-                            if (cellCloudArray[temp1 + 1][temp2] == 1)
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1 + 1], string.Empty, new object[] {temp2}), 1))
                             {
-                                cellCloudArray[temp1 + 1][temp2] = 2;
+                                RuntimeServices.SetSlice(cellCloudArray[temp1 + 1], string.Empty, new object[] {temp2, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (cellBlocksArray[temp1 + 1][temp2] && levels.currentLevelcell[temp1 + 1][temp2] == "cell1")
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1 + 1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1 + 1], string.Empty, new object[] {temp2}), "cell1"))
                             {
-                                Destroy(cellBlocksArray[temp1 + 1][temp2]);
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1 + 1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
                                 createSmth("particles/match3/p_cell1_broke", (temp1 + 1) * spacing + offsetX, temp2 * spacing + offsetY, 250);
@@ -316,16 +316,16 @@ public partial class match3 : MonoBehaviour
 
                         if (temp1 - 1 >= 0)
                         {
-                            if (cellCloudArray[temp1 - 1][temp2] == 1)
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1 - 1], string.Empty, new object[] {temp2}), 1))
                             {
-                                cellCloudArray[temp1 - 1][temp2] = 2;
+                                RuntimeServices.SetSlice(cellCloudArray[temp1 - 1], string.Empty, new object[] {temp2, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (cellBlocksArray[temp1 - 1][temp2] && levels.currentLevelcell[temp1 - 1][temp2] == "cell1")
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1 - 1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1 - 1], string.Empty, new object[] {temp2}), "cell1"))
                             {
-                                Destroy(cellBlocksArray[temp1 - 1][temp2]);
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1 - 1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
                                 createSmth("particles/match3/p_cell1_broke", (temp1 - 1) * spacing + offsetX, temp2 * spacing + offsetY, 250);
@@ -334,16 +334,16 @@ public partial class match3 : MonoBehaviour
 
                         if (temp2 + 1 < fieldRows)
                         {
-                            if (cellCloudArray[temp1][temp2 + 1] == 1)
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 + 1}), 1))
                             {
-                                cellCloudArray[temp1][temp2 + 1] = 2;
+                                RuntimeServices.SetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 + 1, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (cellBlocksArray[temp1][temp2 + 1] && levels.currentLevelcell[temp1][temp2 + 1] == "cell1")
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 + 1})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2 + 1}), "cell1"))
                             {
-                                Destroy(cellBlocksArray[temp1][temp2 + 1]);
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 + 1}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
                                 createSmth("particles/match3/p_cell1_broke", temp1 * spacing + offsetX, (temp2 + 1) * spacing + offsetY, 250);
@@ -352,40 +352,40 @@ public partial class match3 : MonoBehaviour
 
                         if (temp2 - 1 >= 0)
                         {
-                            if (cellCloudArray[temp1][temp2 - 1] == 1)
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 - 1}), 1))
                             {
-                                cellCloudArray[temp1][temp2 - 1] = 2;
+                                RuntimeServices.SetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 - 1, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (cellBlocksArray[temp1][temp2 - 1] && levels.currentLevelcell[temp1][temp2 - 1] == "cell1")
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 - 1})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2 - 1}), "cell1"))
                             {
-                                Destroy(cellBlocksArray[temp1][temp2 - 1]);
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 - 1}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
                                 createSmth("particles/match3/p_cell1_broke", temp1 * spacing + offsetX, (temp2 - 1) * spacing + offsetY, 250);
                             }
                         }
                     }
-                    else if (cellBlocksArray[temp1][temp2] && cellCloudArray[temp1][temp2] == 0)
+                    else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2}), 0))
                     {
-                        Destroy(cellBlocksArray[temp1][temp2]);
+                        Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
 
-                        if (levels.currentLevelcell[temp1][temp2] == "cell2")
+                        if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2}), "cell2"))
                         {
                             music_sounds_match3.numSoundM3c = 2;
                             createSmth("particles/match3/p_cell2_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
                         }
-                        else if (levels.currentLevelcell[temp1][temp2] == "cell1")
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2}), "cell1"))
                         {
                             music_sounds_match3.numSoundM3c = 1;
                             createSmth("particles/match3/p_cell1_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
                         }
                     }
-                    else if (cellCloudArray[temp1][temp2] == 1)
+                    else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2}), 1))
                     {
-                        cellCloudArray[temp1][temp2] = 2;
+                        RuntimeServices.SetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2, 2});
                         cloudCount -= 1;
                         music_sounds_match3.numSoundM3c = 4;
                     }

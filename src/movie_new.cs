@@ -238,19 +238,19 @@ public class movie_new : MonoBehaviour
 		wallBack.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureList[10], typeof(Texture));
 		wpsGround.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureList[11], typeof(Texture));
 		wpsGroundUp.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureList[12], typeof(Texture));
-		Transform transform = null;
+		Transform transform2 = null;
 		// Each vortex i = 1..5 adds three entries, the vortex, its lightning and its spirals,
 		// giving 15 in all. cloudsOnOff switches emission on every entry, so if a Find returns
 		// null, that switch fails for that entry.
 		for (int i = 1; i < 6; i++)
 		{
 			text = RuntimeServices.op_Addition("clouds/p_vortex_0", i);
-			transform = this.transform.Find(text);
-			cloudsList.Push(transform);
-			transform = this.transform.Find(RuntimeServices.op_Addition(text, "/p_lightning"));
-			cloudsList.Push(transform);
-			transform = this.transform.Find(RuntimeServices.op_Addition(text, "/p_spirals"));
-			cloudsList.Push(transform);
+			transform2 = this.transform.Find(text);
+			cloudsList.Push(transform2);
+			transform2 = this.transform.Find(RuntimeServices.op_Addition(text, "/p_lightning"));
+			cloudsList.Push(transform2);
+			transform2 = this.transform.Find(RuntimeServices.op_Addition(text, "/p_spirals"));
+			cloudsList.Push(transform2);
 		}
 		// The clouds start switched off and only appear when the explosion calls cloudsOnOff(1).
 		cloudsOnOff(0);

@@ -194,8 +194,8 @@ public class music_sounds_story : MonoBehaviour
 			// The gap and volume are drawn once per strike, not every frame, so the wait target
 			// stays fixed.
 			if (this.RNDonce == flag) {
-				this.rnd.x = Random.Range((float)0, 2.5f);
-				this.rnd.y = Random.Range(0.4f, (float)1);
+				this.rnd.x = UnityEngine.Random.Range((float)0, 2.5f);
+				this.rnd.y = UnityEngine.Random.Range(0.4f, (float)1);
 				this.RNDonce = false;
 			}
 			if (this.stormRNDtime > this.audio10.length + this.rnd.x) {

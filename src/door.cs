@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class door : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool LockDoor;
+}

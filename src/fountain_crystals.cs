@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class fountain_crystals : MonoBehaviour
+{
+	[NonSerialized]
+	public static int nCrystalsFountain;
+}

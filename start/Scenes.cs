@@ -1,0 +1,107 @@
+// The scene table: stands in for the engine's scene files: each scene's objects, the scripts on them and the values the engine would have supplied.
+using System;
+using System.Reflection;
+using UnityEngine;
+
+public static class Scenes
+{
+	// The persistent objects, then the first scene.
+	public static void Begin()
+	{
+		Engine.buildScene = Build;
+		Prefab("startMenu/FXfadeIn");
+		Prefab("startMenu/FXfadeOut");
+		Engine.building = true;
+		GameObject[] kept = { Put("save", 0, 0, typeof(saveGame)), Put("quit", 0, 0, typeof(quit)), Put("h_darkScreen", 0, 0, typeof(h_darkScreen)) };
+		Engine.building = false;
+		foreach (GameObject g in kept) Engine.Awake(g);
+		Engine.Load("startMenu_scene");
+	}
+
+	static void Build(string name)
+	{
+		switch (name) {
+		case "startMenu_scene":
+			StartMenu();
+			break;
+		}
+	}
+
+	// An object at PATH (a root's name, then children), at a local position, with the scripts given.
+	static GameObject Put(string path, float x, float y, params Type[] scripts)
+	{
+		string[] parts = path.Split(new char[] { '/' }, 2);
+		GameObject root = Engine.Find(parts[0]);
+		if (root == null || !Engine.building) root = new GameObject(parts[0]);
+		GameObject g = parts.Length == 1 ? root : root.transform.Find(parts[1]).gameObject;
+		g.transform.localPosition = new Vector3(x, y, 0);
+		return Add(g, scripts);
+	}
+
+	static GameObject Add(GameObject g, Type[] scripts)
+	{
+		foreach (Type t in scripts) Fill(g.AddComponent(t));
+		return g;
+	}
+
+	// The Inspector's part: a blank clip named after each sound field, and a plain style.
+	static void Fill(Component c)
+	{
+		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
+			if (f.GetValue(c) != null) continue;
+			if (f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip { name = f.Name });
+			if (f.FieldType == typeof(GUIStyle)) f.SetValue(c, new GUIStyle());
+		}
+	}
+
+	// A prefab that Resources.Load hands out: an object named after the path's end, with the scripts given.
+	static void Prefab(string path, params Type[] scripts)
+	{
+		Resources.prefabs[path] = () => Add(new GameObject(path.Substring(path.LastIndexOf('/') + 1)), scripts);
+	}
+
+	static void Clip(string clip, float length, float x, float y)
+	{
+		Animation.lengths[clip] = length;
+		Animation.ends[clip] = new Vector3(x, y, 0);
+	}
+
+	static void StartMenu()
+	{
+		Put("enterYourName", 0, 0, typeof(EnterYourName));
+		Put("enterYourName/text_welcome", 0, 300);
+		Put("enterYourName/text_clickHere", 0, 250);
+		Put("enterYourName/window_all", 0, 1111);
+		Put("enterYourName/window_all/OK", 0, -60);
+		Put("enterYourName/window_hello", 0, 1111);
+		Put("enterYourName/window_hello/OK", 0, -60);
+		Put("enterYourName/window_delete", 0, 1111);
+		Put("enterYourName/window_delete/OK", -70, -40);
+		Put("enterYourName/window_delete/Cancel", 70, -40);
+		Put("enterYourName/window_Players", 0, 800);
+		for (int i = 1; i <= 10; i++) Put("enterYourName/window_Players/text_player" + i, -60, 170 - 30 * i);
+		Put("enterYourName/window_Players/OK", -60, -200);
+		Put("enterYourName/window_Players/Cancel", 60, -200);
+		Put("enterYourName/window_Players/plus", 150, 100);
+		Put("enterYourName/window_Players/minus", 150, 40);
+		Clip("win_players_down", 0.5f, 0, 0);
+		Clip("win_players_up", 0.5f, 0, 800);
+		Put("sm_start_buton", -400, 0, typeof(sm_start_buton));
+		Put("sm_button_houses", -400, -80, typeof(sm_button_houses));
+		Put("sm_button_options", -400, -160, typeof(sm_button_options));
+		Put("sm_button_exit", -400, -240, typeof(sm_button_exit));
+		Put("sm_wizard", 400, -100, typeof(sm_wizard));
+		Put("window_myHouses", 0, 0, typeof(window_myHouses));
+		Put("window_myHouses/window_Houses", 0, 1111);
+		Put("window_myHouses/window_Houses/myHouse1", -200, 0);
+		Put("window_myHouses/window_Houses/myHouse2", 0, 0);
+		Put("window_myHouses/window_Houses/myHouse3", 200, 0);
+		Put("window_myHouses/window_Houses/Cancel", 0, -150);
+		Put("window_myHouses/window_name", 0, 1111);
+		Put("window_myHouses/window_name/OK", 0, -60);
+		Clip("wExit_1", 0.5f, 0, 0);
+		Clip("wExit_2", 0.5f, 0, 1111);
+		Put("music_sounds_sm", 0, 0, typeof(music_sounds_sm));
+		Put("unloadResources", 0, 0, typeof(unloadResources));
+	}
+}
