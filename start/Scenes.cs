@@ -9,8 +9,6 @@ public static class Scenes
 	public static void Begin()
 	{
 		Engine.buildScene = Build;
-		Prefab("startMenu/FXfadeIn");
-		Prefab("startMenu/FXfadeOut");
 		Engine.building = true;
 		GameObject[] kept = { Put("save", 0, 0, typeof(saveGame)), Put("quit", 0, 0, typeof(quit)), Put("h_darkScreen", 0, 0, typeof(h_darkScreen)) };
 		Engine.building = false;
@@ -23,6 +21,24 @@ public static class Scenes
 		switch (name) {
 		case "startMenu_scene":
 			StartMenu();
+			break;
+		case "story_scene":
+			Story();
+			break;
+		case "house_loc_scene":
+			House();
+			break;
+		case "fountain_scene":
+			Fountain();
+			break;
+		case "nextLevel_scene":
+			NextLevel();
+			break;
+		case "match3_scene":
+			Match3();
+			break;
+		case "survey_scene":
+			Survey();
 			break;
 		}
 	}
@@ -68,6 +84,8 @@ public static class Scenes
 
 	static void StartMenu()
 	{
+		Prefab("startMenu/FXfadeIn");
+		Prefab("startMenu/FXfadeOut");
 		Put("enterYourName", 0, 0, typeof(EnterYourName));
 		Put("enterYourName/text_welcome", 0, 300);
 		Put("enterYourName/text_clickHere", 0, 250);
@@ -103,5 +121,35 @@ public static class Scenes
 		Clip("wExit_2", 0.5f, 0, 1111);
 		Put("music_sounds_sm", 0, 0, typeof(music_sounds_sm));
 		Put("unloadResources", 0, 0, typeof(unloadResources));
+		StartMenuWindows();
+	}
+
+	// The options and exit windows of the start menu.
+	static void StartMenuWindows()
+	{
+	}
+
+	static void Story()
+	{
+	}
+
+	static void House()
+	{
+	}
+
+	static void Fountain()
+	{
+	}
+
+	static void NextLevel()
+	{
+	}
+
+	static void Match3()
+	{
+	}
+
+	static void Survey()
+	{
 	}
 }

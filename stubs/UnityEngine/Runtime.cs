@@ -425,8 +425,9 @@ namespace UnityEngine
 			bool entering = hover != g;
 			hover = g;
 			if (g != null) {
+				// Just inside the object's place, as the code's hit boxes take it.
 				Vector3 p = g.transform.position - Camera.main.transform.position;
-				Input.pointer = new Vector3(p.x + 640, p.y + 360, 0);
+				Input.pointer = new Vector3(p.x + 641, p.y + 361, 0);
 				if (entering) foreach (MonoBehaviour b in Scripts(g)) Send(b, "OnMouseEnter");
 			}
 		}
