@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.IO;
+using System.Xml.Serialization;
 using UnityEngine;
 using Array = UnityScript.Lang.Array;
 
@@ -59,6 +62,143 @@ public class saveGame : MonoBehaviour
 		achOptions = new Array();
 		for (int i = 0; i < 16; i++) {
 			achOptions.Push(new Array(i, 0));
+		}
+	}
+
+	/// <summary>
+	/// What a file holds: the profile list (PlayerList10, lastData), or a player's rows.
+	/// </summary>
+	public class saveFile
+	{
+		public object[] PlayerList10;
+		public object[] lastData;
+		public object[][] PlayerOptions;
+		public object[][] shopOptions;
+		public object[][] achOptions;
+	}
+
+	/// <summary>
+	/// The profile list's file; its name has a dot, which no player name may hold.
+	/// </summary>
+	static string listPath()
+	{
+		return Application.persistentDataPath + "/profiles.list";
+	}
+
+	static string playerPath(string name)
+	{
+		return Application.persistentDataPath + "/" + name + ".xml";
+	}
+
+	static object[][] rows(Array a)
+	{
+		object[][] r = new object[a.length][];
+		for (int i = 0; i < a.length; i++) {
+			r[i] = (object[])new ArrayList((Array)a[i]).ToArray();
+		}
+		return r;
+	}
+
+	static Array rows(object[][] r)
+	{
+		Array a = new Array();
+		foreach (object[] row in r) {
+			a.Push(new Array(row));
+		}
+		return a;
+	}
+
+	static void write(string path, saveFile f)
+	{
+		using (StreamWriter w = new StreamWriter(path)) {
+			new XmlSerializer(typeof(saveFile)).Serialize(w, f);
+		}
+	}
+
+	static saveFile read(string path)
+	{
+		using (StreamReader r = new StreamReader(path)) {
+			return (saveFile)new XmlSerializer(typeof(saveFile)).Deserialize(r);
+		}
+	}
+
+	static void savePlayer(string name)
+	{
+		saveFile f = new saveFile();
+		f.PlayerOptions = rows(PlayerOptions);
+		f.shopOptions = rows(shopOptions);
+		f.achOptions = rows(achOptions);
+		write(playerPath(name), f);
+	}
+
+	/// <summary>
+	/// A player with no file yet starts with a new player's rows.
+	/// </summary>
+	static void loadPlayer(string name)
+	{
+		if (!File.Exists(playerPath(name))) {
+			newPlayer(name);
+			return;
+		}
+		saveFile f = read(playerPath(name));
+		PlayerOptions = rows(f.PlayerOptions);
+		shopOptions = rows(f.shopOptions);
+		achOptions = rows(f.achOptions);
+	}
+
+	static void saveList()
+	{
+		saveFile f = new saveFile();
+		f.PlayerList10 = new ArrayList(PlayerList10).ToArray();
+		f.lastData = new ArrayList(lastData).ToArray();
+		write(listPath(), f);
+	}
+
+	/// <summary>
+	/// Loads before any Start reads the rows: the profile list, then the last player's game.
+	/// </summary>
+	public virtual void Awake()
+	{
+		DontDestroyOnLoad(transform.gameObject);
+		if (File.Exists(listPath())) {
+			saveFile f = read(listPath());
+			PlayerList10 = new Array(f.PlayerList10);
+			lastData = new Array(f.lastData);
+		}
+		if ((string)lastData[1] != "noName") loadPlayer((string)lastData[1]);
+	}
+
+	/// <summary>
+	/// mustSave 1 writes the profile list; 3 also makes the file of the profile just made (the
+	/// last player), with a new player's rows; 4 writes the current player's game. mustLoad 1
+	/// loads the current player; deleteList [1, name] deletes that player's file.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (mustSave == 1 || mustSave == 3) {
+			saveList();
+		}
+		if (mustSave == 3) {
+			Array[] current = { PlayerOptions, shopOptions, achOptions };
+			newPlayer((string)lastData[1]);
+			savePlayer((string)lastData[1]);
+			if ((string)lastData[1] != EnterYourName.currentName) {
+				PlayerOptions = current[0];
+				shopOptions = current[1];
+				achOptions = current[2];
+			}
+		}
+		if (mustSave == 4) {
+			savePlayer(EnterYourName.currentName);
+		}
+		mustSave = 0;
+		if (mustLoad == 1) {
+			loadPlayer(EnterYourName.currentName);
+			mustLoad = 0;
+		}
+		if ((int)deleteList[0] == 1) {
+			File.Delete(playerPath((string)deleteList[1]));
+			deleteList = new Array(0, "noName");
 		}
 	}
 }
