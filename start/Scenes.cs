@@ -131,6 +131,20 @@ public static class Scenes
 
 	static void Story()
 	{
+		Prefab("particles/story/explosion");
+		Prefab("particles/story/artifact_activate");
+		Prefab("particles/story/artifact_lightnings");
+		Prefab("story/wizard_mag06");
+		Prefab("house_location/wiz_fadeIn");
+		Prefab("house_location/wiz_fadeOut");
+		Put("movie_new", 0, 0, typeof(movie_new));
+		Put("movie_new/button_next", 560, -310);
+		Put("movie_new/button_cancel", 560, -230);
+		Put("movie_new/text_story01", 0, -278);
+		Put("movie_new/text_story02", 0, -308);
+		Put("movie_new/text_story03", 0, -338);
+		Put("music_sounds_story", 0, 0, typeof(music_sounds_story));
+		Put("h_wizard", 0, -200, typeof(h_wizard));
 	}
 
 	static void House()
