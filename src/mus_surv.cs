@@ -2,11 +2,87 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Click sound of the survey scene.
+/// Sound player of the survey scene, in the pattern of music_sounds_sm: the music, faded on
+/// music_sounds.soundFade, and the click sound cue soundClick, played and reset.
 /// </summary>
 [System.Serializable]
+[RequireComponent(typeof(AudioSource))]
 public class mus_surv : MonoBehaviour
 {
+	public AudioClip audio1;
+	public AudioClip Maudio1;
 	[NonSerialized]
 	public static int soundClick;
+	private float soundVolume;
+	private Transform buttons;
+	private Transform music;
+	private float fadeTime;
+	private bool fadeMode;
+	private Vector2 fadeAmpl;
+
+	public mus_surv() {}
+
+	public virtual void Start()
+	{
+		this.buttons = base.transform.Find("buttons");
+		this.music = base.transform.Find("music");
+		music_sounds.soundFade = 1;
+		mus_surv.soundClick = 0;
+		this.SoundPlay(this.music, this.Maudio1, (float)0, 2);
+	}
+
+	public virtual void SoundPlay(Transform t, AudioClip c, float a, int b)
+	{
+		t.audio.Stop();
+		t.audio.clip = c;
+		if (b == 1) {
+			t.audio.volume = (float)window_options.optionsSound * 0.01f * a;
+			if (window_options.optionsSound > 0) {
+				t.audio.Play();
+			}
+		} else if (b == 2) {
+			t.audio.volume = (float)window_options.optionsMusic * 0.01f * a;
+			if (window_options.optionsMusic > 0) {
+				t.audio.Play();
+			}
+		}
+	}
+
+	public virtual void sFade()
+	{
+		bool flag = true;
+		if (music_sounds.soundFade > 0) {
+			if (music_sounds.soundFade == 1) {
+				this.fadeAmpl.x = (float)0;
+				this.fadeAmpl.y = (float)1;
+			} else if (music_sounds.soundFade == 2) {
+				this.fadeAmpl.x = (float)1;
+				this.fadeAmpl.y = (float)0;
+			}
+			this.fadeTime = (float)0;
+			this.fadeMode = true;
+			music_sounds.soundFade = 0;
+		}
+		this.fadeTime += Time.deltaTime;
+		if (this.fadeMode == flag) {
+			this.soundVolume = Mathf.Lerp(this.fadeAmpl.x, this.fadeAmpl.y, 0.75f * this.fadeTime);
+		}
+		if (this.fadeTime > 2) {
+			this.fadeMode = false;
+		}
+	}
+
+	public virtual void Update()
+	{
+		this.sFade();
+		this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
+		if (mus_surv.soundClick == 1) {
+			this.SoundPlay(this.buttons, this.audio1, (float)1, 1);
+			mus_surv.soundClick = 0;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
 }

@@ -165,5 +165,7 @@ public static class Scenes
 
 	static void Survey()
 	{
+		Put("surveyLink", 0, 0, typeof(surveyLink));
+		Put("mus_surv", 0, 0, typeof(mus_surv));
 	}
 }
