@@ -378,6 +378,20 @@ if (Input.GetMouseButtonUp(0)) {
 }
 
 /// <summary>
+/// The name field of the open naming window: keys typed into it replace the "Enter Name"
+/// placeholder, and each change goes through changeLength.
+/// </summary>
+public void OnGUI () {
+if (enterNameLock) {
+	string typed = GUI.TextField(new Rect(640 + windowName.position.x + XX1, 360 - windowName.position.y + YY1, 300, 40), newName == "Enter Name" ? "" : newName, textStyle2);
+	if (typed != newName && (typed != "" || newName != "Enter Name")) {
+		newName = typed;
+		changeLength();
+	}
+}
+}
+
+/// <summary>
 /// Order matters here. The ray is refreshed first, the open request is consumed once, and OK is
 /// handled before the other buttons so the lock set by OK applies this frame.
 /// </summary>

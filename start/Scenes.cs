@@ -127,6 +127,20 @@ public static class Scenes
 	// The options and exit windows of the start menu.
 	static void StartMenuWindows()
 	{
+		Put("window_options", 0, 0, typeof(window_options));
+		Put("window_options/window_Options", 0, 1111);
+		Put("window_options/window_Options/soundMinus", -100, 60);
+		Put("window_options/window_Options/soundText", 0, 60);
+		Put("window_options/window_Options/soundPlus", 100, 60);
+		Put("window_options/window_Options/musicMinus", -100, 0);
+		Put("window_options/window_Options/musicText", 0, 0);
+		Put("window_options/window_Options/musicPlus", 100, 0);
+		Put("window_options/window_Options/hints", 100, -60);
+		Put("window_options/window_Options/OK", 0, -140);
+		Put("window_exit", 0, 0, typeof(window_exit));
+		Put("window_exit/window_Exit", 0, 1111);
+		Put("window_exit/window_Exit/yes", -70, -40);
+		Put("window_exit/window_Exit/no", 70, -40);
 	}
 
 	static void Story()
