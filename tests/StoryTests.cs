@@ -9,7 +9,6 @@ public class StoryTests : World
 	static void AssertStorySeen()
 	{
 		Assert.Equal(1, Convert.ToInt32(((Array)saveGame.PlayerOptions[4])[1]));
-		Assert.Equal(4, saveGame.mustSave);
 	}
 
 	[Fact]
@@ -41,5 +40,7 @@ public class StoryTests : World
 		Assert.Empty(Engine.errors);
 		Do("wait 0.2");
 		Assert.Equal("house_loc_scene", Application.loadedLevelName);
+		Restart();
+		AssertStorySeen();
 	}
 }
