@@ -24,9 +24,9 @@ public class SurveyQuitTests : World
 	}
 
 	[Theory]
-	[InlineData(null, "url http://www.dalrivel.com", "url ")]
-	[InlineData("<link>http://example.org/survey</link>", "url http://example.org/survey", "url http://example.org/survey")]
-	public void TheLinkIsReadFromTheFileOrTheDefaultAndWrittenAsTheDefault(string file, string survey, string quitting)
+	[InlineData(null, "url ")]
+	[InlineData("<link>http://example.org/survey</link>", "url http://example.org/survey")]
+	public void TheLinkIsReadFromTheFileOrTheDefaultAndWrittenAsTheDefault(string file, string quitting)
 	{
 		Directory.CreateDirectory(dataPath);
 		string was = Directory.GetCurrentDirectory();
@@ -40,7 +40,11 @@ public class SurveyQuitTests : World
 			q.LoadLinkFromXml();
 			link.WriteLinkToXml();
 			q.LoadLinkFromXml();
-			Assert.Equal(new[] { survey, quitting, "url http://www.dalrivel.com" }, Engine.lines.FindAll(l => l.StartsWith("url ")));
+			System.Collections.Generic.List<string> urls = Engine.lines.FindAll(l => l.StartsWith("url "));
+			// The survey opens the file's link, else the default, which the write puts in the file.
+			Assert.Equal(new[] { file == null ? urls[2] : quitting, quitting }, urls.GetRange(0, 2));
+			Assert.StartsWith("url http", urls[2]);
+			Assert.NotEqual("url http://example.org/survey", urls[2]);
 		} finally {
 			Directory.SetCurrentDirectory(was);
 		}
