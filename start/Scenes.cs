@@ -133,8 +133,62 @@ public static class Scenes
 	{
 	}
 
+	// The shop's items, in the order of shopOptions and buyElements.
+	static readonly string[] shopItems = { "clock", "column", "door", "elements", "flowers", "ground", "lamps", "roof", "stairs", "steps", "walls", "window", "wps", "wps_ground" };
+
 	static void House()
 	{
+		Put("changeElements", 0, 0, typeof(changeElements), typeof(menu_element_globals));
+		Put("music_sounds", 0, 0, typeof(music_sounds));
+		Put("h_menu_shop", 0, -2, typeof(h_menu_shop));
+		Put("h_menu_shop/button_up", 560, -400, typeof(h_button_up));
+		Put("h_menu_shop/button_down", 560, -250, typeof(h_button_down));
+		Put("h_menu_shop/button_menu", -560, -250, typeof(h_button_menu));
+		Put("h_menu_shop/button_help", -560, -320, typeof(h_button_help));
+		Put("h_menu_shop/button_start", 560, -320, typeof(h_button_start));
+		Put("h_menu_shop/button_fireworks", 450, -250, typeof(h_button_fireworks));
+		Put("h_menu_shop/button_pointerL", -420, -314, typeof(h_button_pointerL));
+		Put("h_menu_shop/button_pointerR", 320, -314, typeof(h_button_pointerR));
+		Put("h_menu_shop/pointsCount", 0, -240);
+		Clip("GUI_shop_down", 0.5f, 0, -122);
+		Clip("GUI_shop_up", 0.5f, 0, -2);
+		Clip("GUI_shop_buttonUP1", 0.3f, 560, -200);
+		Clip("GUI_shop_buttonUP2", 0.3f, 560, -400);
+		// The items: each slot's variant buttons sit in the right column of its hover box, top to bottom.
+		for (int k = 0; k < 14; k++) {
+			string e = "h_menu_shop/element_" + shopItems[k];
+			menu_element m = (menu_element)Put(e, 0, -316, typeof(menu_element)).GetComponent(typeof(menu_element));
+			m.elementTexture = new Texture2D { name = "buy_" + shopItems[k] };
+			m.elementTextureActive = new Texture2D { name = "buy_" + shopItems[k] + "_active" };
+			m.elementTextureLocked = new Texture2D { name = "buy_" + shopItems[k] + "_locked" };
+			m.curPos = m.curBr = k;
+			m.price1 = 100 * (k + 1);
+			m.price2 = 200 * (k + 1);
+			m.price3 = 300 * (k + 1);
+			Put(e + "/move/small1", 59, 22);
+			Put(e + "/move/small2", 59, 0);
+			Put(e + "/move/small3", 59, -22);
+			Prefab("house_location/buy_" + shopItems[k]);
+		}
+		foreach (string fx in new string[] { "magic05", "magic05_clock", "magic05_elem", "magic05_lamps", "magic05_walls", "magic05_wps", "wiz_fadeIn", "wiz_fadeOut", "fw_01_wizard", "fw_02_wizard", "fw_03_wizard", "fw_04_wizard", "fw_02" }) {
+			Prefab("house_location/" + fx);
+		}
+		Put("h_hints_window", 0, 1111, typeof(h_hints_window));
+		Put("h_hints_window/OK", 0, -120);
+		Put("h_hints_window/buttonL", -150, -120);
+		Put("h_hints_window/buttonR", 150, -120);
+		Clip("w_hints_down", 0.5f, 0, 0);
+		Clip("w_hints_up", 0.5f, 0, 1111);
+		Put("h_wantBuy_window", 0, 1111, typeof(h_wantBuy_window));
+		Put("h_wantBuy_window/OK", -80, -60);
+		Put("h_wantBuy_window/Cancel", 80, -60);
+		Put("h_wantBuy_window/check", -200, -110);
+		Clip("w_wantBuy_down", 0.5f, 0, 100);
+		Clip("w_wantBuy_up", 0.5f, 0, 1111);
+		// The wizard: his speech bubble shows above the shop, right of the house.
+		Put("h_wizard", -15, 0, typeof(h_wizard));
+		Put("h_wizard/Wizard", 250, -180);
+		Clip("speakCloud_start", 0.3f, 330, 80);
 	}
 
 	static void Fountain()
