@@ -189,10 +189,47 @@ public static class Scenes
 		Put("h_wizard", -15, 0, typeof(h_wizard));
 		Put("h_wizard/Wizard", 250, -180);
 		Clip("speakCloud_start", 0.3f, 330, 80);
+		HouseRest();
+	}
+
+	// The house's tutorial overlay, environment, lamps, fireworks window, fountain button and hidden-object round.
+	static void HouseRest()
+	{
+		Put("h_studying", 0, 2222, typeof(h_studying));
+		Put("h_anim_env", 0, 0, typeof(h_anim_env));
+		Prefab("house_location/cloud_deathSmoke");
+		Put("lamp_1", -250, 150, typeof(lamp_swing));
+		Put("lamp_2", 250, 150, typeof(lamp_swing));
+		h_fireworks_window w = (h_fireworks_window)Put("h_fireworks_window", 0, 1111, typeof(h_fireworks_window)).GetComponent(typeof(h_fireworks_window));
+		w.price1 = 1000;
+		w.price2 = 2000;
+		w.price3 = 3000;
+		w.price4 = 5000;
+		for (int i = 1; i <= 4; i++) Put("h_fireworks_window/fw" + i, -375 + 150 * i, -60);
+		Put("h_fireworks_window/Cancel", 0, -140);
+		Clip("w_fireworks_down", 0.5f, 0, 0);
+		Clip("w_fireworks_up", 0.5f, 0, 1111);
+		Put("h_button_fountain", 570, 300, typeof(h_button_fountain));
+		Put("gameMode_hidden", 0, 0, typeof(gameMode_hidden));
+		Put("gameMode_hidden/panel", 0, -500);
+		Put("gameMode_hidden/panel/skip", 400, 0);
+		Put("gameMode_hidden/panel/hint_up", -400, 0);
+		Clip("GUI_hidden_up", 0.5f, 0, -300);
+		Clip("GUI_hidden_down", 0.5f, 0, -500);
+		foreach (string shape in new string[] { "ball", "c", "square", "star", "triangle" }) {
+			for (int i = 1; i <= 4; i++) Put("gameMode_hidden/hiddenObjs/ho_" + shape + "_" + i, 0, 0, typeof(h_hiddenObj));
+		}
+		Prefab("house_location/hintFX_place");
 	}
 
 	static void Fountain()
 	{
+		Put("fountain_crystals", 0, 0, typeof(fountain_crystals));
+		Put("music_sounds", 0, 0, typeof(music_sounds));
+		Put("h_wizard", 130, 0, typeof(h_wizard));
+		Put("h_wizard/Wizard", 250, -200);
+		Prefab("house_location/wiz_fadeIn");
+		Prefab("house_location/wiz_fadeOut");
 	}
 
 	static void NextLevel()

@@ -8,10 +8,12 @@ public class HouseShopTests : World
 {
 	const string Shop = "h_menu_shop/";
 
-	// The house of a player with these points and these items (shop rows 0..owned-1) bought for the first house.
+	// The house of a player with these points and these items (shop rows 0..owned-1) bought for the first house,
+	// who has seen the house's tutorial hints.
 	static void House(int points, int owned = 0)
 	{
 		((Array)saveGame.PlayerOptions[7])[1] = points;
+		((Array)saveGame.PlayerOptions[25])[1] = 1111;
 		for (int k = 0; k < owned; k++) ((Array)saveGame.shopOptions[k])[1] = 1;
 		Do("scene house_loc_scene", "wait 1.2");
 	}
