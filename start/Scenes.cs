@@ -149,7 +149,7 @@ public static class Scenes
 		Put("h_menu_shop/button_fireworks", 450, -250, typeof(h_button_fireworks));
 		Put("h_menu_shop/button_pointerL", -420, -314, typeof(h_button_pointerL));
 		Put("h_menu_shop/button_pointerR", 320, -314, typeof(h_button_pointerR));
-		Put("h_menu_shop/pointsCount", 0, -240);
+		foreach (string t in new string[] { "pointsCount", "pointsCount_shadow" }) Put("h_menu_shop/" + t, 0, -240).transform.GetComponent<TextMesh>().text = "000";
 		Clip("GUI_shop_down", 0.5f, 0, -122);
 		Clip("GUI_shop_up", 0.5f, 0, -2);
 		Clip("GUI_shop_buttonUP1", 0.3f, 560, -200);
@@ -177,6 +177,12 @@ public static class Scenes
 		Put("h_hints_window/OK", 0, -120);
 		Put("h_hints_window/buttonL", -150, -120);
 		Put("h_hints_window/buttonR", 150, -120);
+		// The window opens on the first of the nine hints, as the scene's text lines hold it.
+		string[] first = { "You can see all", "achievements and", "their descriptions", "in the trophy room." };
+		for (int i = 1; i <= 4; i++) {
+			Put("h_hints_window/text_line" + i, 0, 90 - 30 * i).transform.GetComponent<TextMesh>().text = first[i - 1];
+			Put("h_hints_window/text_line" + i + "_shad", 2, 88 - 30 * i).transform.GetComponent<TextMesh>().text = first[i - 1];
+		}
 		Clip("w_hints_down", 0.5f, 0, 0);
 		Clip("w_hints_up", 0.5f, 0, 1111);
 		Put("h_wantBuy_window", 0, 1111, typeof(h_wantBuy_window));
