@@ -12,6 +12,7 @@ public class HouseShopTests : World
 	// who has seen the house's tutorial hints.
 	static void House(int points, int owned = 0)
 	{
+		EnterYourName.currentName = "Anna";
 		((Array)saveGame.PlayerOptions[7])[1] = points;
 		((Array)saveGame.PlayerOptions[25])[1] = 1111;
 		for (int k = 0; k < owned; k++) ((Array)saveGame.shopOptions[k])[1] = 1;
@@ -43,7 +44,7 @@ public class HouseShopTests : World
 		Assert.Equal("4100", Text(Shop + "pointsCount"));
 		Assert.Equal(3, ((Array)saveGame.shopOptions[2])[1]);
 		Assert.Equal(4100, ((Array)saveGame.PlayerOptions[7])[1]);
-		Assert.Equal(4, saveGame.mustSave);
+		Assert.True(GameSaved());
 		Assert.Empty(Engine.errors);
 	}
 
@@ -137,13 +138,13 @@ public class HouseShopTests : World
 	}
 
 	[Theory]
-	[InlineData("button_menu", "startMenu_scene", 0)]
-	[InlineData("button_start", "nextLevel_scene", 4)]
-	public void MenuAndStartLeaveTheHouse(string button, string scene, int save)
+	[InlineData("button_menu", "startMenu_scene", false)]
+	[InlineData("button_start", "nextLevel_scene", true)]
+	public void MenuAndStartLeaveTheHouse(string button, string scene, bool save)
 	{
 		House(0);
-		Do("click " + Shop + button);
-		Assert.Equal(save, saveGame.mustSave);
+		Do("click " + Shop + button, "wait 0.02");
+		Assert.Equal(save, GameSaved());
 		Do("wait 2.1");
 		Assert.Equal(scene, Application.loadedLevelName);
 		Assert.False(h_menu_shop.menuShopLock);

@@ -10,6 +10,7 @@ public class HouseTests : World
 	// The house of a player at this level, whose last hidden round was at lastLevel, who has seen the fireworks hint.
 	static void House(int level, int lastLevel, int points = 0)
 	{
+		EnterYourName.currentName = "Anna";
 		Row(saveGame.PlayerOptions, 25, 1111);
 		Row(saveGame.PlayerOptions, 8, level);
 		Row(saveGame.PlayerOptions, 12, lastLevel);
@@ -185,7 +186,7 @@ public class HouseTests : World
 		Do("wait 1.1");
 		if (skip) Do("click gameMode_hidden/panel/skip"); else FindAll(null);
 		Do("wait 1.2");
-		Assert.Equal(4, saveGame.mustSave);
+		Assert.True(GameSaved());
 		Do("wait 2.5");
 		Assert.Equal(0, gameMode_hidden.gameModeHidden);
 		Assert.Equal(points, ((Array)saveGame.PlayerOptions[7])[1]);

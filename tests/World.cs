@@ -44,6 +44,9 @@ public abstract class World
 		foreach (string c in commands) Program.Command(c);
 	}
 
+	// Whether the current player's game has been written to the save.
+	protected bool GameSaved() { return File.Exists(Path.Combine(dataPath, EnterYourName.currentName + ".xml")); }
+
 	protected static string Text(string path) { return Engine.Find(path).transform.GetComponent<TextMesh>().text; }
 
 	protected static Vector3 At(string path) { return Engine.Find(path).transform.position; }
