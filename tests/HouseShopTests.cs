@@ -146,7 +146,7 @@ public class HouseShopTests : World
 		Do("click " + Shop + button, "wait 0.02");
 		Assert.Equal(save, GameSaved());
 		Do("wait 2.1");
-		Assert.Equal(scene, Application.loadedLevelName);
+		Assert.Contains("scene " + scene, Engine.lines);
 		Assert.False(h_menu_shop.menuShopLock);
 	}
 
