@@ -160,6 +160,7 @@ public partial class match3 : MonoBehaviour
 		rndMove = true ;
 		rndTime = Time.timeSinceLevelLoad ;
 		lockDelete = false ;
+		noMoreMoves = false ;
 	}
 
 	public virtual  void  RandomMove (  )

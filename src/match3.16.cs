@@ -209,6 +209,7 @@ public partial class match3 : MonoBehaviour
 				}
 			}
 			saveGame.mustSave = 4;
+			StartCoroutine(backToHouse());
 		}
 	}
 

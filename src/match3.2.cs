@@ -207,7 +207,7 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 			}
 			
 			//replace matched gems with new random gems
-			matchGemIndList = lookForMatches(0,fieldCols,0,fieldRows) ;
+			lookForMatches(0,fieldCols,0,fieldRows) ;
 			
 			if(matchGemIndList.length>0){
 				for(var md=0;md<matchGemIndList.length;md++){

@@ -273,7 +273,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
         UnityScript.Lang.Array list = startCell as UnityScript.Lang.Array;
         if (list == null)
         {
-            list = (UnityScript.Lang.Array)RuntimeServices.Coerce(startCell, typeof(UnityScript.Lang.Array));
+            list = new UnityScript.Lang.Array(new System.Object[] { startCell });
         }
         matchIndHor = new UnityScript.Lang.Array(new System.Object[]
                 {

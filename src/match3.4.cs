@@ -9,7 +9,7 @@ public partial class match3 : MonoBehaviour {
 		bool e = true;
 		int c = RuntimeServices.UnboxInt32(col);
 		int r = RuntimeServices.UnboxInt32(row);
-		Array a = (Array)RuntimeServices.Coerce(cell(grid, c, r), typeof(Array));
+		Array a = new Array(new object[] { cell(grid, c, r) });
 		// Positions run parallel to the pushed gems, with the start cell first; callers read
 		// matchIndVert for the coordinates.
 		matchIndVert = new Array(new object[] { new Vector2(c, r) });

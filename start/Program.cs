@@ -14,7 +14,7 @@ public static class Program
 		while (!Engine.quit && (line = input.ReadLine()) != null) Command(line);
 	}
 
-	// One typed command: wait S, move PATH, click PATH, type TEXT, key NAME, show [PATH], scene NAME.
+	// One typed command: wait S, move PATH (or X Y), click PATH (or X Y), press, release, type TEXT, key NAME, show [PATH], scene NAME.
 	public static void Command(string line)
 	{
 		string[] words = line.Trim().Split(new char[] { ' ' }, 2);
@@ -32,6 +32,14 @@ public static class Program
 			Engine.Frame();
 			Engine.Press();
 			Engine.Frame();
+			Engine.Release();
+			Engine.Frame();
+			break;
+		case "press":
+			Engine.Press();
+			Engine.Frame();
+			break;
+		case "release":
 			Engine.Release();
 			Engine.Frame();
 			break;
@@ -63,8 +71,15 @@ public static class Program
 		}
 	}
 
+	// PATH, or X Y: a point on the screen (pixels from the bottom left, 1280x720).
 	static void Point(string path)
 	{
+		string[] xy = path.Split(' ');
+		float x, y;
+		if (xy.Length == 2 && float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)) {
+			Engine.Point(x, y);
+			return;
+		}
 		GameObject g = Engine.Find(path);
 		if (g == null) Engine.Print("no object " + path); else Engine.Point(g);
 	}

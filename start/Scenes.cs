@@ -141,12 +141,48 @@ public static class Scenes
 	{
 	}
 
+	// The clock effect shown while match3_scene loads.
 	static void NextLevel()
 	{
+		Put("nextlevel", 0, 0, typeof(nextlevel));
+		foreach (string fx in new string[] { "p_glow", "p_glow/p_clock", "p_glow/p_pointer", "p_glow/p_points", "p_glow/p_rays", "p_glow/p_rings" }) {
+			Put("nextlevel/" + fx, 0, 0);
+		}
 	}
 
+	// A match-3 level: levels lays out the board before match3 reads it; the gems, cells and effects are prefabs.
 	static void Match3()
 	{
+		for (int i = 1; i <= 21; i++) Gem("match3/Gem" + i.ToString("00"), typeof(match3_gem));
+		for (int i = 1; i <= 4; i++) Gem("match3/GemBomb0" + i, typeof(match3_gemBomb));
+		foreach (string art in new string[] { "cell", "cellDark", "cell_ice", "cell_block1", "cell_block2", "cell_cloud", "field_cell", "lightningChain" }) {
+			Prefab("match3/" + art);
+		}
+		foreach (string fx in new string[] { "p_cell_born", "p_cell_broke", "p_cell1_broke", "p_cell2_broke", "p_cell3_broke", "p_gem_broke", "p_cell_ice_broke", "bombsCreate",
+			"p_bomb01", "p_bomb02", "p_bomb_broke", "p_freeze", "p_brightGemBoom", "p_bonusBFlow", "p_bonusFFlow", "p_bonusSFlow", "p_bonusMFlow", "p_hint", "p_hintChaine",
+			"p_bonusBreakCursor", "p_bonusSwapCursor1", "p_bonusSwapCursor2", "bonusLightning", "p_moveMode" }) {
+			Prefab("particles/match3/" + fx);
+		}
+		for (int i = 0; i <= 50; i++) Prefab("match3/decor/Level_decor_" + i.ToString("00"));
+		foreach (string move in new string[] { "D", "L", "R", "U" }) {
+			for (int i = 1; i <= 4; i++) Clip("move_drag" + move + i, 0.2f, 0, 0);
+		}
+		Clip("moveDown", 0.1f, 0, 0);
+		Clip("gem_FadeIn", 0.3f, 0, 0);
+		Put("levels", 0, 0, typeof(levels));
+		Put("match3", 0, 0, typeof(match3), typeof(match3_dragMouse));
+		Put("music_sounds_match3", 0, 0, typeof(music_sounds_match3));
+	}
+
+	// A gem: its "plane" falls and slides into place, "plane/gem" takes the pointer.
+	static void Gem(string path, Type script)
+	{
+		Resources.prefabs[path] = () => {
+			GameObject g = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+			Add(g.transform.Find("plane").gameObject, new Type[] { typeof(m3_gem_soundMove) });
+			Add(g.transform.Find("plane/gem").gameObject, new Type[] { script });
+			return g;
+		};
 	}
 
 	static void Survey()

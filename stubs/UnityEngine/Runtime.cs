@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -430,6 +431,24 @@ namespace UnityEngine
 				Input.pointer = new Vector3(p.x + 641, p.y + 361, 0);
 				if (entering) foreach (MonoBehaviour b in Scripts(g)) Send(b, "OnMouseEnter");
 			}
+		}
+
+		// The pointer at a point of the screen: the object under it is the nearest one, within half a match-3 cell
+		// (24 units), whose scripts take pointer messages.
+		public static void Point(float x, float y)
+		{
+			Vector3 world = Camera.main.transform.position + new Vector3(x - 640, y - 360, 0);
+			GameObject under = null;
+			float best = 24;
+			foreach (MonoBehaviour b in Behaviours()) {
+				float d = Math.Max(Math.Abs(b.transform.position.x - world.x), Math.Abs(b.transform.position.y - world.y));
+				if (d <= best && b.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(m => m.Name.StartsWith("OnMouse"))) {
+					best = d;
+					under = b.gameObject;
+				}
+			}
+			Point(under);
+			Input.pointer = new Vector3(x, y, 0);
 		}
 
 		public static void Press() { Input.down = true; }
