@@ -83,4 +83,59 @@ public class Match3Tests : World
 		Assert.Equal(49, match3.MoveCount);
 		Assert.Empty(Engine.errors);
 	}
+
+	// Four kinds laid out so that no run stands and no one step makes one.
+	protected static void NoRuns()
+	{
+		string[] kinds = { "Gem01", "Gem08", "Gem18", "Gem06" };
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) if (Gem(c, r) != "unUsed") SetGem(c, r, kinds[(c + 2 * r) % 4]);
+		}
+	}
+
+	// Bomb k swapped from (5, 4) to (6, 4) on a board with no runs: the cells it clears.
+	[Theory]
+	[InlineData(1, "3x3 around")]
+	[InlineData(2, "its row and column")]
+	[InlineData(3, "every gem of the partner's kind")]
+	[InlineData(4, "three rows and three columns")]
+	public void EachBombClearsItsCells(int k, string what)
+	{
+		Level(0);
+		NoRuns();
+		string partner = Gem(6, 4);
+		SetGem(5, 4, "GemBomb0" + k);
+		UnityEngine.Object[,] before = new UnityEngine.Object[match3.fieldCols, match3.fieldRows];
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) before[c, r] = (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[c])[r];
+		}
+		Func<int, int, bool> covers = (c, r) => k == 1 ? Math.Abs(c - 6) <= 1 && Math.Abs(r - 4) <= 1
+			: k == 2 ? c == 6 || r == 4
+			: k == 3 ? c == 5 && r == 4 || c == 6 && r == 4 || Gem(c, r) == partner
+			: Math.Abs(c - 6) <= 1 || Math.Abs(r - 4) <= 1;
+		bool[,] expected = new bool[match3.fieldCols, match3.fieldRows];
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) expected[c, r] = Gem(c, r) != "unUsed" && covers(c, r);
+		}
+		Do("click " + At(5, 4), "click " + At(6, 4), "wait 0.3");
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) if (before[c, r] != null) Assert.True(expected[c, r] == !before[c, r], what + ": cell " + c + "," + r);
+		}
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ABombCaughtInABlastFiresToo()
+	{
+		Level(0);
+		NoRuns();
+		SetGem(5, 4, "GemBomb01");
+		SetGem(7, 3, "GemBomb02");
+		UnityEngine.Object far = (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[7])[7];
+		UnityEngine.Object near = (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[1])[3];
+		Do("click " + At(5, 4), "click " + At(6, 4), "wait 0.3");
+		Assert.False(far);
+		Assert.False(near);
+		Assert.Empty(Engine.errors);
+	}
 }
