@@ -138,4 +138,51 @@ public class Match3Tests : World
 		Assert.False(near);
 		Assert.Empty(Engine.errors);
 	}
+
+	[Fact]
+	public void ClearingEveryAliveCellEndsTheLevelSavesTheNextAndGoesBackToTheHouse()
+	{
+		((UnityScript.Lang.Array)saveGame.PlayerOptions[7])[1] = 1000;
+		Level(0);
+		NoRuns();
+		// Level 0's cells fill rows 1 to 5: a bomb of seven clears rows 1 to 3 and fires the one at (5, 4) for rows 3 to 5.
+		SetGem(5, 2, "GemBomb04");
+		SetGem(5, 4, "GemBomb04");
+		Do("click " + At(5, 2), "click " + At(6, 2), "wait 2");
+		Assert.True(match3.endLevel);
+		Assert.Equal(1, ((UnityScript.Lang.Array)saveGame.PlayerOptions[8])[1]);
+		Assert.Equal(1000 + match3.pointsCount, ((UnityScript.Lang.Array)saveGame.PlayerOptions[7])[1]);
+		Assert.True(match3.pointsCount >= 40 * 25);
+		Do("wait 2.5");
+		Assert.Equal("house_loc_scene", Application.loadedLevelName);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ABoardWithNoMovesIsReshuffledAndPlayGoesOn()
+	{
+		Level(0);
+		NoRuns();
+		Do("click " + At(5, 4), "click " + At(6, 4), "wait 1");
+		Assert.True(match3.noMoreMoves);
+		Do("wait 4.5");
+		Assert.False(match3.noMoreMoves);
+		Assert.Contains("sound music_sounds_match3/gems: audio31", Engine.lines);
+		int[] s = Swap(true);
+		Do("wait 1.5", "click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 1");
+		Assert.Equal(48, match3.MoveCount);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void WithHintsOnAHintAppearsAfterSevenIdleSeconds()
+	{
+		window_options.optionsHints = 1;
+		Level(0);
+		Do("wait 2");
+		Assert.Null(Engine.Find("p_hint(Clone)"));
+		Do("wait 3");
+		Assert.NotNull(Engine.Find("p_hint(Clone)"));
+		Assert.Empty(Engine.errors);
+	}
 }
