@@ -36,13 +36,13 @@ public class Match3Tests : World
 	}
 
 	// A swap of two plain neighbours that makes a run of three or more (match true), or one that makes none.
-	protected static int[] Swap(bool match, int cmin = 0, int rmin = 0, int cmax = 99, int rmax = 99)
+	protected static int[] Swap(bool match)
 	{
 		for (int c = 0; c < match3.fieldCols; c++) {
 			for (int r = 0; r < match3.fieldRows; r++) {
 				foreach (int[] d in new int[][] { new int[] { 1, 0 }, new int[] { 0, 1 } }) {
 					int c2 = c + d[0], r2 = r + d[1];
-					if (c < cmin || r < rmin || c2 > cmax || r2 > rmax || c2 >= match3.fieldCols || r2 >= match3.fieldRows || !Plain(Gem(c, r)) || !Plain(Gem(c2, r2)) || Gem(c, r) == Gem(c2, r2)) continue;
+					if (c2 >= match3.fieldCols || r2 >= match3.fieldRows || !Plain(Gem(c, r)) || !Plain(Gem(c2, r2)) || Gem(c, r) == Gem(c2, r2)) continue;
 					Func<int, int, string> g = (x, y) => {
 						if (x < 0 || y < 0 || x >= match3.fieldCols || y >= match3.fieldRows) return "off";
 						if (x == c && y == r) return Gem(c2, r2);
@@ -63,8 +63,11 @@ public class Match3Tests : World
 		Level(0);
 		Assert.Equal("match3_scene", Application.loadedLevelName);
 		// Level 0's alive cells lie in columns 3 to 10, rows 1 to 5: 25 points each.
-		int[] s = Swap(true, 3, 1, 10, 5);
-		Do("click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 2");
+		NoRuns();
+		SetGem(4, 2, "Gem03");
+		SetGem(5, 2, "Gem03");
+		SetGem(6, 3, "Gem03");
+		Do("click " + At(6, 3), "click " + At(6, 2), "wait 2");
 		Assert.True(match3.pointsCount >= 75);
 		Assert.Contains("sound music_sounds_match3/gems: match", Engine.lines);
 		Assert.Empty(Engine.errors);
@@ -183,6 +186,37 @@ public class Match3Tests : World
 		Assert.Null(Engine.Find("p_hint(Clone)"));
 		Do("wait 3");
 		Assert.NotNull(Engine.Find("p_hint(Clone)"));
+		Assert.Empty(Engine.errors);
+	}
+
+	// A gem swapped up into (6, 3) between a cells on its left, b on its right and u above: the bomb its runs leave.
+	[Theory]
+	[InlineData(1, 1, 0, null)]
+	[InlineData(2, 0, 0, null)]
+	[InlineData(1, 2, 0, "GemBomb01")]
+	[InlineData(2, 2, 0, "GemBomb02")]
+	[InlineData(1, 1, 2, "GemBomb02")]
+	[InlineData(1, 2, 2, "GemBomb03")]
+	[InlineData(2, 2, 2, "GemBomb04")]
+	public void RunsOfFourToSevenLeaveBombs(int a, int b, int u, string bomb)
+	{
+		Level(0);
+		NoRuns();
+		for (int i = 1; i <= a; i++) SetGem(6 - i, 3, "Gem03");
+		for (int i = 1; i <= b; i++) SetGem(6 + i, 3, "Gem03");
+		for (int i = 1; i <= u; i++) SetGem(6, 3 + i, "Gem03");
+		SetGem(6, 2, "Gem03");
+		Do("click " + At(6, 2), "click " + At(6, 3), "wait 0.3");
+		int bombs = 0, named = 0;
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) {
+				if (Gem(c, r).StartsWith("GemBomb")) bombs++;
+				if (Gem(c, r) == bomb) named++;
+			}
+		}
+		Assert.Equal(bomb == null ? 0 : 1, bombs);
+		Assert.Equal(bombs, named);
+		Assert.True(match3.pointsCount >= (a + b + u + 1) * 25);
 		Assert.Empty(Engine.errors);
 	}
 }
