@@ -386,11 +386,11 @@ public partial class match3 : MonoBehaviour{
 			bonusLightningCount = - 15;
 		}
 		// The property is read and written by name at run time, so renaming bonusBreak on
-		// m3_button_lightning would break this without a compile error.
-		if (RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(typeof(m3_button_lightning), "bonusBreak"), 2))
+		// m3_button_break would break this without a compile error. 2 is the break's cancel.
+		if (RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(typeof(m3_button_break), "bonusBreak"), 2))
 		{
 			bonusBreakCount = 0;
-			RuntimeServices.SetProperty(typeof(m3_button_lightning), "bonusBreak", 0);
+			RuntimeServices.SetProperty(typeof(m3_button_break), "bonusBreak", 0);
 		}
 		// Cells glow only while fewer than 4 remain in cellList.
 		if (cellList < 4)

@@ -172,6 +172,46 @@ public static class Scenes
 		Put("levels", 0, 0, typeof(levels));
 		Put("match3", 0, 0, typeof(match3), typeof(match3_dragMouse));
 		Put("music_sounds_match3", 0, 0, typeof(music_sounds_match3));
+		Match3Controls();
+	}
+
+	// The timer, the clock, the power-up and pause buttons on the left, and the windows (hidden above the screen).
+	static void Match3Controls()
+	{
+		Clip("wExit_1", 0.5f, 0, 0);
+		Clip("wExit_2", 0.5f, 0, 1111);
+		Put("m3_timeLine", 0, 330, typeof(m3_timeLine));
+		Put("m3_button_clock", -560, 280, typeof(m3_button_clock));
+		Put("m3_button_clock/pointer1", 0, 0, typeof(m3_pointer1));
+		Put("m3_button_clock/pointer2", 0, 0, typeof(m3_pointer2));
+		Put("m3_button_lightning", -560, 193, typeof(m3_button_lightning));
+		Put("m3_button_freeze", -560, 99, typeof(m3_button_freeze));
+		Put("m3_button_break", -560, 6, typeof(m3_button_break));
+		Put("m3_button_pause", -560, -300, typeof(m3_button_pause));
+		Put("m3_menu", -560, 0, typeof(m3_menu));
+		foreach (string mech in new string[] { "hint", "swap", "lightning", "break" }) {
+			Put("m3_menu/mech_" + mech + "/mech_" + mech + "_L", -24, 0);
+			Put("m3_menu/mech_" + mech + "/mech_" + mech + "_R", 24, 0);
+			Put("m3_menu/button_" + mech + "_lock", 0, 0);
+		}
+		Put("m3_window_Exit", 0, 1111, typeof(m3_window_Exit));
+		Put("m3_window_Exit/darkBack", 0, 0);
+		Put("m3_window_Exit/window_Exit/resume", 0, 100);
+		Put("m3_window_Exit/window_Exit/restart", 0, 30);
+		Put("m3_window_Exit/window_Exit/mode", 0, -40);
+		Put("m3_window_Exit/window_Exit/exit", 0, -120);
+		Put("m3_window_Exit/window_Modes/relaxed", -100, 20);
+		Put("m3_window_Exit/window_Modes/timed", 100, 20);
+		Put("m3_window_Exit/window_Modes/cancel", 0, -110);
+		Put("m3_window_Exit/timeOut_text", 0, 999);
+		Put("m3_window_Exit/window_GameModes/chain", -160, 0);
+		Put("m3_window_Exit/window_GameModes/mixed", 0, 0);
+		Put("m3_window_Exit/window_GameModes/swap", 160, 0);
+		Put("m3_window_tryAgain", 0, 1111, typeof(m3_window_tryAgain));
+		Put("m3_window_tryAgain/back", -80, -60);
+		Put("m3_window_tryAgain/try", 80, -60);
+		Put("h_studying", 0, 2222, typeof(h_studying));
+		foreach (string part in new string[] { "window", "pointer_grp", "dark", "OK", "icon" }) Put("h_studying/" + part, 0, 0);
 	}
 
 	// A gem: its "plane" falls and slides into place, "plane/gem" takes the pointer.

@@ -5,7 +5,8 @@ using UnityEngine;
 using UnityScript.Lang;
 using Xunit;
 
-public class Match3Tests : World
+// A loaded level and its board, read as the player sees it.
+public abstract class Match3World : World
 {
 	// A level from the save, loaded as h_button_start loads it.
 	protected void Level(int n)
@@ -57,6 +58,18 @@ public class Match3Tests : World
 		return null;
 	}
 
+	// Four kinds laid out so that no run stands and no one step makes one.
+	protected static void NoRuns()
+	{
+		string[] kinds = { "Gem01", "Gem08", "Gem18", "Gem06" };
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) if (Gem(c, r) != "unUsed") SetGem(c, r, kinds[(c + 2 * r) % 4]);
+		}
+	}
+}
+
+public class Match3Tests : Match3World
+{
 	[Fact]
 	public void TwoClicksOnNeighboursThatMakeARunClearItsCellsForPoints()
 	{
@@ -85,15 +98,6 @@ public class Match3Tests : World
 		Assert.Contains("sound music_sounds_match3/gems: audio15", Engine.lines);
 		Assert.Equal(49, match3.MoveCount);
 		Assert.Empty(Engine.errors);
-	}
-
-	// Four kinds laid out so that no run stands and no one step makes one.
-	protected static void NoRuns()
-	{
-		string[] kinds = { "Gem01", "Gem08", "Gem18", "Gem06" };
-		for (int c = 0; c < match3.fieldCols; c++) {
-			for (int r = 0; r < match3.fieldRows; r++) if (Gem(c, r) != "unUsed") SetGem(c, r, kinds[(c + 2 * r) % 4]);
-		}
 	}
 
 	// Bomb k swapped from (5, 4) to (6, 4) on a board with no runs: the cells it clears.
