@@ -12,6 +12,8 @@ public class m3_button_break : MonoBehaviour
 	[NonSerialized]
 	public static int bonusBreak;
 
+	private bool wasArmed;
+
 	public virtual void Start()
 	{
 		bonusBreak = 0;
@@ -26,6 +28,12 @@ public class m3_button_break : MonoBehaviour
 		}
 	}
 
+	// A press on the button while it is armed is match3's cancel; its release must not arm it again.
+	public virtual void OnMouseDown()
+	{
+		wasArmed = bonusBreak == 1;
+	}
+
 	public virtual void OnMouseExit()
 	{
 		renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_break");
@@ -33,7 +41,7 @@ public class m3_button_break : MonoBehaviour
 
 	public virtual void OnMouseUpAsButton()
 	{
-		if (!match3.darkScreenLock && !match3.endLevel && bonusBreak != 1 && m3_button_freeze.bonusSwap != 1 && m3_button_freeze.bonusSwap != 2 && m3_menu.BonusHave >= 1 && match3.bonusBreakCount >= m3_menu.bonusBNeed)
+		if (!wasArmed && !match3.darkScreenLock && !match3.endLevel && bonusBreak != 1 && m3_button_freeze.bonusSwap != 1 && m3_button_freeze.bonusSwap != 2 && m3_menu.BonusHave >= 1 && match3.bonusBreakCount >= m3_menu.bonusBNeed)
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_break_pressed");
 			music_sounds_match3.numSoundM3 = 2;

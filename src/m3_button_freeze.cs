@@ -15,6 +15,8 @@ public class m3_button_freeze : MonoBehaviour
 	[NonSerialized]
 	public static int bonusSwap;
 
+	private bool wasArmed;
+
 	public virtual void Start()
 	{
 		bonusFreeze = 0;
@@ -39,6 +41,12 @@ public class m3_button_freeze : MonoBehaviour
 		}
 	}
 
+	// A press on the button while it is armed is match3's cancel; its release must not arm it again.
+	public virtual void OnMouseDown()
+	{
+		wasArmed = bonusSwap == 1 || bonusSwap == 2;
+	}
+
 	public virtual void OnMouseExit()
 	{
 		renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_swap");
@@ -46,7 +54,7 @@ public class m3_button_freeze : MonoBehaviour
 
 	public virtual void OnMouseUpAsButton()
 	{
-		if (!match3.darkScreenLock && !match3.endLevel && (bonusSwap == 0 || bonusSwap == 10) && m3_button_break.bonusBreak != 1 && m3_menu.BonusHave >= 2 && match3.bonusSwapCount >= m3_menu.bonusSNeed)
+		if (!wasArmed && !match3.darkScreenLock && !match3.endLevel && (bonusSwap == 0 || bonusSwap == 10) && m3_button_break.bonusBreak != 1 && m3_menu.BonusHave >= 2 && match3.bonusSwapCount >= m3_menu.bonusSNeed)
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_swap_pressed");
 			music_sounds_match3.numSoundM3 = 2;

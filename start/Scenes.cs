@@ -212,6 +212,8 @@ public static class Scenes
 		Put("m3_window_tryAgain/try", 80, -60);
 		Put("h_studying", 0, 2222, typeof(h_studying));
 		foreach (string part in new string[] { "window", "pointer_grp", "dark", "OK", "icon" }) Put("h_studying/" + part, 0, 0);
+		Put("m3_window_howPlay", 0, 2222, typeof(m3_window_howPlay));
+		Put("m3_window_howPlay/OK", 0, -150);
 	}
 
 	// A gem: its "plane" falls and slides into place, "plane/gem" takes the pointer.

@@ -116,4 +116,117 @@ public class Match3ControlsTests : Match3World
 		Assert.Equal(2, m3_button_clock.canCreateHint);
 		Assert.Empty(Engine.errors);
 	}
+
+	// Every power-up unlocked and taught.
+	void PowerUps()
+	{
+		Option(24, 3);
+		Option(27, 3);
+		Level(0);
+		NoRuns();
+	}
+
+	static UnityEngine.Object Sprite(int col, int row) { return (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[col])[row]; }
+
+	[Fact]
+	public void AFullBreakGaugeArmsTheBreakThatRemovesTheCellClicked()
+	{
+		PowerUps();
+		match3.bonusBreakCount = m3_menu.bonusBNeed;
+		Do("wait 0.1");
+		Assert.Equal(6, At("m3_menu/button_break_lock").y);
+		UnityEngine.Object gem = Sprite(5, 4);
+		Do("click m3_button_break");
+		Assert.Equal(1, m3_button_break.bonusBreak);
+		Do("click " + At(5, 4), "wait 0.1");
+		Assert.False(gem);
+		Assert.Equal(0, m3_button_break.bonusBreak);
+		Assert.Equal(0, match3.bonusBreakCount);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void APressOnTheMenuCancelsTheBreakAndSpendsIt()
+	{
+		PowerUps();
+		match3.bonusBreakCount = m3_menu.bonusBNeed;
+		UnityEngine.Object gem = Sprite(5, 4);
+		Do("click m3_button_break", "click m3_button_break", "click " + At(5, 4), "wait 0.1");
+		Assert.True(gem);
+		Assert.Equal(0, m3_button_break.bonusBreak);
+		Assert.Equal(0, match3.bonusBreakCount);
+		Assert.Empty(Engine.errors);
+	}
+
+	static int Count(string kind)
+	{
+		int n = 0;
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) if (Gem(c, r) == kind) n++;
+		}
+		return n;
+	}
+
+	[Fact]
+	public void TheColourSwapPicksAColourPreviewsItOnAnotherAndConfirms()
+	{
+		PowerUps();
+		match3.bonusSwapCount = m3_menu.bonusSNeed;
+		int g08 = Count("Gem08"), g18 = Count("Gem18");
+		Do("click m3_button_freeze", "click " + At(5, 4));
+		Assert.Equal(2, m3_button_freeze.bonusSwap);
+		Do("move " + At(6, 4));
+		Assert.Equal(0, Count("Gem18"));
+		Assert.Equal(g08 + g18, Count("Gem08"));
+		Do("click " + At(6, 4));
+		Assert.Equal(0, m3_button_freeze.bonusSwap);
+		Assert.Equal(0, match3.bonusSwapCount);
+		Assert.Contains("sound music_sounds_match3/bonus: bonus59", Engine.lines);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void APressOnTheMenuCancelsTheColourSwapAndPutsThePreviewBack()
+	{
+		PowerUps();
+		match3.bonusSwapCount = m3_menu.bonusSNeed;
+		Do("click m3_button_freeze", "click " + At(5, 4), "move " + At(6, 4), "click m3_button_freeze", "wait 0.1");
+		Assert.Equal(10, m3_button_freeze.bonusSwap);
+		Assert.Equal("Gem18", Gem(6, 4));
+		Assert.Equal(m3_menu.bonusSNeed, match3.bonusSwapCount);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void AFullLightningGaugeArmsTheButtonThatStrikesTenCells()
+	{
+		PowerUps();
+		match3.bonusLightningCount = m3_menu.bonusLNeed;
+		Do("wait 0.1");
+		Assert.Equal(2, m3_button_lightning.bonusLightning);
+		UnityEngine.Object[] gems = new UnityEngine.Object[match3.fieldCols * match3.fieldRows];
+		for (int i = 0; i < gems.Length; i++) gems[i] = Sprite(i / match3.fieldRows, i % match3.fieldRows);
+		Do("click m3_button_lightning", "wait 0.1");
+		int struck = 0;
+		foreach (UnityEngine.Object g in gems) if (g != null && !g) struck++;
+		Assert.Equal(10, struck);
+		Assert.Equal(0, m3_button_lightning.bonusLightning);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void AFirstFullGaugeShowsItsTutorialThenHowToPlayGivesTheBoardBack()
+	{
+		Option(24, 1);
+		Level(0);
+		Do("wait 2");
+		Assert.Equal(5, At("h_studying").y);
+		Assert.True(match3.darkScreenLock);
+		Assert.Equal(1, Option(27));
+		Do("click h_studying/OK", "wait 1.5");
+		Assert.Equal(0, At("m3_window_howPlay").y);
+		Do("click m3_window_howPlay/OK", "wait 0.1");
+		Assert.False(match3.darkScreenLock);
+		Assert.Empty(Engine.errors);
+	}
 }
