@@ -123,7 +123,6 @@ public class Match3ControlsTests : Match3World
 		Option(24, 3);
 		Option(27, 3);
 		Level(0);
-		NoRuns();
 	}
 
 	static UnityEngine.Object Sprite(int col, int row) { return (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[col])[row]; }
@@ -171,6 +170,7 @@ public class Match3ControlsTests : Match3World
 	public void TheColourSwapPicksAColourPreviewsItOnAnotherAndConfirms()
 	{
 		PowerUps();
+		NoRuns();
 		match3.bonusSwapCount = m3_menu.bonusSNeed;
 		int g08 = Count("Gem08"), g18 = Count("Gem18");
 		Do("click m3_button_freeze", "click " + At(5, 4));
@@ -189,6 +189,7 @@ public class Match3ControlsTests : Match3World
 	public void APressOnTheMenuCancelsTheColourSwapAndPutsThePreviewBack()
 	{
 		PowerUps();
+		NoRuns();
 		match3.bonusSwapCount = m3_menu.bonusSNeed;
 		Do("click m3_button_freeze", "click " + At(5, 4), "move " + At(6, 4), "click m3_button_freeze", "wait 0.1");
 		Assert.Equal(10, m3_button_freeze.bonusSwap);
@@ -227,6 +228,28 @@ public class Match3ControlsTests : Match3World
 		Assert.Equal(0, At("m3_window_howPlay").y);
 		Do("click m3_window_howPlay/OK", "wait 0.1");
 		Assert.False(match3.darkScreenLock);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void TheFreezeIsAskedPlacedOnAGemAndEarnedByClearingItWhichStopsTheClock()
+	{
+		Option(20, 1);
+		Option(29, 1);
+		PowerUps();
+		match3.bonusFreezeCount = m3_menu.bonusFNeed;
+		Do("wait 0.1");
+		Assert.Equal(2, m3_button_freeze.bonusFreeze);
+		Do("wait 98");
+		Assert.Equal(10, m3_button_freeze.bonusFreeze);
+		int c = (int)match3.freezeGemPos.x, r = (int)match3.freezeGemPos.y;
+		Assert.Equal(2, ((GameObject)Sprite(c, r)).transform.Find("plane").childCount);
+		match3.bonusBreakCount = m3_menu.bonusBNeed;
+		Do("click m3_button_break", "click " + At(c, r), "wait 0.1");
+		Assert.Equal(1, m3_button_freeze.bonusFreeze);
+		float left = m3_timeLine.timeLeft;
+		Do("wait 5");
+		Assert.Equal(left, m3_timeLine.timeLeft);
 		Assert.Empty(Engine.errors);
 	}
 }
