@@ -30,6 +30,7 @@ public class Match3ControlsTests : Match3World
 		m3_timeLine.timeLeft = 1;
 		Do("wait 1.1");
 		Assert.True(darkScreen.timeLevelOut);
+		Assert.Contains("sound music_sounds_match3/timer: tick", Engine.lines);
 		Do("wait 3");
 		Assert.Equal(0, At("m3_window_tryAgain").y);
 		Do("click m3_window_tryAgain/try", "wait 2.5");

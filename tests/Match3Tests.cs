@@ -71,6 +71,19 @@ public abstract class Match3World : World
 public class Match3Tests : Match3World
 {
 	[Fact]
+	public void TheNextLevelClockPlaysWhileTheLevelLoadsThenGoes()
+	{
+		Do("scene nextLevel_scene", "wait 0.6");
+		Assert.Equal("match3_scene", Application.loadedLevelName);
+		Assert.True(Engine.Find("nextlevel/p_glow/p_clock").transform.particleSystem.enableEmission);
+		Do("wait 2");
+		Assert.False(Engine.Find("nextlevel/p_glow/p_clock").transform.particleSystem.enableEmission);
+		Do("wait 3");
+		Assert.Null(Engine.Find("nextlevel"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void TwoClicksOnNeighboursThatMakeARunClearItsCellsForPoints()
 	{
 		Level(0);
