@@ -145,6 +145,22 @@ public class Match3Tests : Match3World
 	}
 
 	[Fact]
+	public void ADoubleClickFiresABomb()
+	{
+		Level(0);
+		NoRuns();
+		SetGem(5, 4, "GemBomb01");
+		Do("click " + At(9, 2), "click " + At(10, 2), "wait 0.5");
+		UnityEngine.Object corner = (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[6])[5];
+		UnityEngine.Object outside = (UnityEngine.Object)((IList)((UnityScript.Lang.Array)Field("spriteArray"))[7])[4];
+		Do("click " + At(5, 4), "click " + At(5, 4), "wait 0.1");
+		Assert.False(corner);
+		Assert.True(outside);
+		Assert.Equal(48, match3.MoveCount);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void ABombCaughtInABlastFiresToo()
 	{
 		Level(0);
