@@ -194,6 +194,29 @@ public class Match3Tests : Match3World
 		Assert.Empty(Engine.errors);
 	}
 
+	static int Alive() { return Engine.Roots().FindAll(g => g.name == "cell(Clone)").Count; }
+
+	[Fact]
+	public void BelowHalfTheCellsANewOneIsBornAfterItsFirstTimeTutorial()
+	{
+		Level(2);
+		NoRuns();
+		SetGem(5, 5, "GemBomb04");
+		SetGem(5, 2, "GemBomb04");
+		SetGem(5, 9, "GemBomb04");
+		SetGem(9, 5, "GemBomb04");
+		Do("click " + At(5, 5), "click " + At(6, 5), "wait 2");
+		int alive = Alive();
+		Do("wait 37");
+		Assert.True(At("h_studying").y < 500);
+		Assert.True(match3.darkScreenLock);
+		Do("click h_studying/OK", "wait 2");
+		Assert.False(match3.darkScreenLock);
+		Assert.Equal(alive + 1, Alive());
+		Assert.Equal(1, ((UnityScript.Lang.Array)saveGame.PlayerOptions[28])[1]);
+		Assert.Empty(Engine.errors);
+	}
+
 	[Fact]
 	public void ABoardWithNoMovesIsReshuffledAndPlayGoesOn()
 	{

@@ -74,6 +74,9 @@ namespace UnityEngine
 
 		public Transform transform { get { return own; } }
 
+		// Reached late-bound by the scripts (match3.cellCreate plays "cell_born" on a new cell).
+		public Animation animation { get { return (Animation)GetComponent(typeof(Animation)); } }
+
 		public Component AddComponent(Type type)
 		{
 			Component c = (Component)Activator.CreateInstance(type);
