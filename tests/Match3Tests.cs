@@ -205,9 +205,9 @@ public class Match3Tests : Match3World
 		SetGem(5, 2, "GemBomb04");
 		SetGem(5, 9, "GemBomb04");
 		SetGem(9, 5, "GemBomb04");
-		Do("click " + At(5, 5), "click " + At(6, 5), "wait 2");
+		Do("click " + At(5, 5), "click " + At(6, 5), "wait 20");
 		int alive = Alive();
-		Do("wait 37");
+		Do("wait 19");
 		Assert.True(At("h_studying").y < 500);
 		Assert.True(match3.darkScreenLock);
 		Do("click h_studying/OK", "wait 2");
