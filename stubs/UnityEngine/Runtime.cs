@@ -467,7 +467,7 @@ namespace UnityEngine
 			for (float t = 0; t < seconds - 0.0001f && !quit; t += step) Frame();
 		}
 
-		// A new world: nothing in it, time at zero (the tests start each case from here).
+		// A new world: nothing in it, time at zero, the same random draws (the tests start each case from here).
 		public static void Reset()
 		{
 			foreach (Transform t in roots) Mark(t);
@@ -481,6 +481,7 @@ namespace UnityEngine
 			nextLevel = null;
 			quit = false;
 			Time.now = Time.levelStart = 0;
+			Random.generator = new System.Random(1);
 		}
 	}
 }
