@@ -28,24 +28,7 @@ public class mus_surv : MonoBehaviour
 		this.music = base.transform.Find("music");
 		music_sounds.soundFade = 1;
 		mus_surv.soundClick = 0;
-		this.SoundPlay(this.music, this.Maudio1, (float)0, 2);
-	}
-
-	public virtual void SoundPlay(Transform t, AudioClip c, float a, int b)
-	{
-		t.audio.Stop();
-		t.audio.clip = c;
-		if (b == 1) {
-			t.audio.volume = (float)window_options.optionsSound * 0.01f * a;
-			if (window_options.optionsSound > 0) {
-				t.audio.Play();
-			}
-		} else if (b == 2) {
-			t.audio.volume = (float)window_options.optionsMusic * 0.01f * a;
-			if (window_options.optionsMusic > 0) {
-				t.audio.Play();
-			}
-		}
+		music_sounds.SoundPlay(this.music, this.Maudio1, (float)0, 2);
 	}
 
 	public virtual void sFade()
@@ -77,7 +60,7 @@ public class mus_surv : MonoBehaviour
 		this.sFade();
 		this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
 		if (mus_surv.soundClick == 1) {
-			this.SoundPlay(this.buttons, this.audio1, (float)1, 1);
+			music_sounds.SoundPlay(this.buttons, this.audio1, (float)1, 1);
 			mus_surv.soundClick = 0;
 		}
 	}

@@ -65,13 +65,14 @@ public class music_sounds : MonoBehaviour
 		music_sounds.soundFade = 1;
 		music_sounds.numSound = 0;
 		music_sounds.numSound2 = 0;
-		this.SoundPlay(this.music, this.Maudio1, (float)0, 2);
+		SoundPlay(this.music, this.Maudio1, (float)0, 2);
 	}
 
 	/// <summary>
-	/// b 1 uses the sound option, 2 the music option, as music_sounds_sm.SoundPlay.
+	/// b 1 uses the sound option, 2 the music option, as music_sounds_sm.SoundPlay; the other
+	/// scenes' new sound players play through it too.
 	/// </summary>
-	public virtual void SoundPlay(Transform t, AudioClip c, float a, int b)
+	public static void SoundPlay(Transform t, AudioClip c, float a, int b)
 	{
 		t.audio.Stop();
 		t.audio.clip = c;
@@ -150,13 +151,13 @@ public class music_sounds : MonoBehaviour
 		// Buttons 1-4 and 11-13, windows and hints 7-10, the rain loop 31, the rest on other.
 		if (music_sounds.numSound > 0) {
 			if (music_sounds.numSound <= 4 || music_sounds.numSound >= 11 && music_sounds.numSound <= 13) {
-				this.SoundPlay(this.buttons, this.clipOf(music_sounds.numSound), (float)1, 1);
+				SoundPlay(this.buttons, this.clipOf(music_sounds.numSound), (float)1, 1);
 			} else if (music_sounds.numSound <= 10) {
-				this.SoundPlay(this.windows, this.clipOf(music_sounds.numSound), (float)1, 1);
+				SoundPlay(this.windows, this.clipOf(music_sounds.numSound), (float)1, 1);
 			} else if (music_sounds.numSound == 31) {
-				this.SoundPlay(this.rain, this.audio31, 0.5f, 1);
+				SoundPlay(this.rain, this.audio31, 0.5f, 1);
 			} else {
-				this.SoundPlay(this.other, this.clipOf(music_sounds.numSound), (float)1, 1);
+				SoundPlay(this.other, this.clipOf(music_sounds.numSound), (float)1, 1);
 			}
 			music_sounds.numSound = 0;
 		}
@@ -165,7 +166,7 @@ public class music_sounds : MonoBehaviour
 			this.rain.audio.Stop();
 			music_sounds.numSound2 = 0;
 		} else if (music_sounds.numSound2 > 0) {
-			this.SoundPlay(this.other2, this.clipOf(music_sounds.numSound2), (float)1, 1);
+			SoundPlay(this.other2, this.clipOf(music_sounds.numSound2), (float)1, 1);
 			music_sounds.numSound2 = 0;
 		}
 	}

@@ -79,27 +79,7 @@ public class music_sounds_match3 : MonoBehaviour
 		this.music = base.transform.Find("music");
 		music_sounds_match3.numSoundM3 = 0;
 		music_sounds_match3.numSoundM3t = 0;
-		this.SoundPlay(this.music, this.Maudio1, (float)1, 2);
-	}
-		
-	/// <summary>
-	/// b 1 uses the sound option, 2 the music option, as in music_sounds_sm.
-	/// </summary>
-	public virtual void SoundPlay(Transform t, AudioClip c, float a, int b)
-	{
-		t.audio.Stop();
-		t.audio.clip = c;
-		if (b == 1) {
-			t.audio.volume = (float)window_options.optionsSound * 0.01f * a;
-			if (window_options.optionsSound > 0) {
-				t.audio.Play();
-			}
-		} else if (b == 2) {
-			t.audio.volume = (float)window_options.optionsMusic * 0.01f * a;
-			if (window_options.optionsMusic > 0) {
-				t.audio.Play();
-			}
-		}
+		music_sounds.SoundPlay(this.music, this.Maudio1, (float)1, 2);
 	}
 		
 	public virtual void Update()
@@ -120,7 +100,7 @@ public class music_sounds_match3 : MonoBehaviour
 		case 31: c = this.audio31; break;
 		case 61: c = this.audio61; break;
 		}
-		if (c != null) this.SoundPlay(music_sounds_match3.numSoundM3 < 13 ? this.buttons : this.gems, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(music_sounds_match3.numSoundM3 < 13 ? this.buttons : this.gems, c, (float)1, 1);
 		music_sounds_match3.numSoundM3 = 0;
 		c = null;
 		switch (music_sounds_match3.numSoundM3b) {
@@ -129,7 +109,7 @@ public class music_sounds_match3 : MonoBehaviour
 		case 3: c = this.bomb3; break;
 		case 4: c = this.bomb4; break;
 		}
-		if (c != null) this.SoundPlay(this.bombs, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(this.bombs, c, (float)1, 1);
 		music_sounds_match3.numSoundM3b = 0;
 		c = null;
 		switch (music_sounds_match3.numSoundM3bb) {
@@ -139,7 +119,7 @@ public class music_sounds_match3 : MonoBehaviour
 		case 62: c = this.bonus62; break;
 		case 64: c = this.bonus64; break;
 		}
-		if (c != null) this.SoundPlay(this.bonus, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(this.bonus, c, (float)1, 1);
 		music_sounds_match3.numSoundM3bb = 0;
 		c = null;
 		switch (music_sounds_match3.numSoundM3c) {
@@ -148,19 +128,19 @@ public class music_sounds_match3 : MonoBehaviour
 		case 3: c = this.cell3; break;
 		case 4: c = this.cell4; break;
 		}
-		if (c != null) this.SoundPlay(this.cells, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(this.cells, c, (float)1, 1);
 		music_sounds_match3.numSoundM3c = 0;
 		if (music_sounds_match3.numSoundM3c2 == 1) {
-			this.SoundPlay(this.cells, this.darkCell, (float)1, 1);
+			music_sounds.SoundPlay(this.cells, this.darkCell, (float)1, 1);
 			music_sounds_match3.numSoundM3c2 = 0;
 		}
 		if (music_sounds_match3.numSoundM3m == 1) {
-			this.SoundPlay(this.gems, this.match, 0.7f, 1);
+			music_sounds.SoundPlay(this.gems, this.match, 0.7f, 1);
 			music_sounds_match3.numSoundM3m = 0;
 		}
 		// Held: the tick loops while the state is 1 and stops when it leaves 1.
 		if (music_sounds_match3.numSoundM3t == 1 && !this.timer.audio.isPlaying) {
-			this.SoundPlay(this.timer, this.tick, (float)1, 1);
+			music_sounds.SoundPlay(this.timer, this.tick, (float)1, 1);
 		} else if (music_sounds_match3.numSoundM3t != 1 && this.timer.audio.isPlaying) {
 			this.timer.audio.Stop();
 		}
