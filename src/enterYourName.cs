@@ -141,7 +141,7 @@ public partial class EnterYourName : MonoBehaviour {
 	/// </summary>
 	public void changeLength(){
 		
-		string partTwo = null;
+		string partTwo = "";
 		string partAll = null;
 		
 		// Only even lengths can be two equal halves, so odd names skip straight to the length cap.
@@ -183,8 +183,7 @@ public partial class EnterYourName : MonoBehaviour {
 				
 				for(int i=0; i<newHalf; i++){
 					
-					// partTwo starts as null; concatenating a char onto null in C# yields a
-					// one-character string, so no initial value is needed.
+					// partTwo starts empty, so an emptied name collapses to "" rather than null.
 					partTwo=partTwo+newName[i];
 				}
 				

@@ -132,18 +132,20 @@ public class saveGame : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A player with no file yet starts with a new player's rows.
+	/// A player with no file yet starts with a new player's rows. The house chosen in My Houses
+	/// (row 5) becomes the current house.
 	/// </summary>
 	static void loadPlayer(string name)
 	{
 		if (!File.Exists(playerPath(name))) {
 			newPlayer(name);
-			return;
+		} else {
+			saveFile f = read(playerPath(name));
+			PlayerOptions = rows(f.PlayerOptions);
+			shopOptions = rows(f.shopOptions);
+			achOptions = rows(f.achOptions);
 		}
-		saveFile f = read(playerPath(name));
-		PlayerOptions = rows(f.PlayerOptions);
-		shopOptions = rows(f.shopOptions);
-		achOptions = rows(f.achOptions);
+		EnterYourName.currentHouse = Convert.ToInt32(((IList)PlayerOptions[5])[1]);
 	}
 
 	static void saveList()

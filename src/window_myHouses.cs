@@ -69,7 +69,7 @@ textWarnings.GetComponent<TextMesh>().text = "";
 public void changeLength() {
 int half = (int)(newName.Length * 0.5f);
 int varka = 0;
-string endName = null;	string lastMad = null;
+string endName = "";	string lastMad = null;
 int varlength;
 int k;
 if (half * 2 == newName.Length) {

@@ -57,7 +57,8 @@ public static class Program
 			if (rest == "") {
 				foreach (GameObject g in Engine.Roots()) Show(g.transform);
 			} else {
-				Show(Engine.Find(rest).transform);
+				GameObject g = Engine.Find(rest);
+				if (g == null) Engine.Print("no object " + rest); else Show(g.transform);
 			}
 			break;
 		case "scene":

@@ -97,7 +97,7 @@ public static class Scenes
 		Put("enterYourName/window_delete/OK", -70, -40);
 		Put("enterYourName/window_delete/Cancel", 70, -40);
 		Put("enterYourName/window_Players", 0, 800);
-		for (int i = 1; i <= 10; i++) Put("enterYourName/window_Players/text_player" + i, -60, 170 - 30 * i);
+		for (int i = 1; i <= 10; i++) Put("enterYourName/window_Players/text_player" + i, -60, 120 - 27 * i);
 		Put("enterYourName/window_Players/OK", -60, -200);
 		Put("enterYourName/window_Players/Cancel", 60, -200);
 		Put("enterYourName/window_Players/plus", 150, 100);

@@ -14,7 +14,9 @@ public class ProfileTests : World
 
 	static void AnotherProfile(string typed)
 	{
-		Do("click enterYourName/text_clickHere", "wait 1", "click " + players + "plus", "wait 0.5", "type " + typed, "click enterYourName/window_all/OK", "wait 0.5");
+		Do("click enterYourName/text_clickHere", "wait 1", "click " + players + "plus", "wait 0.5");
+		Typing(typed);
+		Do("click enterYourName/window_all/OK", "wait 0.5");
 	}
 
 	[Fact]
@@ -34,7 +36,7 @@ public class ProfileTests : World
 	}
 
 	[Theory]
-	[InlineData("", "You cannot use this name.")]
+	[InlineData("Bo\b\b", "You cannot use this name.")]
 	[InlineData("Bo;b", "You cannot use this name.")]
 	[InlineData("Anna", "This name already exists.")]
 	[InlineData("Carl", "This name already exists.")]
@@ -76,14 +78,17 @@ public class ProfileTests : World
 	{
 		FirstProfile("Anna");
 		AnotherProfile("Bob");
-		Do("click " + players + "text_player1", "click " + players + "minus", "wait 0.5", "click enterYourName/window_delete/Cancel", "wait 0.5");
+		AnotherProfile("Cid");
+		Do("click " + players + "text_player2", "click " + players + "minus", "wait 0.5", "click enterYourName/window_delete/Cancel", "wait 0.5");
+		Assert.Equal("Bob", Text(players + "text_player2"));
+		Do("click " + players + "text_player2", "click " + players + "minus", "wait 0.5", "click enterYourName/window_delete/OK", "wait 0.5");
 		Assert.Equal("Anna", Text(players + "text_player1"));
-		Do("click " + players + "text_player1", "click " + players + "minus", "wait 0.5", "click enterYourName/window_delete/OK", "wait 0.5");
-		Assert.Equal("Bob", Text(players + "text_player1"));
-		Assert.Equal("noName", Text(players + "text_player2"));
-		Assert.False(File.Exists(Path.Combine(dataPath, "Anna.xml")));
+		Assert.Equal("Cid", Text(players + "text_player2"));
+		Assert.Equal("noName", Text(players + "text_player3"));
+		Assert.False(File.Exists(Path.Combine(dataPath, "Bob.xml")));
+		Assert.True(File.Exists(Path.Combine(dataPath, "Anna.xml")));
 		Restart();
 		Do("wait 3");
-		Assert.Equal("Bob", Text(players + "text_player1"));
+		Assert.Equal("Cid", Text(players + "text_player2"));
 	}
 }

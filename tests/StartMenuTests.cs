@@ -51,10 +51,13 @@ public class StartMenuTests : World
 		Assert.Equal(closes, At("window_myHouses/window_Houses").y > 1000);
 		Assert.Equal(!closes, window_options.optionsLock);
 		Assert.Equal(unlocked > 0 ? "Villa" : "Locked", Text("window_myHouses/window_Houses/name02"));
+		Restart();
+		Do("wait 3");
+		Assert.Equal(house * 170 - 170, At("window_myHouses/window_Houses/active").x);
 	}
 
 	[Theory]
-	[InlineData("", "You cannot use this name.")]
+	[InlineData("Ho\b\b", "You cannot use this name.")]
 	[InlineData("Ho.me", "You cannot use this name.")]
 	[InlineData("My Home", "This name already exists.")]
 	[InlineData("Cottage", "")]
@@ -64,7 +67,8 @@ public class StartMenuTests : World
 		((IList)saveGame.PlayerOptions[6])[1] = 1;
 		Do("click sm_button_houses", "wait 1", "click window_myHouses/window_Houses/myHouse2", "wait 0.5");
 		Assert.Equal(-210, At("window_myHouses/window_name").y);
-		Do("type " + typed, "click window_myHouses/window_name/OK", "wait 0.5");
+		Typing(typed);
+		Do("click window_myHouses/window_name/OK", "wait 0.5");
 		Assert.Equal(warning, Text("window_myHouses/window_name/warning"));
 		Assert.Equal(warning == "" ? typed : "Need Name", Option(2));
 		Assert.Equal(Option(2), Text("window_myHouses/window_Houses/name02"));

@@ -44,6 +44,14 @@ public abstract class World
 		foreach (string c in commands) Program.Command(c);
 	}
 
+	// Types TEXT as a player does: each backspace in it is a key press of its own.
+	protected static void Typing(string text)
+	{
+		string[] parts = text.Split('\b');
+		Do("type " + parts[0]);
+		for (int i = 1; i < parts.Length; i++) Do("key Backspace", "type " + parts[i]);
+	}
+
 	// Whether the current player's game has been written to the save.
 	protected bool GameSaved() { return File.Exists(Path.Combine(dataPath, EnterYourName.currentName + ".xml")); }
 
