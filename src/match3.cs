@@ -319,6 +319,8 @@ public partial class match3 : MonoBehaviour
         if (gemsLevel > 20) gemsLevel = 0;  
 
         timeOverLock = false;
+        darkScreenLock = false;
+        moveDownList.Clear();
 
         studyCellFirst = OptionValue(saveGame.PlayerOptions[28]);
         studyFreezeFirst = OptionValue(saveGame.PlayerOptions[29]);  

@@ -284,10 +284,12 @@ public static class Scenes
 			Prefab("match3/" + art);
 		}
 		foreach (string fx in new string[] { "p_cell_born", "p_cell_broke", "p_cell1_broke", "p_cell2_broke", "p_cell3_broke", "p_gem_broke", "p_cell_ice_broke", "bombsCreate",
-			"p_bomb01", "p_bomb02", "p_bomb_broke", "p_freeze", "p_brightGemBoom", "p_bonusBFlow", "p_bonusFFlow", "p_bonusSFlow", "p_bonusMFlow", "p_hint", "p_hintChaine",
+			"p_bomb01", "p_bomb02", "p_bomb_broke", "p_freeze", "p_brightGemBoom", "p_bonusBFlow", "p_bonusFFlow", "p_bonusSFlow", "p_bonusMFlow",
 			"p_bonusBreakCursor", "p_bonusSwapCursor1", "p_bonusSwapCursor2", "bonusLightning", "p_moveMode" }) {
 			Prefab("particles/match3/" + fx);
 		}
+		Prefab("particles/match3/p_hint", typeof(m3_hint));
+		Prefab("particles/match3/p_hintChaine", typeof(m3_hint));
 		for (int i = 0; i <= 50; i++) Prefab("match3/decor/Level_decor_" + i.ToString("00"));
 		foreach (string move in new string[] { "D", "L", "R", "U" }) {
 			for (int i = 1; i <= 4; i++) Clip("move_drag" + move + i, 0.2f, 0, 0);

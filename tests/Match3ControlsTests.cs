@@ -74,6 +74,13 @@ public class Match3ControlsTests : Match3World
 		Level(0);
 		Do("click m3_button_pause", "wait 1", "click m3_window_Exit/window_Exit/" + button, "wait 2.5");
 		Assert.Equal(scene, Application.loadedLevelName);
+		if (button == "exit") Do("click h_menu_shop/button_start", "wait 3");
+		// The level played next takes a move and pauses again.
+		int[] s = Swap(true);
+		Do("click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 1");
+		Assert.Equal(49, match3.MoveCount);
+		Do("click m3_button_pause", "wait 1");
+		Assert.Equal(0, At("m3_window_Exit").y);
 		Assert.Empty(Engine.errors);
 	}
 

@@ -241,7 +241,32 @@ public class Match3Tests : Match3World
 		Do("wait 2");
 		Assert.Null(Engine.Find("p_hint(Clone)"));
 		Do("wait 3");
-		Assert.NotNull(Engine.Find("p_hint(Clone)"));
+		Assert.Equal(1, Hints());
+		Do("wait 15");
+		Assert.Equal(1, Hints());
+		int[] s = Swap(true);
+		Do("click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 0.5");
+		Assert.Equal(0, Hints());
+		Assert.Empty(Engine.errors);
+	}
+
+	static int Hints() { return Engine.Roots().FindAll(g => g.name == "p_hint(Clone)").Count; }
+
+	[Fact]
+	public void ALevelLeftWhileGemsFallLeavesTheNextOnePlayable()
+	{
+		Level(0);
+		NoRuns();
+		SetGem(4, 2, "Gem03");
+		SetGem(5, 2, "Gem03");
+		SetGem(6, 3, "Gem03");
+		Do("click " + At(6, 3), "click " + At(6, 2));
+		for (int i = 0; i < 50 && match3.moveDownList.length == 0; i++) Do("wait 0.02");
+		Assert.NotEqual(0, match3.moveDownList.length);
+		Level(0);
+		int[] s = Swap(true);
+		Do("click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 1");
+		Assert.Equal(49, match3.MoveCount);
 		Assert.Empty(Engine.errors);
 	}
 
