@@ -220,16 +220,17 @@ public static class Scenes
 		Clip("w_wantBuy_down", 0.5f, 0, 100);
 		Clip("w_wantBuy_up", 0.5f, 0, 1111);
 		// The wizard: his speech bubble shows above the shop, right of the house.
-		Put("h_wizard", -15, 0, typeof(h_wizard));
+		Put("h_wizard", -15, 0, typeof(h_wizard), typeof(wizPowerUp_study));
 		Put("h_wizard/Wizard", 250, -180);
 		Clip("speakCloud_start", 0.3f, 330, 80);
 		HouseRest();
 	}
 
-	// The house's tutorial overlay, environment, lamps, fireworks window, fountain button and hidden-object round.
+	// The house's tutorial overlay (with the power-up lessons' particles), environment, lamps, fireworks window, fountain button and hidden-object round.
 	static void HouseRest()
 	{
 		Put("h_studying", 0, 2222, typeof(h_studying));
+		for (int i = 1; i <= 3; i++) Prefab("particles/match3/p_btnBonus" + i);
 		Put("h_anim_env", 0, 0, typeof(h_anim_env));
 		Prefab("house_location/cloud_deathSmoke");
 		Put("lamp_1", -250, 150, typeof(lamp_swing));

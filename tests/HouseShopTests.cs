@@ -93,6 +93,42 @@ public class HouseShopTests : World
 		Assert.Equal(0, h_wantBuy_window.wWantBuy);
 	}
 
+	[Fact]
+	public void ANewPurchaseGivesTheNextPowerUpWithItsLesson()
+	{
+		h_wantBuy_window.wWantBuyHide = true;
+		House(5000);
+		Buy("column", 1);
+		Do("wait 1");
+		Assert.Equal(1, ((Array)saveGame.PlayerOptions[24])[1]);
+		Assert.Equal("windows_options/study_PowerUp", Texture("h_studying/window"));
+		Assert.Equal("windows_options/powerUp_study_B", Texture("h_studying/icon"));
+		Assert.True(h_menu_shop.menuShopLock);
+		Assert.True(GameSaved());
+		Do("click h_studying/OK", "wait 2");
+		Assert.Equal(0, h_studying.study);
+		Assert.False(h_menu_shop.menuShopLock);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void WithAllThreeGivenTheNextPurchaseShowsTheLastLessonAndTheLessonsEnd()
+	{
+		h_wantBuy_window.wWantBuyHide = true;
+		((Array)saveGame.PlayerOptions[24])[1] = 3;
+		House(5000);
+		Buy("column", 1);
+		Do("wait 1");
+		Assert.Equal("windows_options/study_continue", Texture("h_studying/window"));
+		Do("click h_studying/OK", "wait 2");
+		Assert.Equal(99, wizPowerUp_study.lastBuyStudy);
+		Buy("door", 1);
+		Do("wait 1");
+		Assert.Equal(0, h_studying.study);
+		Assert.Equal(3, ((Array)saveGame.PlayerOptions[24])[1]);
+		Assert.Equal(5000 - 200 - 300, match3.allPointsCount);
+	}
+
 	// Slots 4 and 5 open once four items are bought.
 	[Theory]
 	[InlineData(3, "buy_flowers_active")]
@@ -102,7 +138,7 @@ public class HouseShopTests : World
 		h_wantBuy_window.wWantBuyHide = true;
 		House(5000, owned);
 		Buy("elements", 1);
-		Do("wait 3.5");
+		Do("wait 1", "click h_studying/OK", "wait 3.5");
 		Assert.Equal(owned == 3 ? "New items are" : "", Text("h_wizard/speak_cloud/text1"));
 		Do("click " + Shop + "button_pointerR", "wait 0.1", "move " + Shop + "element_flowers/move/element");
 		Assert.Equal(flowers, Texture(Shop + "element_flowers/move/element"));
