@@ -6,7 +6,7 @@ using UnityEngine;
 /// closes the window and clears optionsLock.
 /// </summary>
 [System.Serializable]
-public class window_exit : MonoBehaviour
+public class window_exit : window_buttons
 {
 	[NonSerialized]
 	public static bool wExit;
@@ -16,46 +16,12 @@ public class window_exit : MonoBehaviour
 	private Transform yes;
 	private Transform no;
 
-	private Ray ray1;
-	private bool click;
-	private int soundOnce;
-
 	public virtual void Start()
 	{
 		windowE = transform.Find("window_Exit");
 		darkBack = transform.Find("window_Exit/darkBack");
 		yes = transform.Find("window_Exit/yes");
 		no = transform.Find("window_Exit/no");
-	}
-
-	/// <summary>
-	/// True while the pointer is inside the 86 by 50 box around t.
-	/// </summary>
-	public virtual bool over(Transform t)
-	{
-		return ray1.origin.x > t.position.x - 43 && ray1.origin.x < t.position.x + 43
-			&& ray1.origin.y > t.position.y - 25 && ray1.origin.y < t.position.y + 25;
-	}
-
-	/// <summary>
-	/// Hover and press of one button, as window_myHouses does it: tex + "_active" under the pointer
-	/// with the hover sound once per entry (soundOnce n), tex + "_pressed" on a press.
-	/// </summary>
-	public virtual void button(Transform t, string tex, int n)
-	{
-		if (over(t)) {
-			t.renderer.material.mainTexture = (Texture)Resources.Load(tex + "_active");
-			if (soundOnce != n) { music_sounds_sm.numSoundSM = 1;
-			soundOnce = n; }
-			if (Input.GetMouseButtonDown(0)) {
-				t.renderer.material.mainTexture = (Texture)Resources.Load(tex + "_pressed");
-				click = true;
-				music_sounds_sm.numSoundSM = 2;
-			}
-		}
-		else {	t.renderer.material.mainTexture = (Texture)Resources.Load(tex);
-			if (soundOnce == n) soundOnce = 0;
-		}
 	}
 
 	public virtual void Update()
@@ -68,13 +34,13 @@ public class window_exit : MonoBehaviour
 			music_sounds_sm.numSoundSM = 5;
 		}
 		if (!click) {
-			button(yes, "windows_options/button_OK", 1);
-			button(no, "windows_options/button_Cancel", 2);
+			button(yes, "windows_options/button_OK", 43, 25, 1);
+			button(no, "windows_options/button_Cancel", 43, 25, 2);
 		}
 		if (Input.GetMouseButtonUp(0)) {
 			click = false;
-			if (over(yes)) Application.Quit();
-			else if (over(no)) {
+			if (over(yes, 43, 25)) Application.Quit();
+			else if (over(no, 43, 25)) {
 				windowE.animation.Play("wExit_2"); darkBack.animation.Play("wExit_back_2");
 				window_options.optionsLock = false;
 				music_sounds_sm.numSoundSM = 6;

@@ -6,7 +6,7 @@ using UnityEngine;
 /// true); the sound and music options are percentages, optionsHints 1 shows hints.
 /// </summary>
 [System.Serializable]
-public class window_options : MonoBehaviour
+public class window_options : window_buttons
 {
 	[NonSerialized]
 	public static bool optionsLock;
@@ -30,10 +30,6 @@ public class window_options : MonoBehaviour
 	private Transform soundText;
 	private Transform musicText;
 
-	private Ray ray1;
-	private bool click;
-	private int soundOnce;
-
 	public virtual void Start()
 	{
 		windowO = transform.Find("window_Options");
@@ -50,15 +46,6 @@ public class window_options : MonoBehaviour
 	}
 
 	/// <summary>
-	/// True while the pointer is inside the box of half width w and half height h around t.
-	/// </summary>
-	public virtual bool over(Transform t, int w, int h)
-	{
-		return ray1.origin.x > t.position.x - w && ray1.origin.x < t.position.x + w
-			&& ray1.origin.y > t.position.y - h && ray1.origin.y < t.position.y + h;
-	}
-
-	/// <summary>
 	/// The hints button shows the small OK while hints are on and the small cancel while off.
 	/// </summary>
 	public virtual string hintsTex()
@@ -71,27 +58,6 @@ public class window_options : MonoBehaviour
 	{
 		soundText.GetComponent<TextMesh>().text = optionsSound + "%";
 		musicText.GetComponent<TextMesh>().text = optionsMusic + "%";
-	}
-
-	/// <summary>
-	/// Hover and press of one button, as window_myHouses does it: tex + "_active" under the pointer
-	/// with the hover sound once per entry (soundOnce n), tex + "_pressed" on a press.
-	/// </summary>
-	public virtual void button(Transform t, string tex, int w, int h, int n)
-	{
-		if (over(t, w, h)) {
-			t.renderer.material.mainTexture = (Texture)Resources.Load(tex + "_active");
-			if (soundOnce != n) { music_sounds_sm.numSoundSM = 1;
-			soundOnce = n; }
-			if (Input.GetMouseButtonDown(0)) {
-				t.renderer.material.mainTexture = (Texture)Resources.Load(tex + "_pressed");
-				click = true;
-				music_sounds_sm.numSoundSM = 2;
-			}
-		}
-		else {	t.renderer.material.mainTexture = (Texture)Resources.Load(tex);
-			if (soundOnce == n) soundOnce = 0;
-		}
 	}
 
 	/// <summary>

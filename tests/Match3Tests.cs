@@ -58,6 +58,15 @@ public abstract class Match3World : World
 		return null;
 	}
 
+	// A board with no runs but Gem03 at (4, 2), (5, 2) and (6, 3): (6, 3) swapped down makes a run below other gems.
+	protected static void RunOfThree()
+	{
+		NoRuns();
+		SetGem(4, 2, "Gem03");
+		SetGem(5, 2, "Gem03");
+		SetGem(6, 3, "Gem03");
+	}
+
 	// Four kinds laid out so that no run stands and no one step makes one.
 	protected static void NoRuns()
 	{
@@ -89,10 +98,7 @@ public class Match3Tests : Match3World
 		Level(0);
 		Assert.Equal("match3_scene", Application.loadedLevelName);
 		// Level 0's alive cells lie in columns 3 to 10, rows 1 to 5: 25 points each.
-		NoRuns();
-		SetGem(4, 2, "Gem03");
-		SetGem(5, 2, "Gem03");
-		SetGem(6, 3, "Gem03");
+		RunOfThree();
 		Do("click " + At(6, 3), "click " + At(6, 2), "wait 2");
 		Assert.True(match3.pointsCount >= 75);
 		Assert.Contains("sound music_sounds_match3/gems: match", Engine.lines);
@@ -256,10 +262,7 @@ public class Match3Tests : Match3World
 	public void ALevelLeftWhileGemsFallLeavesTheNextOnePlayable()
 	{
 		Level(0);
-		NoRuns();
-		SetGem(4, 2, "Gem03");
-		SetGem(5, 2, "Gem03");
-		SetGem(6, 3, "Gem03");
+		RunOfThree();
 		Do("click " + At(6, 3), "click " + At(6, 2));
 		for (int i = 0; i < 50 && match3.moveDownList.length == 0; i++) Do("wait 0.02");
 		Assert.NotEqual(0, match3.moveDownList.length);
