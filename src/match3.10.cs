@@ -11,11 +11,11 @@ public partial class match3 : UnityEngine.MonoBehaviour {
         int rowOffset = 0;
         int pEnd = 0;
         UnityEngine.Transform plane = null;
-        // Up-right source is (n+1, h+1). The column bound is fieldCols - 1, so the rightmost
-        // column never acts as a source here. Because && short-circuits, the bounds tests run
+        // Up-right source is (n+1, h+1). Column bounds here are the full 0..fieldCols-1, as on
+        // the left. Because && short-circuits, the bounds tests run
         // before any index. Cells holding "null" or "unUsed" are skipped, and the sprite at both
         // (n, h) and the source must be truthy.
-        if (((((((((Boo.Lang.Runtime.RuntimeServices.ToBool((((n + 1) >= 0) && ((n + 1) < (fieldCols - 1)))) && Boo.Lang.Runtime.RuntimeServices.ToBool((((h + 1) > 0) && ((h + 1) < fieldRows))))) && (pEnd == 0)) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 1)], string.Empty, new object[] {
+        if (((((((((Boo.Lang.Runtime.RuntimeServices.ToBool((((n + 1) >= 0) && ((n + 1) < fieldCols))) && Boo.Lang.Runtime.RuntimeServices.ToBool((((h + 1) > 0) && ((h + 1) < fieldRows))))) && (pEnd == 0)) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 1)], string.Empty, new object[] {
                             (h + 1)}), "null")))) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 1)], string.Empty, new object[] {
                             (h + 1)}), "unUsed")))) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(spriteArray[n], string.Empty, new object[] {
                             h}))) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(spriteArray[(n + 1)], string.Empty, new object[] {
@@ -179,8 +179,9 @@ public partial class match3 : UnityEngine.MonoBehaviour {
                     0});
         }
         // Two-step search to the right, used when the direct up-right cell is empty ("null"). Only
-        // the column and row-above bounds are checked here, and the rest is tested inside.
-        if ((((Boo.Lang.Runtime.RuntimeServices.ToBool(((n + 1) > 0)) && Boo.Lang.Runtime.RuntimeServices.ToBool(((n + 1) < (fieldCols - 1))))) && Boo.Lang.Runtime.RuntimeServices.ToBool(((h + 1) > 0)))) {
+        // the column and row-above bounds are checked here (row h+2 too, as on the left, before
+        // row h+1 is read), and the rest is tested inside.
+        if ((((Boo.Lang.Runtime.RuntimeServices.ToBool(((n + 1) > 0)) && Boo.Lang.Runtime.RuntimeServices.ToBool(((n + 1) < (fieldCols - 1))))) && Boo.Lang.Runtime.RuntimeServices.ToBool(((h + 1) > 0)) && Boo.Lang.Runtime.RuntimeServices.ToBool(((h + 2) < fieldRows)))) {
             // The search needs (n+1, h+1) empty and (n+2, h+2) in bounds and holding a tile.
             if (((((((((((((pEnd == 0) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 1)], string.Empty, new object[] {
                                     (h + 1)}), "null")))) && Boo.Lang.Runtime.RuntimeServices.ToBool(((n + 2) > 0)))) && Boo.Lang.Runtime.RuntimeServices.ToBool(((n + 2) < fieldCols)))) && Boo.Lang.Runtime.RuntimeServices.ToBool(((h + 2) < fieldRows)))) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 2)], string.Empty, new object[] {
@@ -195,8 +196,8 @@ public partial class match3 : UnityEngine.MonoBehaviour {
                     rowOffset = 2;
                 } else {
                     // Otherwise, if one more row exists, (n+1, h+3) is tried, giving offsets (1,
-                    // 3). If no row h+3 exists, the code falls back to (n+2, h+2). When h+3 is in
-                    // range but that cell fails, both offsets stay 0.
+                    // 3). If no row h+3 exists, or that cell fails, the code falls back to
+                    // (n+2, h+2).
                     if (((h + 3) < fieldRows)) {
                         if (((Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 1)], string.Empty, new object[] {
                                                 (h + 2)}), "null")) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n + 1)], string.Empty, new object[] {
@@ -204,14 +205,15 @@ public partial class match3 : UnityEngine.MonoBehaviour {
                                                 (h + 3)}), "unUsed")))) {
                             colOffset = 1;
                             rowOffset = 3;
+                        } else {
+                            colOffset = 2;
+                            rowOffset = 2;
                         }
                     } else {
                         colOffset = 2;
                         rowOffset = 2;
                     }
                 }
-                // With offsets 0/0 this test compares (n, h) with itself. Its body then copies the
-                // cell onto itself and sets it to "null".
                 if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(spriteArray[n], string.Empty, new object[] {
                                 h})) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(spriteArray[(n + colOffset)], string.Empty, new object[] {
                             (h + rowOffset)}))) {
@@ -297,7 +299,7 @@ public partial class match3 : UnityEngine.MonoBehaviour {
                             (h + 2)}), "null")))) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n - 2)], string.Empty, new object[] {
                             (h + 2)}), "unUsed")))) {
             // Same preference order as on the right: (n-1, h+2), then (n-1, h+3), and if no row
-            // h+3 exists, (n-2, h+2).
+            // h+3 exists or that cell fails, (n-2, h+2).
             if ((Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n - 1)], string.Empty, new object[] {
                                 (h + 2)}), "null")) && Boo.Lang.Runtime.RuntimeServices.ToBool(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(grid[(n - 1)], string.Empty, new object[] {
                                 (h + 2)}), "unUsed")))) {
@@ -311,13 +313,15 @@ public partial class match3 : UnityEngine.MonoBehaviour {
                                             (h + 3)}), "unUsed")))) {
                         colOffset = 1;
                         rowOffset = 3;
+                    } else {
+                        colOffset = 2;
+                        rowOffset = 2;
                     }
                 } else {
                     colOffset = 2;
                     rowOffset = 2;
                 }
             }
-            // As on the right, offsets left at 0/0 make the source the cell (n, h) itself.
             if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(spriteArray[n], string.Empty, new object[] {
                             h})) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(spriteArray[(n - colOffset)], string.Empty, new object[] {
                         (h + rowOffset)}))) {

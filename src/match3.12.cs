@@ -41,7 +41,7 @@ public partial class match3 : MonoBehaviour {
 				HintPossiblesChaine();
 			if(hintGemsList.length > 0)
 			{
-				quickMath = Random.Range(0, hintGemsList.length - 1);
+				quickMath = Random.Range(0, hintGemsList.length);
 				Vector3 hintGem = HintGemVector(hintGemsList[quickMath]);
 				if(!M3Chaine)
 				{
@@ -100,7 +100,7 @@ public partial class match3 : MonoBehaviour {
 			if(hintGemsList.length > 0)
 			{
 				hintDelete = false;
-				quickMath = Random.Range(0, hintGemsList.length - 1);
+				quickMath = Random.Range(0, hintGemsList.length);
 				Vector3 hintGem = HintGemVector(hintGemsList[quickMath]);
 				if(!M3Chaine)
 				{

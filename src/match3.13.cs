@@ -8,19 +8,19 @@ using Array = UnityScript.Lang.Array;
 public partial class match3 : MonoBehaviour
 {
     /// <summary>
-    /// Samples random cells until at least one possible move is found, then stores the cells to
-    /// highlight in hintGemsList as Vector2 (col, row).
+    /// Samples random cells until at least one possible move is found (or ten draws a cell find
+    /// none), then stores the cells to highlight in hintGemsList as Vector2 (col, row).
     /// </summary>
     public virtual void HintPossiblesRND()
     {
         bool lockCheck = true;
         hintGemsList = new Array();
-        for (int i = 0; i < 2; i++)
+        for (int i = 0, draws = 0; i < 2 && draws < fieldCols * fieldRows * 10; i++, draws++)
         {
             // Random.Range with int arguments excludes the upper bound, so col is drawn from 0 to
-            // fieldCols - 2 and the last column is never picked; the same holds for row.
-            int col = UnityEngine.Random.Range(0, fieldCols - 1);
-            int row = UnityEngine.Random.Range(0, fieldRows - 1);
+            // fieldCols - 1; the same holds for row.
+            int col = UnityEngine.Random.Range(0, fieldCols);
+            int row = UnityEngine.Random.Range(0, fieldRows);
             // A random cell inside the locked rectangle is rejected by resetting i to 0, which
             // forces another draw rather than counting as an attempt.
             if (col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1 && addMode == lockCheck)
@@ -215,8 +215,8 @@ public partial class match3 : MonoBehaviour
                 }
             }
             // Any hint found sets i to 11, which ends the loop after the increment; with none
-            // found i resets to 0 and the loop retries, so it only returns once a hint is
-            // collected and spins forever on a board with no qualifying move.
+            // found i resets to 0 and the loop retries, up to ten draws a cell, so a board with
+            // no qualifying move leaves hintGemsList empty.
             i = ((!(hintGemsList.length > 0)) ? 0 : 11);
         }
     }

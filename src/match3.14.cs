@@ -73,10 +73,10 @@ public partial class match3 : MonoBehaviour
 			{
               	for (attempt = 0; attempt < 2; attempt++)
 				{
-					// Random.Range with int arguments excludes the upper bound, so the last column
-					// and last row are never picked here.
-					col = UnityEngine.Random.Range(0, fieldCols - 1);
-					row = UnityEngine.Random.Range(0, fieldRows - 1);
+					// Random.Range with int arguments excludes the upper bound, so every column
+					// and row can be picked here.
+					col = UnityEngine.Random.Range(0, fieldCols);
+					row = UnityEngine.Random.Range(0, fieldRows);
 				
 					if (slotEquals(cellAliveArray[col], row, 0) && !slotEquals(levels.currentLevelcell[col], row, "empty") && !slotEquals(levels.currentLevelcell[col], row, "blocked"))
 					{
@@ -173,8 +173,8 @@ public partial class match3 : MonoBehaviour
 		
 		for (attempt = 0; attempt < strikeCount; attempt++)
 		{
-			col = UnityEngine.Random.Range(0, fieldCols - 1);
-			row = UnityEngine.Random.Range(0, fieldRows - 1);
+			col = UnityEngine.Random.Range(0, fieldCols);
+			row = UnityEngine.Random.Range(0, fieldRows);
 			duplicates = 0;
 			
 			if (addMode == enabled && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1)
@@ -211,10 +211,9 @@ public partial class match3 : MonoBehaviour
 					}
 				}
 				
-				// If the last try still leaves fewer than strikeCount entries in bombDelListInd,
-				// the loop keeps drawing. That count includes entries queued before this call, so
-				// struck can end up shorter than strikeCount.
-				if (attempt == strikeCount - 1 && bombDelListInd.length < strikeCount)
+				// If the last try still leaves fewer than strikeCount struck cells, the loop keeps
+				// drawing, so struck always holds strikeCount cells.
+				if (attempt == strikeCount - 1 && struck.length < strikeCount)
 				{
 					attempt--;
 				}

@@ -321,13 +321,13 @@ public partial class match3 : MonoBehaviour
 
         if (m3_button_freeze.bonusFreeze == 2 && !MoveCountMode && !addModeBright && m3_timeLine.timeGameMode == 1 && !endLevel && !darkScreenLock)
         {
-            // A failed draw sets i back to 0, so after the increment the loop draws again. A
-            // success sets i to 50 to leave the loop.
-            for (int i = 0; i < 2; i++)
+            // A failed draw sets i back to 0, so after the increment the loop draws again, up to
+            // ten draws a cell. A success sets i to 50 to leave the loop.
+            for (int i = 0, draws = 0; i < 2 && draws < fieldCols * fieldRows * 10; i++, draws++)
             {
                 // Random.Range with int arguments excludes its upper bound.
-                int x = UnityEngine.Random.Range(0, fieldCols - 1);
-                int y = UnityEngine.Random.Range(0, fieldRows - 1);
+                int x = UnityEngine.Random.Range(0, fieldCols);
+                int y = UnityEngine.Random.Range(0, fieldRows);
                 freezeGemPos = new Vector2(x, y);
                 // Cells in the locked rectangle during add mode, blocked cells and clouded cells
                 // are redrawn.
@@ -442,8 +442,8 @@ public partial class match3 : MonoBehaviour
                 // bonus, i = 0 means retry and i = 50 means done.
                 for (int i = 0; i < 2; i++)
                 {
-                    int x = UnityEngine.Random.Range(0, fieldCols - 1);
-                    int y = UnityEngine.Random.Range(0, fieldRows - 1);
+                    int x = UnityEngine.Random.Range(0, fieldCols);
+                    int y = UnityEngine.Random.Range(0, fieldRows);
                     posC = new Vector2(x, y);
                     if (addMode == flagTrue && x > fieldLockedCmin - 1 && x < fieldLockedCmax + 1 && y > fieldLockedRmin - 1 && y < fieldLockedRmax + 1)
                     {

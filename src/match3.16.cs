@@ -25,15 +25,15 @@ public partial class match3 : MonoBehaviour
 			{
 				if (MoveCountMode == on || addModeBright == on)
 				{
-					// Setting i to 0 retries with a new random cell, and only setting i to 50 ends
-					// the loop. So each pass marks exactly one gem, however many cells are
-					// rejected.
-					for (int i = 0; i < 2; i++)
+					// Setting i to 0 retries with a new random cell, and setting i to 50 ends
+					// the loop. So each pass marks one gem, however many cells are rejected,
+					// unless ten draws a cell find none to mark.
+					for (int i = 0, draws = 0; i < 2 && draws < fieldCols * fieldRows * 10; i++, draws++)
 					{
-						// Integer Random.Range excludes its max, so col falls in 0..fieldCols-2
-						// and row in 0..fieldRows-2.
-						int col = UnityEngine.Random.Range(0, fieldCols - 1);
-						int row = UnityEngine.Random.Range(0, fieldRows - 1);
+						// Integer Random.Range excludes its max, so col falls in 0..fieldCols-1
+						// and row in 0..fieldRows-1.
+						int col = UnityEngine.Random.Range(0, fieldCols);
+						int row = UnityEngine.Random.Range(0, fieldRows);
 						// In addMode, cells inside the locked rectangle (bounds inclusive) are
 						// rejected.
 						if (addMode == on && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1)

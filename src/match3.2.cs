@@ -292,6 +292,8 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 		// may already contain matches or have no move.
 		grid = new UnityScript.Lang.Array();
 		spriteArray = new UnityScript.Lang.Array();
+		// No ice in chain mode, but the falls and swaps carry the ice layout along.
+		iceCellArray = new UnityScript.Lang.Array();
 		
 		int newGem  ;
 		string gemName ;
@@ -303,8 +305,10 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 			for(jX =0 ;jX<fieldCols+2;jX++){
 				grid.Push(new UnityScript.Lang.Array());
 				spriteArray.Push(new UnityScript.Lang.Array());
+				iceCellArray.Push(new UnityScript.Lang.Array());
 				
 				for (jY =0 ;jY<fieldRows;jY++){
+					((UnityScript.Lang.Array)iceCellArray[jX])[jY]= 0 ;
 					if(jX<fieldCols){
 						
 						if(levelCellName(jX,jY) != "blocked"){

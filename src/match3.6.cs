@@ -130,13 +130,12 @@ public partial class match3 : MonoBehaviour
                                     anim = (Transform)planeNode;
                                     chaineListAnim.Push(anim);
                                 }
-                                else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(chaineList[0], "length"), 1)))
+                                else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(chaineList[0], "length"), 1)) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(chaineListInd[0], string.Empty, new object[1] { RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(chaineListInd[0], "length"), 2) }), new Vector2(xPos, yPos)))
                                 {
-                                    // The target cell is adjacent and already in the chain, so the
-                                    // drag steps back. Only the last entry is popped and the
-                                    // target becomes the new end. The guard above keeps the
-                                    // starting cell, so the chain never empties while the button
-                                    // is held.
+                                    // The target cell is the chain's second-to-last, so the drag
+                                    // steps back. Only the last entry is popped and the target
+                                    // becomes the new end. The guard above keeps the starting
+                                    // cell, so the chain never empties while the button is held.
                                     object lastIndex = RuntimeServices.GetSlice(chaineListInd[0], string.Empty, new object[1] { RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(chaineListInd[0], "length"), 1) });
                                     object lastGemNode = UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(lastIndex, "x"))], string.Empty, new object[1] { UnityRuntimeServices.GetProperty(lastIndex, "y") }), "transform"), "Find", new object[1] { "plane/gem" }, typeof(MonoBehaviour));
                                     if (!(lastGemNode is Transform))

@@ -402,7 +402,8 @@ public partial class match3 : MonoBehaviour
             AddBombs();
         ChainBombs();
 
-        // In refill mode affectAbove runs twice, before and after adding new gems.
+        // In refill mode affectAbove runs twice before new gems are added; the second call finds
+        // the lists that the first one cleared empty, and addNewGems fills the empty cells itself.
         if (!lockAbove)
         {
             affectAbove();

@@ -154,6 +154,7 @@ public void affectAbove() {
 										int mem = System.Convert.ToInt32(moveDownAmplList[k]);
 										mem += 1;
 										moveDownAmplList[k] = mem;
+										if (maxAmpl < mem) maxAmpl = mem;
 								}
 							}
 						}
@@ -162,6 +163,7 @@ public void affectAbove() {
 							moveDownAmplList.Push(fall_amplitude);	
 							
 							maxAmpl = fall_amplitude;
+							flagExist += 1;
 						}
 
 						if(flagExist > 0) flagExist = 0;

@@ -329,7 +329,6 @@ public partial class match3 : MonoBehaviour
         brightCount = 10;
         
         // Set before the resource loading and grid setup below.
-        M3Chaine = false;
         allSymbols = -1;
         addMode = false;
         
@@ -407,7 +406,8 @@ public partial class match3 : MonoBehaviour
     {//получение статистики
         // The "Non" flags are true while an achievement slot is still 0, meaning the goal is not
         // yet reached. They keep saveAcheves from granting the same goal twice.
-        FWpointsCount = OptionValue(saveGame.PlayerOptions[9]);         
+        // The save holds this count in tens (saveStatistics).
+        FWpointsCount = OptionValue(saveGame.PlayerOptions[9]) * 10;
 
         Cbombs = OptionValue(saveGame.achOptions[12]);
         // 350 is the same bomb threshold saveStatistics checks before setting achievement slot 2.

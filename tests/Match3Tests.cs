@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Reflection;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityScript.Lang;
 using Xunit;
@@ -185,6 +186,7 @@ public class Match3Tests : Match3World
 	public void ClearingEveryAliveCellEndsTheLevelSavesTheNextAndGoesBackToTheHouse()
 	{
 		((UnityScript.Lang.Array)saveGame.PlayerOptions[7])[1] = 1000;
+		((UnityScript.Lang.Array)saveGame.PlayerOptions[9])[1] = 100;
 		Level(0);
 		NoRuns();
 		// Level 0's cells fill rows 1 to 5: a bomb of seven clears rows 1 to 3 and fires the one at (5, 4) for rows 3 to 5.
@@ -195,6 +197,8 @@ public class Match3Tests : Match3World
 		Assert.Equal(1, ((UnityScript.Lang.Array)saveGame.PlayerOptions[8])[1]);
 		Assert.Equal(1000 + match3.pointsCount, ((UnityScript.Lang.Array)saveGame.PlayerOptions[7])[1]);
 		Assert.True(match3.pointsCount >= 40 * 25);
+		// Row 9 keeps the lifetime count of cleared cells in tens.
+		Assert.True((int)((UnityScript.Lang.Array)saveGame.PlayerOptions[9])[1] >= 104);
 		Do("wait 2.5");
 		Assert.Equal("house_loc_scene", Application.loadedLevelName);
 		Assert.Empty(Engine.errors);
@@ -266,6 +270,7 @@ public class Match3Tests : Match3World
 		Do("click " + At(6, 3), "click " + At(6, 2));
 		for (int i = 0; i < 50 && match3.moveDownList.length == 0; i++) Do("wait 0.02");
 		Assert.NotEqual(0, match3.moveDownList.length);
+		Assert.Equal(match3.moveDownList.length, new System.Collections.Generic.HashSet<object>(System.Linq.Enumerable.Cast<object>(match3.moveDownList)).Count);
 		Level(0);
 		int[] s = Swap(true);
 		Do("click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 1");
@@ -301,6 +306,100 @@ public class Match3Tests : Match3World
 		Assert.Equal(bomb == null ? 0 : 1, bombs);
 		Assert.Equal(bombs, named);
 		Assert.True(match3.pointsCount >= (a + b + u + 1) * 25);
+		Assert.Empty(Engine.errors);
+	}
+
+	static void SetField(string name, object value) { typeof(match3).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Board(), value); }
+
+	// Each draw of random cells ends in time, also on a board where no cell will do.
+	static bool Ends(Action draw) { return Task.Run(draw).Wait(20000); }
+
+	[Fact]
+	public void TheHintDrawsEveryCellAndGivesUpOnABoardWithNoMove()
+	{
+		Level(0);
+		NoRuns();
+		Assert.True(Ends(Board().HintPossiblesRND));
+		Assert.Equal(0, ((UnityScript.Lang.Array)Field("hintGemsList")).length);
+		// The one move: (13, 4) down makes a run of three in the last column.
+		SetGem(13, 1, "Gem03");
+		SetGem(13, 2, "Gem03");
+		SetGem(13, 4, "Gem03");
+		Assert.True(Ends(Board().HintPossiblesRND));
+		Assert.True(((IList)Field("hintGemsList")).Contains(new Vector2(13, 4)));
+	}
+
+	[Fact]
+	public void TheMoveCountMarksAndTheFreezeFindNoGemOnABoardOfBombs()
+	{
+		Level(0);
+		for (int c = 0; c < match3.fieldCols; c++) {
+			for (int r = 0; r < match3.fieldRows; r++) if (Gem(c, r) != "unUsed") SetGem(c, r, "GemBomb01");
+		}
+		match3.MoveCountMode = true;
+		match3.BrightGemMode = 0;
+		SetField("BrightGemsTime", 1f);
+		Assert.True(Ends(Board().MoveCountModeFunc));
+		Assert.Equal(0, Field("brightCountBorn"));
+		match3.MoveCountMode = false;
+		m3_timeLine.timeGameMode = 1;
+		m3_button_freeze.bonusFreeze = 2;
+		Assert.True(Ends(Board().BonusFreezeFunc));
+		Assert.Equal(10, m3_button_freeze.bonusFreeze);
+	}
+
+	[Fact]
+	public void LightningStrikesTenNewCellsBesideOnesQueuedBeforeIt()
+	{
+		Level(0);
+		for (int c = 0; c < match3.fieldCols; c++) {
+			((UnityScript.Lang.Array)Field("bombDelList")).Push(Gem(c, 2));
+			((UnityScript.Lang.Array)Field("bombDelListInd")).Push(new Vector2(c, 2));
+			// Bombs are never struck: draws on them are lost.
+			for (int r = 4; r < match3.fieldRows; r++) SetGem(c, r, "GemBomb01");
+		}
+		Board().BonusLightningFunc();
+		Assert.Equal(match3.fieldCols + 10, ((UnityScript.Lang.Array)Field("bombDelListInd")).length);
+		Assert.Equal(9, Engine.Roots().FindAll(g => g.name == "lightningChain(Clone)").Count);
+	}
+
+	// diagonalAbove fills the empty (n, h) from up and to the side.
+	[Fact]
+	public void ADiagonalRefillTakesFromTheLastColumnAndFromTwoColumnsOver()
+	{
+		Level(0);
+		string up = Gem(13, 3);
+		SetGem(12, 2, "null");
+		Board().diagonalAbove(12, 2, 0, null);
+		Assert.Equal(up, Gem(12, 2));
+		Assert.Equal("null", Gem(13, 3));
+		// (6, 2) and (4, 2) empty, and neither (6, 3) nor (6, 4) to take from: (7, 3) is.
+		string over = Gem(7, 3);
+		foreach (int[] e in new int[][] { new int[] { 5, 1 }, new int[] { 6, 2 }, new int[] { 4, 2 }, new int[] { 6, 3 }, new int[] { 6, 4 } }) SetGem(e[0], e[1], "null");
+		Board().diagonalAbove(5, 1, 0, null);
+		Assert.Equal(over, Gem(5, 1));
+		Assert.Equal("null", Gem(7, 3));
+		Assert.Empty(Engine.errors);
+	}
+
+	// Chain mode (row 22 at 3): a drag over gems of one kind.
+	[Fact]
+	public void InChainModeADragBacktracksOnlyOntoTheTileBeforeTheEnd()
+	{
+		((UnityScript.Lang.Array)saveGame.PlayerOptions[22])[1] = 3;
+		Level(0);
+		Assert.True(match3.M3Chaine);
+		NoRuns();
+		foreach (int[] e in new int[][] { new int[] { 4, 2 }, new int[] { 5, 2 }, new int[] { 5, 3 }, new int[] { 4, 3 } }) SetGem(e[0], e[1], "Gem03");
+		Do("move " + At(4, 2), "press", "move " + At(5, 2), "move " + At(5, 3), "move " + At(4, 3), "move " + At(4, 2));
+		UnityScript.Lang.Array chain = (UnityScript.Lang.Array)((UnityScript.Lang.Array)Field("chaineListInd"))[0];
+		Assert.Equal(4, chain.length);
+		Do("move " + At(5, 3));
+		Assert.Equal(3, chain.length);
+		Assert.Equal(new Vector2(5, 3), Field("lastGemChaine"));
+		Do("release", "wait 1");
+		Assert.Equal(49, match3.MoveCount);
+		Assert.True(match3.pointsCount >= 75);
 		Assert.Empty(Engine.errors);
 	}
 }

@@ -22,9 +22,14 @@ namespace UnityScript.Lang
 			}
 		}
 
+		// A string is one item (match3 starts a chain's names with new Array(gemName)).
 		public Array(IEnumerable values)
 		{
-			if (values != null)
+			if (values is string)
+			{
+				items.Add(values);
+			}
+			else if (values != null)
 			{
 				foreach (object v in values)
 				{
