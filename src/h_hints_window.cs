@@ -120,13 +120,13 @@ public class h_hints_window : MonoBehaviour
 	/// <summary>
 	/// Fades the lines in at 0.1 s steps of accumulated time: line 1 below 0.1, line 2 from 0.1 to
 	/// 0.2, line 3 from 0.2 to 0.3, and line 4 from 0.3 to 0.4. Play is called on every frame that
-	/// falls inside a band.
+	/// falls inside a band. A frame adds at most 0.05 s, so a slow frame skips no band.
 	/// </summary>
 	public virtual void textAnim()
 	{
 		if (animTextOnce)
 		{
-			animTime += Time.deltaTime;
+			animTime += Math.Min(Time.deltaTime, 0.05f);
 			// Runs on the first frame of a fade. It stops any fade still running from the previous
 			// tip and pushes all eight lines back to z = 20 before they come forward one by one.
 			if (animTextStop)

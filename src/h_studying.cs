@@ -650,8 +650,10 @@ public class h_studying : MonoBehaviour
                     // This pauses for the length of the clip on the root animation. Because Update
                     // restarts the coroutine every frame while study is still -1, -2 or -3,
                     // several copies can be waiting at once. sOnce makes the closing sounds play
-                    // only on the first of them.
+                    // only on the first of them, and only the first to wake finds study still -1
+                    // and hides the window, so a later copy leaves a hint opened since alone.
                     yield return new WaitForSeconds(animation.clip.length);
+                    if (study != -1) yield break;
                     {
                         int a = 2222;
                         Vector3 temp = transform.position;
@@ -681,6 +683,7 @@ public class h_studying : MonoBehaviour
                             sOnce = 1;
                         }
                     yield return new WaitForSeconds(animation.clip.length);
+                    if (study != -2) yield break;
                     {
                         int a = 2222;
                         Vector3 temp = transform.position;
@@ -704,6 +707,7 @@ public class h_studying : MonoBehaviour
                             sOnce = 1;
                         }
                     yield return new WaitForSeconds(animation.clip.length);
+                    if (study != -3) yield break;
                     {
                         int a = 2222;
                         Vector3 temp = transform.position;

@@ -750,13 +750,12 @@ public class menu_element : MonoBehaviour
 			}
 			checkNewTime += Time.deltaTime;
 			// The lock state is recomputed 0.2 seconds after the confirm window changes state.
-			// This picks up new unlocks, and at that point the finished states 4 and 20 are reset
-			// to 0.
+			// This picks up new unlocks; the finished states 4 and 20 are reset to 0 first, as
+			// buyLocked recounts only at 0.
 			if ( checkNew == true && checkNewTime > 0.2f ) {
+				if ( h_wantBuy_window.wWantBuy == 4 || h_wantBuy_window.wWantBuy == 20 ) h_wantBuy_window.wWantBuy = 0;
 				buyLocked();
 				checkNew = false;
-				
-				if ( h_wantBuy_window.wWantBuy == 4 || h_wantBuy_window.wWantBuy == 20 ) h_wantBuy_window.wWantBuy = 0;
 			}
 			if ( h_wantBuy_window.wWantBuy > 0 && checkNew == false ) {
 				checkNew = true;

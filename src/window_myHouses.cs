@@ -212,15 +212,14 @@ if (Input.GetMouseButtonUp(0)) {	if (ray1.origin.x > nameOK.transform.position.x
 			Vector3 height = windowName.transform.position; height.y = 1111; windowName.transform.position = height;
 			enterNameLock = false;
 			music_sounds_sm.numSoundSM = 6;
-			// The name goes to the slot matching the unlocked count: one extra house names slot 2,
-			// two name slot 3. The placeholder is restored for the next entry, and the save is
-			// flagged.
-			if (haveHousesHere == 1) { name02.GetComponent<TextMesh>().text = newName;
+			// The name goes to the slot of the house chosen: house 2 names slot 2, house 3 slot 3.
+			// The placeholder is restored for the next entry, and the save is flagged.
+			if (EnterYourName.currentHouse == 1) { name02.GetComponent<TextMesh>().text = newName;
 										((IList)saveGame.PlayerOptions[2])[1] = newName;
 										newName = "Enter Name";
 										saveGame.mustSave = 4;
 			}
-			else if (haveHousesHere == 2) { name03.GetComponent<TextMesh>().text = newName;
+			else if (EnterYourName.currentHouse == 2) { name03.GetComponent<TextMesh>().text = newName;
 											((IList)saveGame.PlayerOptions[3])[1] = newName;
 											newName = "Enter Name";
 											saveGame.mustSave = 4;

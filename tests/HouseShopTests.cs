@@ -94,7 +94,7 @@ public class HouseShopTests : World
 	}
 
 	[Fact]
-	public void ANewPurchaseGivesTheNextPowerUpWithItsLesson()
+	public void EachNewPurchaseGivesTheNextPowerUpWithItsLesson()
 	{
 		h_wantBuy_window.wWantBuyHide = true;
 		House(5000);
@@ -105,9 +105,14 @@ public class HouseShopTests : World
 		Assert.Equal("windows_options/powerUp_study_B", Texture("h_studying/icon"));
 		Assert.True(h_menu_shop.menuShopLock);
 		Assert.True(GameSaved());
-		Do("click h_studying/OK", "wait 2");
+		Do("click h_studying/OK", "wait 1.1");
 		Assert.Equal(0, h_studying.study);
 		Assert.False(h_menu_shop.menuShopLock);
+		// The next lesson, asked for as the last one's close ends, stays open.
+		Buy("door", 1);
+		Do("wait 1");
+		Assert.Equal("windows_options/powerUp_study_S", Texture("h_studying/icon"));
+		Assert.Equal(50, At("h_studying").y);
 		Assert.Empty(Engine.errors);
 	}
 

@@ -64,7 +64,7 @@ public class StartMenuTests : World
 	public void ANewHouseAsksForItsName(string typed, string warning)
 	{
 		Player();
-		((IList)saveGame.PlayerOptions[6])[1] = 1;
+		((IList)saveGame.PlayerOptions[6])[1] = 2;
 		Do("click sm_button_houses", "wait 1", "click window_myHouses/window_Houses/myHouse2", "wait 0.5");
 		Assert.Equal(-210, At("window_myHouses/window_name").y);
 		Typing(typed);
@@ -72,6 +72,7 @@ public class StartMenuTests : World
 		Assert.Equal(warning, Text("window_myHouses/window_name/warning"));
 		Assert.Equal(warning == "" ? typed : "Need Name", Option(2));
 		Assert.Equal(Option(2), Text("window_myHouses/window_Houses/name02"));
+		Assert.Equal("Need Name", Option(3));
 		Assert.Equal(warning != "", window_options.optionsLock);
 	}
 
