@@ -249,6 +249,7 @@ public partial class EnterYourName : MonoBehaviour {
 		
 		if (System.IO.File.Exists(path)){
 			warningsAnim = 1;
+			checkLock = true;
 			return false;
 		} else {
 			

@@ -323,7 +323,7 @@ public class h_anim_env : MonoBehaviour
 				cloudsDark[0] = 2;
 				fxOnce = 0;
 			}
-			if (numberOf(cloudsDark[1]) == 1)
+			else if (numberOf(cloudsDark[1]) == 1)
 			{
 				yield return new WaitForSeconds(1.1f);
 				((Transform)cloudList[3]).particleSystem.enableEmission = false;
@@ -333,7 +333,7 @@ public class h_anim_env : MonoBehaviour
 				cloudsDark[1] = 2;
 				fxOnce = 0;
 			}
-			if (numberOf(cloudsDark[2]) == 1)
+			else if (numberOf(cloudsDark[2]) == 1)
 			{
 				yield return new WaitForSeconds(1);
 				gearGrp.animation.Play();
@@ -351,7 +351,7 @@ public class h_anim_env : MonoBehaviour
 				cloudsDark[2] = 2;
 				fxOnce = 0;
 			}
-			if (numberOf(cloudsDark[3]) == 1)
+			else if (numberOf(cloudsDark[3]) == 1)
 			{
 				yield return new WaitForSeconds(1.1f);
 				((Transform)cloudList[9]).particleSystem.enableEmission = false;
@@ -361,7 +361,7 @@ public class h_anim_env : MonoBehaviour
 				cloudsDark[3] = 2;
 				fxOnce = 0;
 			}
-			if (numberOf(cloudsDark[4]) == 1)
+			else if (numberOf(cloudsDark[4]) == 1)
 			{
 				yield return new WaitForSeconds(1.1f);
 				((Transform)cloudList[12]).particleSystem.enableEmission = false;

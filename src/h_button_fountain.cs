@@ -178,9 +178,8 @@ public class h_button_fountain : MonoBehaviour
 				
 				if (timeOnce == 2) {
 					renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, animBlocked(0f, 0.5f)));
-					// Calling animBlocked a second time adds another frame delta, so the fade in
-					// runs at about twice the set rate.
-					if (animBlocked(0f, 0.5f) == 0.5f) {
+					// The fade in ends once the alpha just applied has reached 0.5.
+					if (blockedTime >= 0.5f) {
 						timeOnce = 0;
 						blockedTime = 0;
 					}

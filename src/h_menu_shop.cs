@@ -54,6 +54,7 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         this.achHouseNon = true;
         this.checkAcheve = true;
         this.changeTextCount = true;
+        this.darkLockedBtn = new UnityEngine.Vector4(1f, 1f, 1f, 1f);
     }
     static h_menu_shop() {
     }
@@ -297,8 +298,8 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
             this.buttonPointerR.renderer.material.SetVector("_Color", this.darkLockedBtn);
             this.buttonStart.renderer.material.SetVector("_Color", this.darkLockedBtn);
         } else {
-            // Fading back stops when red reaches 1. darkLockedBtn starts as all zeros, so the
-            // first unlocked frames fade up from 0.8.
+            // Fading back stops when red reaches 1. darkLockedBtn starts at 1, so a shop locked
+            // at the start fades dark and an unlocked one stays as it is.
             if (h_menu_shop.menuShopLock == false && !(this.darkLockedBtn.x >= 1f)) {
                 if (this.timeOnce == 1 || this.timeOnce == 0) {
                     this.blockedTime = 0;

@@ -48,7 +48,8 @@ public class quit : MonoBehaviour
 				UnityRuntimeServices.Update(enumerator, xmlNode);
 			}
 		}
-		Application.OpenURL(innerText);
+		// With no file there is no link, and nothing is opened.
+		if (innerText != null) Application.OpenURL(innerText);
 	}
 		
 	public virtual void Main()

@@ -24,7 +24,7 @@ public class SurveyQuitTests : World
 	}
 
 	[Theory]
-	[InlineData(null, "url ")]
+	[InlineData(null, null)]
 	[InlineData("<link>http://example.org/survey</link>", "url http://example.org/survey")]
 	public void TheLinkIsReadFromTheFileOrTheDefaultAndWrittenAsTheDefault(string file, string quitting)
 	{
@@ -41,10 +41,11 @@ public class SurveyQuitTests : World
 			link.WriteLinkToXml();
 			q.LoadLinkFromXml();
 			System.Collections.Generic.List<string> urls = Engine.lines.FindAll(l => l.StartsWith("url "));
-			// The survey opens the file's link, else the default, which the write puts in the file.
-			Assert.Equal(new[] { file == null ? urls[2] : quitting, quitting }, urls.GetRange(0, 2));
-			Assert.StartsWith("url http", urls[2]);
-			Assert.NotEqual("url http://example.org/survey", urls[2]);
+			string last = urls[urls.Count - 1];
+			// The survey opens the file's link, else the default, which the write puts in the file; quit opens none with no file.
+			Assert.Equal(file == null ? new[] { last, last } : new[] { quitting, quitting, last }, urls);
+			Assert.StartsWith("url http", last);
+			Assert.NotEqual("url http://example.org/survey", last);
 		} finally {
 			Directory.SetCurrentDirectory(was);
 		}
