@@ -166,12 +166,12 @@ public class gameMode_hidden : MonoBehaviour {
 	
 	/// <summary>
 	/// Started every frame of state 2; once no objects are left each instance waits a second and
-	/// then moves the round to the closing state.
+	/// then moves the round to the closing state, if it is still in state 2.
 	/// </summary>
 	public IEnumerator endMode (){
 		if (objCount == 0) {
 			yield return new WaitForSeconds(1f);
-			gameModeHidden = 3;
+			if (gameModeHidden == 2) gameModeHidden = 3;
 		}
 	}
 	
@@ -494,7 +494,7 @@ public class gameMode_hidden : MonoBehaviour {
 		}
 		
 		// mouse up
-		if (Input.GetMouseButtonUp(0) && h_menu_shop.menuShopLock == false) {
+		if (Input.GetMouseButtonUp(0) && h_menu_shop.menuShopLock == false && click == true) {
 			click = false;
 			
 			if (ray1.origin.x > buttonSkip.transform.position.x - 55 && ray1.origin.x < buttonSkip.transform.position.x + 55 && ray1.origin.y > buttonSkip.transform.position.y - 30 && ray1.origin.y < buttonSkip.transform.position.y + 30) {

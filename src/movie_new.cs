@@ -658,10 +658,11 @@ public class movie_new : MonoBehaviour
 		{
 			yield break;
 		}
-		// click blocks hover changes between press and release. It is cleared on any release, even
-		// one outside both buttons.
+		// click blocks hover changes between press and release, so soundOnce still names the button
+		// pressed. It is cleared on any release, even one outside both buttons.
+		bool pressed = click;
 		click = false;
-		if (ray1.origin.x > BTNnext.transform.position.x - 40f && ray1.origin.x < BTNnext.transform.position.x + 40f && ray1.origin.y > BTNnext.transform.position.y - 35f && ray1.origin.y < BTNnext.transform.position.y + 35f && !BTNpressed)
+		if (ray1.origin.x > BTNnext.transform.position.x - 40f && ray1.origin.x < BTNnext.transform.position.x + 40f && ray1.origin.y > BTNnext.transform.position.y - 35f && ray1.origin.y < BTNnext.transform.position.y + 35f && !BTNpressed && pressed && soundOnce == 1)
 		{
 			BTNnext.renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_blocked");
 			timePeriod = 0f;
@@ -671,7 +672,7 @@ public class movie_new : MonoBehaviour
 			BTNpressed = true;
 			animOnce = true;
 		}
-		else if (ray1.origin.x > BTNskip.transform.position.x - 40f && ray1.origin.x < BTNskip.transform.position.x + 40f && ray1.origin.y > BTNskip.transform.position.y - 27f && ray1.origin.y < BTNskip.transform.position.y + 27f && !CancelPressed)
+		else if (ray1.origin.x > BTNskip.transform.position.x - 40f && ray1.origin.x < BTNskip.transform.position.x + 40f && ray1.origin.y > BTNskip.transform.position.y - 27f && ray1.origin.y < BTNskip.transform.position.y + 27f && !CancelPressed && pressed && soundOnce == 2)
 		{
 			BTNskip.renderer.material.mainTexture = (Texture)Resources.Load("story/button_skip");
 			// CancelPressed stops Skip from being accepted again during the 2 s fade before the

@@ -56,7 +56,7 @@ public class music_sounds_story : MonoBehaviour
 	private float sVolume;
 	private bool stormRND;
 	private float stormRNDtime;
-	private bool RNDonce;
+	private bool RNDonce = true;
 	private Vector2 rnd;
 
 
@@ -168,7 +168,7 @@ public class music_sounds_story : MonoBehaviour
 			this.sVolume = Mathf.Lerp((float)1, (float)0, 0.75f * this.fadeStormTime);
 			this.env1_cricket.audio.volume = 0.15f * (float)window_options.optionsSound * 0.01f * this.sVolume;
 			this.env2_mech.audio.volume = 0.6f * (float)window_options.optionsSound * 0.01f * this.sVolume;
-			this.env3_water.audio.volume = (float)window_options.optionsSound * 0.01f * this.sVolume;
+			this.env3_water.audio.volume = 0.7f * (float)window_options.optionsSound * 0.01f * this.sVolume;
 			this.env4_wind.audio.volume = (float)window_options.optionsSound * 0.01f * this.sVolume;
 			this.env5_storm.audio.volume = (float)window_options.optionsSound * 0.01f * this.sVolume;
 			this.env5_storm2.audio.volume = (float)window_options.optionsSound * 0.01f * this.sVolume;
@@ -246,6 +246,7 @@ public class music_sounds_story : MonoBehaviour
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 12) {
 			this.stormFading = true;
+			this.fadeStormTime = (float)0;
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 13) {
 			this.SoundPlay(this.other, this.audio11, (float)1, 1);
