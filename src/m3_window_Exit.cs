@@ -510,7 +510,7 @@ public class m3_window_Exit : MonoBehaviour
 
         }
         // **************************************** CLICK UP **************************************** 
-        if (Input.GetMouseButtonUp(0) && (!btnPressed))
+        if (Input.GetMouseButtonUp(0) && (!btnPressed) && click)
         {
             click = false;
             if ((ray1.origin.x > resume.transform.position.x - 94) &&						// запасас на смещение
@@ -633,6 +633,7 @@ public class m3_window_Exit : MonoBehaviour
                 }
                 else if ((darkScreen.timeLevelOut == true) && (match3.MoveCountMode == true))
                 {
+                    animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");
                     dsk = true;
                     btnPressed = true;
@@ -668,9 +669,9 @@ public class m3_window_Exit : MonoBehaviour
                 // this is what stops later frames from starting a second scene load during the two
                 // second wait.
                 btnPressed = true;
-                // If chain is already active, the window only closes. Otherwise chain (value 3) is
-                // stored in PlayerOptions[22] and the level reloads so the new mode takes effect.
-                if (match3.M3Chaine == true)
+                // If chain (value 3) is already the saved mode, the window only closes. Otherwise chain
+                // is stored in PlayerOptions[22] and the level reloads so the new mode takes effect.
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[22], string.Empty, new object[]{1}), 3))
                 {
                     animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");
@@ -715,9 +716,9 @@ public class m3_window_Exit : MonoBehaviour
                 (ray1.origin.y < btnSwap.transform.position.y + 55))
             { 
                 btnPressed = true;
-                // Swap counts as already active whenever M3Chaine is false, and then the window
-                // only closes. Otherwise swap (value 2) is saved and the level reloads.
-                if (match3.M3Chaine != true)
+                // If swap (value 2) is already the saved mode, the window only closes. Otherwise, mixed
+                // included, swap is saved and the level reloads.
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[22], string.Empty, new object[]{1}), 2))
                 {
                     animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");

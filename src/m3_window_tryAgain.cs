@@ -132,7 +132,7 @@ public class m3_window_tryAgain : MonoBehaviour {
 			}   
 		}
 		
-		if (Input.GetMouseButtonUp(0) && btnPressed == false) 
+		if (Input.GetMouseButtonUp(0) && btnPressed == false && click == true) 
 		{
 			if (ray1.origin.x > backBtn.transform.position.x - 50 && ray1.origin.x < backBtn.transform.position.x + 50 && 
 				ray1.origin.y > backBtn.transform.position.y - 25 && ray1.origin.y < backBtn.transform.position.y + 25)
