@@ -15,7 +15,7 @@ public partial class match3 : MonoBehaviour
     {
         bool lockCheck = true;
         hintGemsList = new Array();
-        for (int i = 0, draws = 0; i < 2 && draws < fieldCols * fieldRows * 10; i++, draws++)
+        for (int i = 0, draws = 0; i < 2 && draws < maxCellDraws; i++, draws++)
         {
             // Random.Range with int arguments excludes the upper bound, so col is drawn from 0 to
             // fieldCols - 1; the same holds for row.

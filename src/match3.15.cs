@@ -323,7 +323,7 @@ public partial class match3 : MonoBehaviour
         {
             // A failed draw sets i back to 0, so after the increment the loop draws again, up to
             // ten draws a cell. A success sets i to 50 to leave the loop.
-            for (int i = 0, draws = 0; i < 2 && draws < fieldCols * fieldRows * 10; i++, draws++)
+            for (int i = 0, draws = 0; i < 2 && draws < maxCellDraws; i++, draws++)
             {
                 // Random.Range with int arguments excludes its upper bound.
                 int x = UnityEngine.Random.Range(0, fieldCols);

@@ -28,7 +28,7 @@ public partial class match3 : MonoBehaviour
 					// Setting i to 0 retries with a new random cell, and setting i to 50 ends
 					// the loop. So each pass marks one gem, however many cells are rejected,
 					// unless ten draws a cell find none to mark.
-					for (int i = 0, draws = 0; i < 2 && draws < fieldCols * fieldRows * 10; i++, draws++)
+					for (int i = 0, draws = 0; i < 2 && draws < maxCellDraws; i++, draws++)
 					{
 						// Integer Random.Range excludes its max, so col falls in 0..fieldCols-1
 						// and row in 0..fieldRows-1.

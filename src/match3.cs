@@ -7,6 +7,8 @@ using Boo.Lang.Runtime;
 public partial class match3 : MonoBehaviour
 {
     int numGems = 6;
+    // A loop that draws random cells gives up after ten draws a cell of the board.
+    int maxCellDraws { get { return fieldCols * fieldRows * 10; } }
     [NonSerialized] public static int spacing = 48;
     [NonSerialized] public static int offsetX = -280;
     [NonSerialized] public static int offsetY = -280;

@@ -27,6 +27,9 @@ public abstract class Match3World : World
 	// The screen point of a board cell, as a player points at it.
 	protected static string At(int col, int row) { return (col * match3.spacing + match3.offsetX + 640) + " " + (row * match3.spacing + match3.offsetY + 360); }
 
+	// How many copies of the prefab NAME stand in the scene.
+	protected static int Clones(string name) { return Engine.Roots().FindAll(g => g.name == name + "(Clone)").Count; }
+
 	static bool Plain(string g) { return g != null && g.StartsWith("Gem") && !g.StartsWith("GemBomb"); }
 
 	static int Run(Func<int, int, string> g, int c, int r, int dc, int dr)
@@ -204,8 +207,6 @@ public class Match3Tests : Match3World
 		Assert.Empty(Engine.errors);
 	}
 
-	static int Alive() { return Engine.Roots().FindAll(g => g.name == "cell(Clone)").Count; }
-
 	[Fact]
 	public void BelowHalfTheCellsANewOneIsBornAfterItsFirstTimeTutorial()
 	{
@@ -216,13 +217,13 @@ public class Match3Tests : Match3World
 		SetGem(5, 9, "GemBomb04");
 		SetGem(9, 5, "GemBomb04");
 		Do("click " + At(5, 5), "click " + At(6, 5), "wait 20");
-		int alive = Alive();
+		int alive = Clones("cell");
 		Do("wait 19");
 		Assert.True(At("h_studying").y < 500);
 		Assert.True(match3.darkScreenLock);
 		Do("click h_studying/OK", "wait 2");
 		Assert.False(match3.darkScreenLock);
-		Assert.Equal(alive + 1, Alive());
+		Assert.Equal(alive + 1, Clones("cell"));
 		Assert.Equal(1, ((UnityScript.Lang.Array)saveGame.PlayerOptions[28])[1]);
 		Assert.Empty(Engine.errors);
 	}
@@ -251,16 +252,14 @@ public class Match3Tests : Match3World
 		Do("wait 2");
 		Assert.Null(Engine.Find("p_hint(Clone)"));
 		Do("wait 3");
-		Assert.Equal(1, Hints());
+		Assert.Equal(1, Clones("p_hint"));
 		Do("wait 15");
-		Assert.Equal(1, Hints());
+		Assert.Equal(1, Clones("p_hint"));
 		int[] s = Swap(true);
 		Do("click " + At(s[0], s[1]), "click " + At(s[2], s[3]), "wait 0.5");
-		Assert.Equal(0, Hints());
+		Assert.Equal(0, Clones("p_hint"));
 		Assert.Empty(Engine.errors);
 	}
-
-	static int Hints() { return Engine.Roots().FindAll(g => g.name == "p_hint(Clone)").Count; }
 
 	[Fact]
 	public void ALevelLeftWhileGemsFallLeavesTheNextOnePlayable()
@@ -360,7 +359,7 @@ public class Match3Tests : Match3World
 		}
 		Board().BonusLightningFunc();
 		Assert.Equal(match3.fieldCols + 10, ((UnityScript.Lang.Array)Field("bombDelListInd")).length);
-		Assert.Equal(9, Engine.Roots().FindAll(g => g.name == "lightningChain(Clone)").Count);
+		Assert.Equal(9, Clones("lightningChain"));
 	}
 
 	// diagonalAbove fills the empty (n, h) from up and to the side.
