@@ -12694,7 +12694,7 @@ public class levels : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, new object[1]
 		{
 			1
-		}), (object)3))
+		}), 3))
 		{
 			// Adds 200 for any level, on top of the base set in the branch. Level 0 goes from 350
 			// to 550, level 1 from 420 to 620, and later levels from 500 to 700.
@@ -12716,13 +12716,12 @@ public class levels : MonoBehaviour
 	/// </summary>
 	public virtual void createSmth(string s, object x, object y, object z)
 	{
-		GameObject val = null;
 		// Resources.Load returns null when no asset exists at the path, and Instantiate then
 		// throws. An asset that is not a GameObject fails this cast before that point.
-		val = (GameObject)Resources.Load(s);
+		GameObject val = (GameObject)Resources.Load(s);
 		// Quaternion.Euler(0, 0, 0) is the identity rotation, so the copy keeps the prefab's own
 		// orientation.
-		UnityEngine.Object.Instantiate(val, new Vector3(RuntimeServices.UnboxSingle(x), RuntimeServices.UnboxSingle(y), RuntimeServices.UnboxSingle(z)), Quaternion.Euler((float)0, (float)0, (float)0));
+		UnityEngine.Object.Instantiate(val, new Vector3(RuntimeServices.UnboxSingle(x), RuntimeServices.UnboxSingle(y), RuntimeServices.UnboxSingle(z)), Quaternion.Euler(0, 0, 0));
 	}
 
 	public virtual void Main()

@@ -46,7 +46,6 @@ public class nextlevel : MonoBehaviour
 		
 	public virtual void Update()
 	{
-		bool flag = true;
 		this.timeFX += Time.deltaTime;
 		// Emission turns on in this window of the loading scene's time, just after it appears, so
 		// the burst does not start on the first frames.
@@ -59,7 +58,7 @@ public class nextlevel : MonoBehaviour
 			this.FXclock6.particleSystem.enableEmission = true;
 		}
 		// The effect stays on for at least 2 s even when the load finishes sooner.
-		if (this.async.isDone == flag && this.timeFX > 2) {
+		if (this.async.isDone && this.timeFX > 2) {
 			this.FXclock1.particleSystem.enableEmission = false;
 			this.FXclock2.particleSystem.enableEmission = false;
 			this.FXclock3.particleSystem.enableEmission = false;
@@ -70,7 +69,7 @@ public class nextlevel : MonoBehaviour
 			// s later so the particles already emitted can finish.
 			if (this.timeFX > 2.3f) {
 				h_darkScreen.ds = true;
-				Destroy(base.gameObject, (float)3);
+				Destroy(base.gameObject, 3);
 			}
 		}
 	}
