@@ -48,9 +48,9 @@ public class m3_menu : MonoBehaviour
 	private Transform btnBreakLock;
 	private int unlockHint;
 	private float timeHint;
-	private float kkk;
-	private float ppp;
-	private float hhh;
+	private float lightningGauge;
+	private float swapGauge;
+	private float breakGauge;
 	private int swapCheck;
 	private float swapCheckTime;
 	private int breakCheck;
@@ -88,32 +88,26 @@ public class m3_menu : MonoBehaviour
 		if (match3.bonusSwapCount >= bonusSNeed || BonusHave < 2) {
 		} else if (studyBonusHave < 2) {
 		} else {
-			int iI = -44;
 			Vector3 iJ = this.btnMechFreezeL.transform.localPosition;
-			this.btnMechFreezeL.transform.localPosition = (iJ = new Vector3((float)iI, iJ.y, iJ.z));
-			int iK = 40;
+			this.btnMechFreezeL.transform.localPosition = new Vector3(-44, iJ.y, iJ.z);
 			Vector3 iL = this.btnMechFreezeR.transform.localPosition;
-			this.btnMechFreezeR.transform.localPosition = (iL = new Vector3((float)iK, iL.y, iL.z));
+			this.btnMechFreezeR.transform.localPosition = new Vector3(40, iL.y, iL.z);
 		}
 		if (match3.bonusLightningCount >= bonusLNeed || BonusHave < 3) {
 		} else if (studyBonusHave < 3) {
 		} else {
-			int iM = -44;
 			Vector3 iN = this.btnMechLightningL.transform.localPosition;
-			this.btnMechLightningL.transform.localPosition = (iN = new Vector3((float)iM, iN.y, iN.z));
-			int iO = 40;
+			this.btnMechLightningL.transform.localPosition = new Vector3(-44, iN.y, iN.z);
 			Vector3 iP = this.btnMechLightningR.transform.localPosition;
-			this.btnMechLightningR.transform.localPosition = (iP = new Vector3((float)iO, iP.y, iP.z));
+			this.btnMechLightningR.transform.localPosition = new Vector3(40, iP.y, iP.z);
 		}
 		if (match3.bonusBreakCount >= bonusBNeed || BonusHave < 1) {
 		} else if (studyBonusHave < 1) {
 		} else {
-			int iQ = -44;
 			Vector3 iR = this.btnMechBreakL.transform.localPosition;
-			this.btnMechBreakL.transform.localPosition = (iR = new Vector3((float)iQ, iR.y, iR.z));
-			int iS = 40;
+			this.btnMechBreakL.transform.localPosition = new Vector3(-44, iR.y, iR.z);
 			Vector3 iT = this.btnMechBreakR.transform.localPosition;
-			this.btnMechBreakR.transform.localPosition = (iT = new Vector3((float)iS, iT.y, iT.z));
+			this.btnMechBreakR.transform.localPosition = new Vector3(40, iT.y, iT.z);
 		}
 	}
 	public void  Update ()
@@ -165,17 +159,15 @@ public class m3_menu : MonoBehaviour
 		}
 		if (BonusHave < 3 || lightningCheck == match3.bonusLightningCount) {
 		} else {
-			kkk = match3.bonusLightningCount;
+			lightningGauge = match3.bonusLightningCount;
 			// A gauge at zero or full puts the lock at depth 70 with its texture offset at zero; a
 			// partly filled gauge sits at depth 30 and rises with the count.
 			if (match3.bonusLightningCount <= 0 || !(match3.bonusLightningCount < bonusLNeed)) {
-				int kM = 70;
 				Vector3 kN = this.btnLightningLock.transform.localPosition;
-				this.btnLightningLock.transform.localPosition = (kN = new Vector3(kN.x, kN.y, (float)kM));
-				int kO = 193;
+				this.btnLightningLock.transform.localPosition = new Vector3(kN.x, kN.y, 70);
 				Vector3 kP = this.btnLightningLock.transform.localPosition;
-				this.btnLightningLock.transform.localPosition = (kP = new Vector3(kP.x, (float)kO, kP.z));
-				this.btnLightningLock.renderer.material.mainTextureOffset = new Vector2((float)0, (float)0);
+				this.btnLightningLock.transform.localPosition = new Vector3(kP.x, 193, kP.z);
+				this.btnLightningLock.renderer.material.mainTextureOffset = new Vector2(0, 0);
 				// The tutorial waits 4 s into the level and for no other dark-screen overlay, sets
 				// its step, marks it done in save slot 27 and requests a save.
 				if (studyBonusHave == 2 && match3.bonusLightningCount >= bonusLNeed && !match3.darkScreenLock && !(Time.timeSinceLevelLoad <= 4)) {
@@ -188,15 +180,13 @@ public class m3_menu : MonoBehaviour
 					saveGame.mustSave = 4;
 				}
 			} else if (!(studyBonusHave <= 2)) {
-				int kQ = 30;
 				Vector3 kR = this.btnLightningLock.transform.localPosition;
-				this.btnLightningLock.transform.localPosition = (kR = new Vector3(kR.x, kR.y, (float)kQ));
+				this.btnLightningLock.transform.localPosition = new Vector3(kR.x, kR.y, 30);
 				// The gauge rises from y 111 to near 193; integer maths, so at 60 of 120 it is 111
 				// + 4920 / 125 = 150.
-				int kS = (int)(111 + 82 * match3.bonusLightningCount / (bonusLNeed + 5));
 				Vector3 kT = this.btnLightningLock.transform.localPosition;
-				this.btnLightningLock.transform.localPosition = (kT = new Vector3(kT.x, (float)kS, kT.z));
-				this.btnLightningLock.renderer.material.mainTextureOffset = new Vector2((float)0, kkk / (float)(bonusLNeed + 5) - 1);
+				this.btnLightningLock.transform.localPosition = new Vector3(kT.x, 111 + 82 * match3.bonusLightningCount / (bonusLNeed + 5), kT.z);
+				this.btnLightningLock.renderer.material.mainTextureOffset = new Vector2(0, lightningGauge / (bonusLNeed + 5) - 1);
 			}
 			// The cached count is only stored after the tutorial, so until then the check repeats
 			// every frame until its conditions hold.
@@ -206,15 +196,13 @@ public class m3_menu : MonoBehaviour
 		}
 		if (BonusHave < 2 || swapCheck == match3.bonusSwapCount) {
 		} else {
-			ppp = match3.bonusSwapCount;
+			swapGauge = match3.bonusSwapCount;
 			if (match3.bonusSwapCount <= 0 || !(match3.bonusSwapCount < bonusSNeed)) {
-				int lU = 70;
 				Vector3 lV = this.btnFreezeLock.transform.localPosition;
-				this.btnFreezeLock.transform.localPosition = (lV = new Vector3(lV.x, lV.y, (float)lU));
-				int lW = 99;
+				this.btnFreezeLock.transform.localPosition = new Vector3(lV.x, lV.y, 70);
 				Vector3 lX = this.btnFreezeLock.transform.localPosition;
-				this.btnFreezeLock.transform.localPosition = (lX = new Vector3(lX.x, (float)lW, lX.z));
-				this.btnFreezeLock.renderer.material.mainTextureOffset = new Vector2((float)0, (float)0);
+				this.btnFreezeLock.transform.localPosition = new Vector3(lX.x, 99, lX.z);
+				this.btnFreezeLock.renderer.material.mainTextureOffset = new Vector2(0, 0);
 				if (studyBonusHave == 1 && match3.bonusSwapCount >= bonusSNeed && !match3.darkScreenLock && !(Time.timeSinceLevelLoad <= 4)) {
 					h_studying.study = 10;
 					match3.darkScreenLock = true;
@@ -230,15 +218,13 @@ public class m3_menu : MonoBehaviour
 				// the frame the change was first seen.
 				swapCheckTime += Time.deltaTime;
 				if (!(swapCheckTime < 1.25F)) {
-					int iA = 30;
 					Vector3 iB = this.btnFreezeLock.transform.localPosition;
-					this.btnFreezeLock.transform.localPosition = (iB = new Vector3(iB.x, iB.y, (float)iA));
+					this.btnFreezeLock.transform.localPosition = new Vector3(iB.x, iB.y, 30);
 					// Swap gauge y runs from 17 up toward 99; at 8 of 15 it is 17 + 82 * 8 / 16 =
 					// 58.
-					float iC = 17 + 82 * ppp / (bonusSNeed + 1);
 					Vector3 iD = this.btnFreezeLock.transform.localPosition;
-					this.btnFreezeLock.transform.localPosition = (iD = new Vector3(iD.x, iC, iD.z));
-					this.btnFreezeLock.renderer.material.mainTextureOffset = new Vector2((float)0, ppp / (float)(bonusSNeed + 1) - 1);
+					this.btnFreezeLock.transform.localPosition = new Vector3(iD.x, 17 + 82 * swapGauge / (bonusSNeed + 1), iD.z);
+					this.btnFreezeLock.renderer.material.mainTextureOffset = new Vector2(0, swapGauge / (bonusSNeed + 1) - 1);
 					swapCheck = match3.bonusSwapCount;
 					swapCheckTime = 0;
 				}
@@ -246,15 +232,13 @@ public class m3_menu : MonoBehaviour
 		}
 		if (BonusHave < 1 || breakCheck == match3.bonusBreakCount) {
 		} else {
-			hhh = match3.bonusBreakCount;
+			breakGauge = match3.bonusBreakCount;
 			if (match3.bonusBreakCount <= 0 || !(match3.bonusBreakCount < bonusBNeed)) {
-				int lA = 70;
 				Vector3 lB = this.btnBreakLock.transform.localPosition;
-				this.btnBreakLock.transform.localPosition = (lB = new Vector3(lB.x, lB.y, (float)lA));
-				int lC = 6;
+				this.btnBreakLock.transform.localPosition = new Vector3(lB.x, lB.y, 70);
 				Vector3 lD = this.btnBreakLock.transform.localPosition;
-				this.btnBreakLock.transform.localPosition = (lD = new Vector3(lD.x, (float)lC, lD.z));
-				this.btnBreakLock.renderer.material.mainTextureOffset = new Vector2((float)0, (float)0);
+				this.btnBreakLock.transform.localPosition = new Vector3(lD.x, 6, lD.z);
+				this.btnBreakLock.renderer.material.mainTextureOffset = new Vector2(0, 0);
 				if (studyBonusHave == 0 && match3.bonusBreakCount >= bonusBNeed && !match3.darkScreenLock && !(Time.timeSinceLevelLoad <= 4)) {
 					h_studying.study = 13;
 					match3.darkScreenLock = true;
@@ -268,15 +252,13 @@ public class m3_menu : MonoBehaviour
 			} else if (!(studyBonusHave <= 0)) {
 				breakCheckTime += Time.deltaTime;
 				if (!(breakCheckTime < 1.25F)) {
-					int iE = 30;
 					Vector3 iF = this.btnBreakLock.transform.localPosition;
-					this.btnBreakLock.transform.localPosition = (iF = new Vector3(iF.x, iF.y, (float)iE));
+					this.btnBreakLock.transform.localPosition = new Vector3(iF.x, iF.y, 30);
 					// Break gauge y runs from -76 up toward 6; at 4 of 8 it is -76 + 82 * 4 / 9 =
 					// about -39.6.
-					float iG = -76 + 82 * hhh / (bonusBNeed + 1);
 					Vector3 iH = this.btnBreakLock.transform.localPosition;
-					this.btnBreakLock.transform.localPosition = (iH = new Vector3(iH.x, iG, iH.z));
-					this.btnBreakLock.renderer.material.mainTextureOffset = new Vector2((float)0, hhh / (float)(bonusBNeed + 1) - 1);
+					this.btnBreakLock.transform.localPosition = new Vector3(iH.x, -76 + 82 * breakGauge / (bonusBNeed + 1), iH.z);
+					this.btnBreakLock.renderer.material.mainTextureOffset = new Vector2(0, breakGauge / (bonusBNeed + 1) - 1);
 					breakCheck = match3.bonusBreakCount;
 					breakCheckTime = 0;
 				}
