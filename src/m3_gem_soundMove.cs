@@ -42,7 +42,7 @@ public class m3_gem_soundMove : MonoBehaviour
 			music_sounds_match3.numSoundM3 = 16;
 			once = 1;
 		}
-		int tF = default(int);
+		int freeCell = 0;
 		// While match3.rndMove is set, the gem freezes in place and none of its timers advance.
 		if (!match3.rndMove) {
 			if (myTransform.localPosition.z <= -5) {
@@ -59,9 +59,8 @@ public class m3_gem_soundMove : MonoBehaviour
 			} else {
 				// Depth is clamped to -240 so a gem spawned far above never starts further out
 				// than that.
-				float wD = -240;
 				Vector3 wE = myTransform.localPosition;
-				myTransform.localPosition = (wE = new Vector3(wE.x, wE.y, wD));
+				myTransform.localPosition = new Vector3(wE.x, wE.y, -240);
 			}
 			if (myTransform.localPosition.z >= -50) {
 			} else {
@@ -99,17 +98,15 @@ public class m3_gem_soundMove : MonoBehaviour
 				timeMove = Time.timeSinceLevelLoad - timeLastMove;
 				// Speed is 680 units per second of real elapsed time, so at 60 fps one frame moves
 				// about 680 * 0.0167 = 11.3 units.
-				float a = (float)(680 * timeMove);
+				float step = 680 * timeMove;
 				timeLastMove = Time.timeSinceLevelLoad;
-				float wF = (myTransform.localPosition.z + a);
 				Vector3 wG = myTransform.localPosition;
-				myTransform.localPosition = (wG = new Vector3(wG.x, wG.y, wF));
+				myTransform.localPosition = new Vector3(wG.x, wG.y, myTransform.localPosition.z + step);
 				// -4.5 is the resting depth; overshooting past it is snapped back.
 				if (myTransform.localPosition.z <= -4.5F) {
 				} else {
-					float xc = -4.5F;
 					Vector3 xd = myTransform.localPosition;
-					myTransform.localPosition = (xd = new Vector3(xd.x, xd.y, xc));
+					myTransform.localPosition = new Vector3(xd.x, xd.y, -4.5F);
 				}
 				animEnd = 11;
 				timeAnim = 0;
@@ -134,24 +131,20 @@ public class m3_gem_soundMove : MonoBehaviour
 					// Moving x by the same amount as z keeps the gem on a 45-degree path, and x is
 					// clamped to z so it never passes the diagonal.
 					if (myTransform.localPosition.x > myTransform.localPosition.z) {
-						float wH = (myTransform.localPosition.x - a);
 						Vector3 wI = myTransform.localPosition;
-						myTransform.localPosition = (wI = new Vector3(wH, wI.y, wI.z));
+						myTransform.localPosition = new Vector3(myTransform.localPosition.x - step, wI.y, wI.z);
 						if (myTransform.localPosition.x >= myTransform.localPosition.z) {
 						} else {
-							float xe = myTransform.localPosition.z;
 							Vector3 xf = myTransform.localPosition;
-							myTransform.localPosition = (xf = new Vector3(xe, xf.y, xf.z));
+							myTransform.localPosition = new Vector3(myTransform.localPosition.z, xf.y, xf.z);
 						}
 					} else if (myTransform.localPosition.x < myTransform.localPosition.z) {
-						float wJ = (myTransform.localPosition.x + a);
 						Vector3 wK = myTransform.localPosition;
-						myTransform.localPosition = (wK = new Vector3(wJ, wK.y, wK.z));
+						myTransform.localPosition = new Vector3(myTransform.localPosition.x + step, wK.y, wK.z);
 						if (myTransform.localPosition.x <= myTransform.localPosition.z) {
 						} else {
-							float xg = myTransform.localPosition.z;
 							Vector3 xh = myTransform.localPosition;
-							myTransform.localPosition = (xh = new Vector3(xg, xh.y, xh.z));
+							myTransform.localPosition = new Vector3(myTransform.localPosition.z, xh.y, xh.z);
 						}
 					}
 					// Within 9 units of centre the gem snaps to x = 0, and mode 11 stops any
@@ -159,39 +152,33 @@ public class m3_gem_soundMove : MonoBehaviour
 					if (myTransform.localPosition.x >= 9) {
 					} else if (myTransform.localPosition.x <= -9) {
 					} else {
-						float wL = 0;
 						Vector3 wM = myTransform.localPosition;
-						myTransform.localPosition = (wM = new Vector3(wL, wM.y, wM.z));
+						myTransform.localPosition = new Vector3(0, wM.y, wM.z);
 						diagonal = 11;
 					}
 				} else if (diagonal == 2) {
 					if (myTransform.localPosition.x > 0) {
-						float wN = (myTransform.localPosition.x - a);
 						Vector3 wO = myTransform.localPosition;
-						myTransform.localPosition = (wO = new Vector3(wN, wO.y, wO.z));
+						myTransform.localPosition = new Vector3(myTransform.localPosition.x - step, wO.y, wO.z);
 						if (myTransform.localPosition.x >= 0) {
 						} else {
-							float wP = 0;
 							Vector3 wQ = myTransform.localPosition;
-							myTransform.localPosition = (wQ = new Vector3(wP, wQ.y, wQ.z));
+							myTransform.localPosition = new Vector3(0, wQ.y, wQ.z);
 						}
 					} else if (myTransform.localPosition.x < 0) {
-						float wR = (myTransform.localPosition.x + a);
 						Vector3 wS = myTransform.localPosition;
-						myTransform.localPosition = (wS = new Vector3(wR, wS.y, wS.z));
+						myTransform.localPosition = new Vector3(myTransform.localPosition.x + step, wS.y, wS.z);
 						if (myTransform.localPosition.x <= 0) {
 						} else {
-							float wT = 0;
 							Vector3 wU = myTransform.localPosition;
-							myTransform.localPosition = (wU = new Vector3(wT, wU.y, wU.z));
+							myTransform.localPosition = new Vector3(0, wU.y, wU.z);
 						}
 					}
 					if (myTransform.localPosition.x >= 9) {
 					} else if (myTransform.localPosition.x <= -9) {
 					} else {
-						float wV = 0;
 						Vector3 wW = myTransform.localPosition;
-						myTransform.localPosition = (wW = new Vector3(wV, wW.y, wW.z));
+						myTransform.localPosition = new Vector3(0, wW.y, wW.z);
 						diagonal = 11;
 					}
 				}
@@ -200,22 +187,22 @@ public class m3_gem_soundMove : MonoBehaviour
 			} else {
 				animation.Play("moveDown");
 				diagonal = 0;
-				// tF 2 forces the cell to be freed on the landing frame even if the gem is not yet
-				// centred.
-				tF = 2;
+				// freeCell 2 forces the cell to be freed on the landing frame even if the gem is not
+				// yet centred.
+				freeCell = 2;
 				animEnd = 2;
 			}
-			// tF 9 means the cell was already freed this frame; otherwise a gem within 2 units of
-			// centre on x and z also frees its cell.
-			if (tF == 9) {
+			// freeCell 9 means the cell was already freed this frame; otherwise a gem within 2 units
+			// of centre on x and z also frees its cell.
+			if (freeCell == 9) {
 			} else if (myTransform.localPosition.x >= 2) {
 			} else if (myTransform.localPosition.x <= -2) {
 			} else if (myTransform.localPosition.z >= 2) {
 			} else if (myTransform.localPosition.z <= -2) {
 			} else {
-				tF = 1;
+				freeCell = 1;
 			}
-			if (tF == 2) {
+			if (freeCell == 2) {
 				locCol = (int)Mathf.Ceil(((myTransform.position.x - match3.offsetX) / match3.spacing));
 				locRow = (int)Mathf.Ceil(((myTransform.position.y - match3.offsetY) / match3.spacing));
 				// Out-of-field positions are skipped so only indices inside fieldCols by fieldRows
@@ -226,9 +213,9 @@ public class m3_gem_soundMove : MonoBehaviour
 				} else if (locRow >= match3.fieldRows) {
 				} else {
 					RuntimeServices.SetSlice(match3.animFieldArray[locCol], string.Empty, new object[]{locRow, 0});
-					tF = 9;
+					freeCell = 9;
 				}
-			} else if (tF != 1) {
+			} else if (freeCell != 1) {
 			} else {
 				locCol = (int)Mathf.Ceil(((myTransform.position.x - match3.offsetX) / match3.spacing));
 				locRow = (int)Mathf.Ceil(((myTransform.position.y - match3.offsetY) / match3.spacing));
@@ -238,7 +225,7 @@ public class m3_gem_soundMove : MonoBehaviour
 				} else if (locRow >= match3.fieldRows) {
 				} else {
 					RuntimeServices.SetSlice(match3.animFieldArray[locCol], string.Empty, new object[]{locRow, 0});
-					tF = 9;
+					freeCell = 9;
 				}
 			}
 		}
