@@ -35,10 +35,10 @@ public class m3_window_Exit : MonoBehaviour
     Transform myTransform;
     Ray ray1;
     /// <summary>
-    /// click is true from mouse down to mouse up and blocks hover changes in between. dsk marks
-    /// that a close animation is running and that input should be given back once it ends.
+    /// click is true from mouse down to mouse up and blocks hover changes in between. closing
+    /// marks that a close animation is running and that input should be given back once it ends.
     /// </summary>
-    bool click = false, dsk = false;
+    bool click = false, closing = false;
     bool btnPressed = false;
     private int warning = 0;
     private float warningTime = 0;
@@ -524,7 +524,7 @@ public class m3_window_Exit : MonoBehaviour
                 resume.transform.localPosition = pos;   
                 animation.Play("wExit_2");
                 darkBack.animation.Play("wExit_back_2");
-                dsk = true;
+                closing = true;
                 btnPressed = true;
                 music_sounds_match3.numSoundM3 = 5;
                 wExitMatch3 = 0;
@@ -596,7 +596,7 @@ public class m3_window_Exit : MonoBehaviour
             {
                 animation.Play("wExit_2");
                 darkBack.animation.Play("wExit_back_2");
-                dsk = true;
+                closing = true;
                 btnPressed = true;
                 music_sounds_match3.numSoundM3 = 5;
                 wExitMatch3 = 0;
@@ -624,7 +624,7 @@ public class m3_window_Exit : MonoBehaviour
                 {
                     animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");
-                    dsk = true;
+                    closing = true;
                     btnPressed = true;
                     music_sounds_match3.numSoundM3 = 5;
                     wExitMatch3 = 0;
@@ -635,7 +635,7 @@ public class m3_window_Exit : MonoBehaviour
                 {
                     animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");
-                    dsk = true;
+                    closing = true;
                     btnPressed = true;
                     music_sounds_match3.numSoundM3 = 5;
                     wExitMatch3 = 0;
@@ -675,7 +675,7 @@ public class m3_window_Exit : MonoBehaviour
                 {
                     animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");
-                    dsk = true;
+                    closing = true;
                     btnPressed = true;
                     music_sounds_match3.numSoundM3 = 5;
                     wExitMatch3 = 0;
@@ -700,7 +700,7 @@ public class m3_window_Exit : MonoBehaviour
             {				
                 animation.Play("wExit_2");
                 darkBack.animation.Play("wExit_back_2");
-                dsk = true;
+                closing = true;
                 btnPressed = true;
                 music_sounds_match3.numSoundM3 = 5;
                 wExitMatch3 = 0;
@@ -722,7 +722,7 @@ public class m3_window_Exit : MonoBehaviour
                 {
                     animation.Play("wExit_2");
                     darkBack.animation.Play("wExit_back_2");
-                    dsk = true;
+                    closing = true;
                     btnPressed = true;
                     music_sounds_match3.numSoundM3 = 5;
                     wExitMatch3 = 0;
@@ -753,7 +753,7 @@ public class m3_window_Exit : MonoBehaviour
             {
                 animation.Play("wExit_2");
                 darkBack.animation.Play("wExit_back_2");
-                dsk = true;
+                closing = true;
                 btnPressed = true;
                 music_sounds_match3.numSoundM3 = 5;
                 wExitMatch3 = 0;
@@ -825,10 +825,10 @@ public class m3_window_Exit : MonoBehaviour
         // The closing animation moves this object above y = 500, and only then is input given
         // back. Releasing the match-3 lock and clearing btnPressed together here keeps a click
         // from landing during the animation.
-        if ((myTransform.position.y > 500) && dsk)
+        if ((myTransform.position.y > 500) && closing)
         {
             match3.darkScreenLock = false;
-            dsk = false;
+            closing = false;
             btnPressed = false;
         }
         
