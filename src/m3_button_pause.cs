@@ -13,7 +13,7 @@ public class m3_button_pause : MonoBehaviour
 
 	public virtual void  OnMouseEnter()
 	{
-		if (match3.darkScreenLock == false && match3.endLevel == false)
+		if (!match3.darkScreenLock && !match3.endLevel)
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_pause_active");
 			music_sounds_match3.numSoundM3 = 1;
@@ -27,7 +27,7 @@ public class m3_button_pause : MonoBehaviour
 
 	public virtual void  OnMouseDown()
 	{
-		if (match3.darkScreenLock == false && match3.endLevel == false)
+		if (!match3.darkScreenLock && !match3.endLevel)
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_pause_pressed");
 			music_sounds_match3.numSoundM3 = 2;
@@ -36,7 +36,7 @@ public class m3_button_pause : MonoBehaviour
 
 	public virtual void  OnMouseUpAsButton()
 	{
-		if (match3.darkScreenLock == false && match3.endLevel == false)
+		if (!match3.darkScreenLock && !match3.endLevel)
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("match3/gui/button_pause");
 			match3.darkScreenLock = true;

@@ -79,7 +79,7 @@ public class music_sounds_match3 : MonoBehaviour
 		this.music = base.transform.Find("music");
 		music_sounds_match3.numSoundM3 = 0;
 		music_sounds_match3.numSoundM3t = 0;
-		music_sounds.SoundPlay(this.music, this.Maudio1, (float)1, 2);
+		music_sounds.SoundPlay(this.music, this.Maudio1, 1, 2);
 	}
 		
 	public virtual void Update()
@@ -100,7 +100,7 @@ public class music_sounds_match3 : MonoBehaviour
 		case 31: c = this.audio31; break;
 		case 61: c = this.audio61; break;
 		}
-		if (c != null) music_sounds.SoundPlay(music_sounds_match3.numSoundM3 < 13 ? this.buttons : this.gems, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(music_sounds_match3.numSoundM3 < 13 ? this.buttons : this.gems, c, 1, 1);
 		music_sounds_match3.numSoundM3 = 0;
 		c = null;
 		switch (music_sounds_match3.numSoundM3b) {
@@ -109,7 +109,7 @@ public class music_sounds_match3 : MonoBehaviour
 		case 3: c = this.bomb3; break;
 		case 4: c = this.bomb4; break;
 		}
-		if (c != null) music_sounds.SoundPlay(this.bombs, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(this.bombs, c, 1, 1);
 		music_sounds_match3.numSoundM3b = 0;
 		c = null;
 		switch (music_sounds_match3.numSoundM3bb) {
@@ -119,7 +119,7 @@ public class music_sounds_match3 : MonoBehaviour
 		case 62: c = this.bonus62; break;
 		case 64: c = this.bonus64; break;
 		}
-		if (c != null) music_sounds.SoundPlay(this.bonus, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(this.bonus, c, 1, 1);
 		music_sounds_match3.numSoundM3bb = 0;
 		c = null;
 		switch (music_sounds_match3.numSoundM3c) {
@@ -128,10 +128,10 @@ public class music_sounds_match3 : MonoBehaviour
 		case 3: c = this.cell3; break;
 		case 4: c = this.cell4; break;
 		}
-		if (c != null) music_sounds.SoundPlay(this.cells, c, (float)1, 1);
+		if (c != null) music_sounds.SoundPlay(this.cells, c, 1, 1);
 		music_sounds_match3.numSoundM3c = 0;
 		if (music_sounds_match3.numSoundM3c2 == 1) {
-			music_sounds.SoundPlay(this.cells, this.darkCell, (float)1, 1);
+			music_sounds.SoundPlay(this.cells, this.darkCell, 1, 1);
 			music_sounds_match3.numSoundM3c2 = 0;
 		}
 		if (music_sounds_match3.numSoundM3m == 1) {
@@ -140,7 +140,7 @@ public class music_sounds_match3 : MonoBehaviour
 		}
 		// Held: the tick loops while the state is 1 and stops when it leaves 1.
 		if (music_sounds_match3.numSoundM3t == 1 && !this.timer.audio.isPlaying) {
-			music_sounds.SoundPlay(this.timer, this.tick, (float)1, 1);
+			music_sounds.SoundPlay(this.timer, this.tick, 1, 1);
 		} else if (music_sounds_match3.numSoundM3t != 1 && this.timer.audio.isPlaying) {
 			this.timer.audio.Stop();
 		}
