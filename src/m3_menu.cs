@@ -37,12 +37,12 @@ public class m3_menu : MonoBehaviour
 	private Transform btnMechHintL;
 	private Transform btnMechHintR;
 	private Transform btnHintLock;
-	private Transform btnMechFreezeL;
-	private Transform btnMechFreezeR;
+	private Transform btnMechSwapL;
+	private Transform btnMechSwapR;
 	private Transform btnMechLightningL;
 	private Transform btnMechLightningR;
 	private Transform btnLightningLock;
-	private Transform btnFreezeLock;
+	private Transform btnSwapLock;
 	private Transform btnMechBreakL;
 	private Transform btnMechBreakR;
 	private Transform btnBreakLock;
@@ -61,12 +61,12 @@ public class m3_menu : MonoBehaviour
 		this.btnMechHintL = this.transform.Find("mech_hint/mech_hint_L");
 		this.btnMechHintR = this.transform.Find("mech_hint/mech_hint_R");
 		this.btnHintLock = this.transform.Find("button_hint_lock");
-		this.btnMechFreezeL = this.transform.Find("mech_swap/mech_swap_L");
-		this.btnMechFreezeR = this.transform.Find("mech_swap/mech_swap_R");
+		this.btnMechSwapL = this.transform.Find("mech_swap/mech_swap_L");
+		this.btnMechSwapR = this.transform.Find("mech_swap/mech_swap_R");
 		this.btnMechLightningL = this.transform.Find("mech_lightning/mech_lightning_L");
 		this.btnMechLightningR = this.transform.Find("mech_lightning/mech_lightning_R");
 		this.btnLightningLock = this.transform.Find("button_lightning_lock");
-		this.btnFreezeLock = this.transform.Find("button_swap_lock");
+		this.btnSwapLock = this.transform.Find("button_swap_lock");
 		this.btnMechBreakL = this.transform.Find("mech_break/mech_break_L");
 		this.btnMechBreakR = this.transform.Find("mech_break/mech_break_R");
 		this.btnBreakLock = this.transform.Find("button_break_lock");
@@ -88,10 +88,10 @@ public class m3_menu : MonoBehaviour
 		if (match3.bonusSwapCount >= bonusSNeed || BonusHave < 2) {
 		} else if (studyBonusHave < 2) {
 		} else {
-			Vector3 iJ = this.btnMechFreezeL.transform.localPosition;
-			this.btnMechFreezeL.transform.localPosition = new Vector3(-44, iJ.y, iJ.z);
-			Vector3 iL = this.btnMechFreezeR.transform.localPosition;
-			this.btnMechFreezeR.transform.localPosition = new Vector3(40, iL.y, iL.z);
+			Vector3 iJ = this.btnMechSwapL.transform.localPosition;
+			this.btnMechSwapL.transform.localPosition = new Vector3(-44, iJ.y, iJ.z);
+			Vector3 iL = this.btnMechSwapR.transform.localPosition;
+			this.btnMechSwapR.transform.localPosition = new Vector3(40, iL.y, iL.z);
 		}
 		if (match3.bonusLightningCount >= bonusLNeed || BonusHave < 3) {
 		} else if (studyBonusHave < 3) {
@@ -121,8 +121,8 @@ public class m3_menu : MonoBehaviour
 			unlockHint = 1;
 			timeHint = 0;
 		} else if (m3Mech == 2) {
-			this.btnMechFreezeL.animation.Play("mech_bonus_anim_L");
-			this.btnMechFreezeR.animation.Play("mech_bonus_anim_R");
+			this.btnMechSwapL.animation.Play("mech_bonus_anim_L");
+			this.btnMechSwapR.animation.Play("mech_bonus_anim_R");
 			m3Mech = 0;
 		} else if (m3Mech == 3) {
 			this.btnMechLightningL.animation.Play("mech_bonus_anim_L");
@@ -143,8 +143,8 @@ public class m3_menu : MonoBehaviour
 			}
 		}
 		if (m3Mech2 == 1) {
-			this.btnMechFreezeL.animation.Play("mech_bonus_anim_L2");
-			this.btnMechFreezeR.animation.Play("mech_bonus_anim_R2");
+			this.btnMechSwapL.animation.Play("mech_bonus_anim_L2");
+			this.btnMechSwapR.animation.Play("mech_bonus_anim_R2");
 			m3Mech2 = 0;
 		}
 		if (m3Mech3 == 1) {
@@ -198,11 +198,11 @@ public class m3_menu : MonoBehaviour
 		} else {
 			swapGauge = match3.bonusSwapCount;
 			if (match3.bonusSwapCount <= 0 || !(match3.bonusSwapCount < bonusSNeed)) {
-				Vector3 lV = this.btnFreezeLock.transform.localPosition;
-				this.btnFreezeLock.transform.localPosition = new Vector3(lV.x, lV.y, 70);
-				Vector3 lX = this.btnFreezeLock.transform.localPosition;
-				this.btnFreezeLock.transform.localPosition = new Vector3(lX.x, 99, lX.z);
-				this.btnFreezeLock.renderer.material.mainTextureOffset = new Vector2(0, 0);
+				Vector3 lV = this.btnSwapLock.transform.localPosition;
+				this.btnSwapLock.transform.localPosition = new Vector3(lV.x, lV.y, 70);
+				Vector3 lX = this.btnSwapLock.transform.localPosition;
+				this.btnSwapLock.transform.localPosition = new Vector3(lX.x, 99, lX.z);
+				this.btnSwapLock.renderer.material.mainTextureOffset = new Vector2(0, 0);
 				if (studyBonusHave == 1 && match3.bonusSwapCount >= bonusSNeed && !match3.darkScreenLock && !(Time.timeSinceLevelLoad <= 4)) {
 					h_studying.study = 10;
 					match3.darkScreenLock = true;
@@ -218,13 +218,13 @@ public class m3_menu : MonoBehaviour
 				// the frame the change was first seen.
 				swapCheckTime += Time.deltaTime;
 				if (!(swapCheckTime < 1.25F)) {
-					Vector3 iB = this.btnFreezeLock.transform.localPosition;
-					this.btnFreezeLock.transform.localPosition = new Vector3(iB.x, iB.y, 30);
+					Vector3 iB = this.btnSwapLock.transform.localPosition;
+					this.btnSwapLock.transform.localPosition = new Vector3(iB.x, iB.y, 30);
 					// Swap gauge y runs from 17 up toward 99; at 8 of 15 it is 17 + 82 * 8 / 16 =
 					// 58.
-					Vector3 iD = this.btnFreezeLock.transform.localPosition;
-					this.btnFreezeLock.transform.localPosition = new Vector3(iD.x, 17 + 82 * swapGauge / (bonusSNeed + 1), iD.z);
-					this.btnFreezeLock.renderer.material.mainTextureOffset = new Vector2(0, swapGauge / (bonusSNeed + 1) - 1);
+					Vector3 iD = this.btnSwapLock.transform.localPosition;
+					this.btnSwapLock.transform.localPosition = new Vector3(iD.x, 17 + 82 * swapGauge / (bonusSNeed + 1), iD.z);
+					this.btnSwapLock.renderer.material.mainTextureOffset = new Vector2(0, swapGauge / (bonusSNeed + 1) - 1);
 					swapCheck = match3.bonusSwapCount;
 					swapCheckTime = 0;
 				}
