@@ -60,12 +60,12 @@ public class h_wizard : MonoBehaviour
   /// </summary>
   private UnityScript.Lang.Array animOpt = new UnityScript.Lang.Array(new object[6]
   {
-    (object) 0,
-    (object) 0,
-    (object) 0,
-    (object) 0,
-    (object) 0,
-    (object) "Idle03"
+    0,
+    0,
+    0,
+    0,
+    0,
+    "Idle03"
   });
   private float dreamTime;
   private bool beardRnd;
@@ -157,7 +157,7 @@ public class h_wizard : MonoBehaviour
     this.clockFX2.particleSystem.enableEmission = false;
     this.clockFX3.particleSystem.enableEmission = false;
     // Player option 8 equal to 1 marks the first level.
-    if (RuntimeServices.EqualityOperator((object) RuntimeServices.GetSlice(saveGame.PlayerOptions[8], string.Empty, new object[1]{ (object) 1 }), (object) 1))
+    if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[8], string.Empty, new object[1]{ 1 }), 1))
       this.levelFirst = true;
     // The frame counts here must cover the highest frame any animOpt asks for. Magic05 and Magic06
     // go up to 34, Magic_fadeIn up to 12, and Dream up to 49.
@@ -185,43 +185,42 @@ public class h_wizard : MonoBehaviour
     // textures.
     for (int index = 0; index <= a; ++index)
     {
-      string path = (string) null;
       // File names are zero-padded to five digits: index 7 becomes "_00007" and index 12 becomes
       // "_00012". Indices of 100 or more would get six digits.
-      path = index >= 10 ? RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("house_location/textures/wizard/", (object) s), (object) "/"), (object) s), (object) "_000"), (object) index) : RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("house_location/textures/wizard/", (object) s), (object) "/"), (object) s), (object) "_0000"), (object) index);
+      string path = index >= 10 ? RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("house_location/textures/wizard/", s), "/"), s), "_000"), index) : RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("house_location/textures/wizard/", s), "/"), s), "_0000"), index);
       // A missing frame loads as null and is still pushed, so the indices stay aligned with frame
       // numbers.
       Texture2D texture2D = (Texture2D) Resources.Load(path);
       if (s == "Afraid")
-        this.texturesList1.push((object) texture2D);
+        this.texturesList1.push(texture2D);
       else if (s == "Dream")
-        this.texturesList2.push((object) texture2D);
+        this.texturesList2.push(texture2D);
       else if (s == "Happy01")
-        this.texturesList3.push((object) texture2D);
+        this.texturesList3.push(texture2D);
       else if (s == "Happy02")
-        this.texturesList4.push((object) texture2D);
+        this.texturesList4.push(texture2D);
       else if (s == "Happy03")
-        this.texturesList5.push((object) texture2D);
+        this.texturesList5.push(texture2D);
       else if (s == "Idle01")
-        this.texturesList6.push((object) texture2D);
+        this.texturesList6.push(texture2D);
       else if (s == "Idle02")
-        this.texturesList7.push((object) texture2D);
+        this.texturesList7.push(texture2D);
       else if (s == "Idle03")
-        this.texturesList8.push((object) texture2D);
+        this.texturesList8.push(texture2D);
       else if (s == "Idle04")
-        this.texturesList9.push((object) texture2D);
+        this.texturesList9.push(texture2D);
       else if (s == "Magic_fadeIn")
-        this.texturesList10.push((object) texture2D);
+        this.texturesList10.push(texture2D);
       else if (s == "Magic01")
-        this.texturesList11.push((object) texture2D);
+        this.texturesList11.push(texture2D);
       else if (s == "Magic02")
-        this.texturesList12.push((object) texture2D);
+        this.texturesList12.push(texture2D);
       else if (s == "Magic03")
-        this.texturesList13.push((object) texture2D);
+        this.texturesList13.push(texture2D);
       else if (s == "Magic05")
-        this.texturesList14.push((object) texture2D);
+        this.texturesList14.push(texture2D);
       else if (s == "Magic06")
-        this.texturesList15.push((object) texture2D);
+        this.texturesList15.push(texture2D);
     }
   }
 
@@ -230,56 +229,56 @@ public class h_wizard : MonoBehaviour
   {
     // animOpt holds six slots: first frame, last frame, playing flag, reverse flag, hide-at-end
     // flag, and the clip name that picks the texture list.
-    if (RuntimeServices.EqualityOperator(this.animOpt[2], (object) 1))
+    if (RuntimeServices.EqualityOperator(this.animOpt[2], 1))
     {
       this.animTime += Time.deltaTime;
       // Frame index advances at 20 frames per second from animOpt[0] upward, or from animOpt[1]
       // downward when animOpt[3] is 1. Example: start 0, end 39, animTime 0.5 gives frame 10;
       // reversed, it gives 29.
-      int num = RuntimeServices.EqualityOperator(this.animOpt[3], (object) 0) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", (object) (20f * this.animTime), this.animOpt[0])) : RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.animOpt[1], (object) (20f * this.animTime)));
+      int num = RuntimeServices.EqualityOperator(this.animOpt[3], 0) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", 20f * this.animTime, this.animOpt[0])) : RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.animOpt[1], 20f * this.animTime));
       // The frame is applied only while it lies in [animOpt[0], animOpt[1]] and differs from the
       // last one shown, so the material is not reassigned every tick.
-      if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", (object) num, this.animOpt[0])) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", (object) num, this.animOpt[1])) && this.prevNum != num)
+      if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", num, this.animOpt[0])) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", num, this.animOpt[1])) && this.prevNum != num)
       {
-        if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Afraid"))
+        if (RuntimeServices.EqualityOperator(this.animOpt[5], "Afraid"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList1[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Dream"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Dream"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList2[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Happy01"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Happy01"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList3[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Happy02"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Happy02"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList4[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Happy03"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Happy03"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList5[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Idle01"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle01"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList6[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Idle02"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle02"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList7[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Idle03"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle03"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList8[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Idle04"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle04"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList9[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Magic_fadeIn"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic_fadeIn"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList10[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Magic01"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic01"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList11[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Magic02"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic02"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList12[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Magic03"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic03"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList13[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Magic05"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic05"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList14[num], typeof (Texture));
-        else if (RuntimeServices.EqualityOperator(this.animOpt[5], (object) "Magic06"))
+        else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic06"))
           this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList15[num], typeof (Texture));
         this.prevNum = num;
       }
-      else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", (object) num, this.animOpt[0])) || RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", (object) num, this.animOpt[1])))
+      else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", num, this.animOpt[0])) || RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", num, this.animOpt[1])))
       {
         // Once the frame runs past either end the clip stops. With the hide flag set, the sprite
         // is also hidden, as the fade-out clips require.
-        if (RuntimeServices.EqualityOperator(this.animOpt[4], (object) 1))
+        if (RuntimeServices.EqualityOperator(this.animOpt[4], 1))
           this.wizard.renderer.enabled = false;
-        this.animOpt[2] = (object) 0;
+        this.animOpt[2] = 0;
         this.animTime = 0.0f;
         this.animWcur = 0;
         // Magic05 chains in two steps: at its end the wizard goes to state 21 (Idle01), and the
@@ -389,9 +388,9 @@ public class h_wizard : MonoBehaviour
   // fireworks
   public virtual void fw(string path, int posX, int posY, int posZ)
   {
-    this.magicFX = (GameObject) Resources.Load(RuntimeServices.op_Addition("house_location/", (object) path));
+    this.magicFX = (GameObject) Resources.Load(RuntimeServices.op_Addition("house_location/", path));
     // The prefab is rotated -90° about x (Euler 270), presumably so the effect faces the camera.
-    UnityEngine.Object.Instantiate((UnityEngine.Object) this.magicFX, new Vector3((float) posX, (float) posY, (float) posZ), Quaternion.Euler(270f, 0.0f, 0.0f));
+    UnityEngine.Object.Instantiate(this.magicFX, new Vector3(posX, posY, posZ), Quaternion.Euler(270f, 0.0f, 0.0f));
   }
 
   // speak
@@ -539,17 +538,17 @@ public class h_wizard : MonoBehaviour
       h_wizard.wizardAnimWhole = true;
       h_wizard.cloudDisaster = 1;
       h_wizard.wizardSpeak = 11;
-      yield return (object) new WaitForSeconds(2f);
+      yield return new WaitForSeconds(2f);
       this.animTime = 0.0f;
       this.fxGlow1.animation.Stop();
       this.animOpt = new UnityScript.Lang.Array(new object[6]
       {
-        (object) 0,
-        (object) 34,
-        (object) 1,
-        (object) 0,
-        (object) 0,
-        (object) "Magic05"
+        0,
+        34,
+        1,
+        0,
+        0,
+        "Magic05"
       });
       this.fxGlow1.animation.Play("wizard_glow_magic5");
       h_wizard.wizardAnims = 0;
@@ -558,7 +557,7 @@ public class h_wizard : MonoBehaviour
       // delay holds off the idle reset of state 0 for 2 s so that Magic05 is not replaced right
       // away.
       this.delay = Time.timeSinceLevelLoad + 2f;
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
       this.sphereFieldgrp.animation.Play("sphereField_start");
       this.SoundPlayW(this.audio15_sphereField, 1f);
     }
@@ -575,26 +574,26 @@ public class h_wizard : MonoBehaviour
       if (h_wizard.cloudDisaster != 0 || this.sphereOff != 1)
         yield break;
       this.sphereOff = 2;
-      yield return (object) new WaitForSeconds(4.5f);
+      yield return new WaitForSeconds(4.5f);
       h_wizard.wizardAnimWhole = true;
-      yield return (object) new WaitForSeconds(2f);
+      yield return new WaitForSeconds(2f);
       this.animTime = 0.0f;
       this.fxGlow1.animation.Stop();
       this.animOpt = new UnityScript.Lang.Array(new object[6]
       {
-        (object) 0,
-        (object) 34,
-        (object) 1,
-        (object) 0,
-        (object) 0,
-        (object) "Magic05"
+        0,
+        34,
+        1,
+        0,
+        0,
+        "Magic05"
       });
       this.fxGlow1.animation.Play("wizard_glow_magic5");
       h_wizard.wizardAnims = 0;
       this.afraidTime = Time.timeSinceLevelLoad;
       this.dreamTime = Time.timeSinceLevelLoad;
       this.delay = Time.timeSinceLevelLoad + 2f;
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
       this.sphereFieldgrp.animation.Play("sphereField_end");
       this.SoundPlayW(this.audio15_sphereField, 1f);
     }
@@ -620,7 +619,7 @@ public class h_wizard : MonoBehaviour
     // 15 to 35 s) and for sleep (state 4, after 50 s idle).
     if (h_wizard.wizardAnims == 0 && Time.timeSinceLevelLoad > this.delay)
     {
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle03" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle03" });
       this.fxGlow1.animation.Play("wizard_glow_idle3");
       if (!this.beardRnd)
       {
@@ -673,7 +672,7 @@ public class h_wizard : MonoBehaviour
         }
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 12, (object) 1, (object) 0, (object) 0, (object) "Magic_fadeIn" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 12, 1, 0, 0, "Magic_fadeIn" });
         this.shadow.animation.Play("wizard_shadowIn");
         this.fxGlow1.animation.Play("wizard_glow_fadeIn");
         this.SoundPlay(this.audio1_in, 1f);
@@ -686,7 +685,7 @@ public class h_wizard : MonoBehaviour
       else if (this.inTime > 0.5f && this.anim2Once == 1)
       {
         h_wizard.wizardAnims = 19;
-        this.animOpt[2] = (object) 0;
+        this.animOpt[2] = 0;
         this.inTime = 0.0f;
         this.fxOnceIn = true;
         this.anim2Once = 0;
@@ -695,7 +694,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle01" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle01" });
         this.fxGlow1.animation.Play("wizard_glow_idle1");
         if (this.soundOnce != 1)
         {
@@ -748,7 +747,7 @@ public class h_wizard : MonoBehaviour
         this.animTime = 0.0f;
         // The fade clip plays in reverse (frames 12 down to 0) with the hide flag set, so the
         // sprite vanishes when it reaches frame 0.
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 12, (object) 1, (object) 1, (object) 1, (object) "Magic_fadeIn" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 12, 1, 1, 1, "Magic_fadeIn" });
         this.shadow.animation.Play("wizard_shadowOut");
         this.fxGlow1.animation.Play("wizard_glow_fadeOut");
         // The exit sound is quieter (0.3) while crystal mode is on.
@@ -788,7 +787,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Afraid" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Afraid" });
         this.fxGlow1.animation.Play("wizard_glow_afraid1");
         if (this.soundOnce != 5)
         {
@@ -801,7 +800,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 3, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Afraid" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 3, 39, 1, 0, 0, "Afraid" });
         this.fxGlow1.animation.Play("wizard_glow_afraid2");
         if (this.soundOnce != 6)
         {
@@ -814,7 +813,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle01" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle01" });
         this.fxGlow1.animation.Play("wizard_glow_idle1");
         h_wizard.wizardAnims = 0;
         this.afraidTime = Time.timeSinceLevelLoad;
@@ -830,7 +829,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle01" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle01" });
         this.fxGlow1.animation.Play("wizard_glow_idle1");
         h_wizard.wizardAnims = 0;
         this.afraidTime = Time.timeSinceLevelLoad;
@@ -855,7 +854,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 19, (object) 1, (object) 0, (object) 0, (object) "Dream" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 19, 1, 0, 0, "Dream" });
         this.fxGlow1.animation.Stop();
         this.fxGlow1.animation.Play("wizard_glow_dreamStart");
         this.animOnce = 8;
@@ -866,7 +865,7 @@ public class h_wizard : MonoBehaviour
         this.snoreZZZ = true;
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 20, (object) 49, (object) 1, (object) 0, (object) 0, (object) "Dream" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 20, 49, 1, 0, 0, "Dream" });
         this.fxGlow1.animation.Stop();
         this.fxGlow1.animation.Play("wizard_glow_dream");
         this.animOnce = 22;
@@ -905,7 +904,7 @@ public class h_wizard : MonoBehaviour
         this.fxGlow1.animation.Play("wizard_glow_happy3");
         this.SoundPlayW(this.audio8_happy3, 1f);
       }
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) RuntimeServices.op_Addition("Happy0", (object) num) });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, RuntimeServices.op_Addition("Happy0", num) });
       h_wizard.wizardAnims = 0;
       this.afraidTime = Time.timeSinceLevelLoad;
       this.dreamTime = Time.timeSinceLevelLoad;
@@ -917,7 +916,7 @@ public class h_wizard : MonoBehaviour
       h_wizard.wizardAnimWhole = true;
       this.wizard.renderer.enabled = true;
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Magic01" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Magic01" });
       this.fxGlow1.animation.Play("wizard_glow_magic1");
       this.SoundPlayW(this.audio3_fw1, 1f);
       h_wizard.wizardAnims = 0;
@@ -933,7 +932,7 @@ public class h_wizard : MonoBehaviour
       h_wizard.wizardAnimWhole = true;
       this.wizard.renderer.enabled = true;
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Magic02" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Magic02" });
       this.fxGlow1.animation.Play("wizard_glow_magic2");
       this.SoundPlayW(this.audio4_fw2, 1f);
       h_wizard.wizardAnims = 0;
@@ -949,7 +948,7 @@ public class h_wizard : MonoBehaviour
       this.wizard.animation.Play("wizard_Magic_03");
       this.wizard.renderer.enabled = true;
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Magic03" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Magic03" });
       this.shadow.animation.Play("wizard_shadow_magic03");
       this.fxGlow1.animation.Play("wizard_glow_magic3");
       this.SoundPlayW(this.audio5_fw3, 1f);
@@ -976,7 +975,7 @@ public class h_wizard : MonoBehaviour
       {
         h_wizard.wizardSpeak = 6;
         this.wizard.renderer.enabled = true;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 19, (object) 1, (object) 1, (object) 0, (object) "Dream" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 19, 1, 1, 0, "Dream" });
         this.fxGlow1.animation.Play("wizard_glow_dreamEnd");
         this.dream = false;
         this.animOnce = 9;
@@ -987,7 +986,7 @@ public class h_wizard : MonoBehaviour
         h_wizard.wizardSpeak = 6;
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle03" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle03" });
         this.fxGlow1.animation.Play("wizard_glow_idle3");
         this.animOnce = 10;
       }
@@ -996,7 +995,7 @@ public class h_wizard : MonoBehaviour
         this.fxGlow1.animation.Stop();
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle01" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle01" });
         this.fxGlow1.animation.Play("wizard_glow_idle1");
         this.sOnce = 0;
         if (this.soundOnce != 4)
@@ -1013,7 +1012,7 @@ public class h_wizard : MonoBehaviour
         this.fxGlow1.animation.Stop();
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Magic02" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Magic02" });
         this.fxGlow1.animation.Play("wizard_glow_magic2");
         if (this.sOnce == 0)
         {
@@ -1040,7 +1039,7 @@ public class h_wizard : MonoBehaviour
       {
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle02" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle02" });
         this.fxGlow1.animation.Play("wizard_glow_idle2");
         this.delay = Time.timeSinceLevelLoad + 2f;
         this.dreamTime = Time.timeSinceLevelLoad;
@@ -1054,7 +1053,7 @@ public class h_wizard : MonoBehaviour
       this.fxGlow1.animation.Stop();
       this.wizard.renderer.enabled = true;
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle04" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle04" });
       this.fxGlow1.animation.Play("wizard_glow_idle4");
       this.delay = Time.timeSinceLevelLoad + 2f;
       h_wizard.wizardAnims = 0;
@@ -1071,7 +1070,7 @@ public class h_wizard : MonoBehaviour
       h_wizard.wizardAnimWhole = true;
       this.wizard.renderer.enabled = true;
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Magic01" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Magic01" });
       this.fxGlow1.animation.Play("wizard_glow_magic1");
       music_sounds.numSound = 27;
       h_wizard.wizardAnims = 0;
@@ -1092,7 +1091,7 @@ public class h_wizard : MonoBehaviour
       this.animTime = 0.0f;
       // Magic06 is played in three parts: frames 0 to 7 (start, state 15), 7 to 24 (cast, state
       // 16) and 24 to 34 (end, state 17).
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 7, (object) 1, (object) 0, (object) 0, (object) "Magic06" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 7, 1, 0, 0, "Magic06" });
       h_wizard.wizardAnimWhole = true;
       this.fxGlow1.animation.Play("wizard_glow_magic6_start");
       this.delay = Time.timeSinceLevelLoad + 2f;
@@ -1103,7 +1102,7 @@ public class h_wizard : MonoBehaviour
     {
       this.fxGlow1.animation.Stop();
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 7, (object) 24, (object) 1, (object) 0, (object) 0, (object) "Magic06" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 7, 24, 1, 0, 0, "Magic06" });
       h_wizard.wizardAnimWhole = true;
       this.fxGlow1.animation.Play("wizard_glow_magic6_cast");
       this.delay = Time.timeSinceLevelLoad + 2f;
@@ -1118,7 +1117,7 @@ public class h_wizard : MonoBehaviour
       this.wizard.transform.localScale = localScale;
       this.wizard.renderer.enabled = true;
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 24, (object) 34, (object) 1, (object) 0, (object) 0, (object) "Magic06" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 24, 34, 1, 0, 0, "Magic06" });
       h_wizard.wizardAnimWhole = true;
       this.fxGlow1.animation.Play("wizard_glow_magic6_end");
       this.delay = Time.timeSinceLevelLoad + 2f;
@@ -1133,7 +1132,7 @@ public class h_wizard : MonoBehaviour
       this.animTime = 0.0f;
       h_wizard.wizardAnimWhole = true;
       // A short reverse fade (frames 8 down to 0) that hides the sprite at the end.
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 8, (object) 1, (object) 1, (object) 1, (object) "Magic_fadeIn" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 8, 1, 1, 1, "Magic_fadeIn" });
       this.shadow.animation.Play("wizard_shadowOut");
       this.fw("wiz_fadeOut", -143, -170, 200);
       h_wizard.wizardAnims = 88;
@@ -1156,7 +1155,7 @@ public class h_wizard : MonoBehaviour
       this.animTime = 0.0f;
       h_wizard.wizardAnimWhole = true;
       this.fxGlow1.animation.Stop();
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 34, (object) 1, (object) 0, (object) 0, (object) "Magic05" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 34, 1, 0, 0, "Magic05" });
       this.fxGlow1.animation.Play("wizard_glow_magic5");
       h_wizard.wizardAnims = 0;
       this.animMagic05 = 1;
@@ -1167,7 +1166,7 @@ public class h_wizard : MonoBehaviour
     else if (h_wizard.wizardAnims == 21)
     {
       this.animTime = 0.0f;
-      this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Idle01" });
+      this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Idle01" });
       this.fxGlow1.animation.Play("wizard_glow_idle1");
       h_wizard.wizardAnims = 0;
       this.afraidTime = Time.timeSinceLevelLoad;
@@ -1194,7 +1193,7 @@ public class h_wizard : MonoBehaviour
         this.fxGlow1.animation.Stop();
         this.wizard.renderer.enabled = true;
         this.animTime = 0.0f;
-        this.animOpt = new UnityScript.Lang.Array(new object[6] { (object) 0, (object) 39, (object) 1, (object) 0, (object) 0, (object) "Magic02" });
+        this.animOpt = new UnityScript.Lang.Array(new object[6] { 0, 39, 1, 0, 0, "Magic02" });
         this.fxGlow1.animation.Play("wizard_glow_magic2");
         this.SoundPlayW(this.audio4_fw2, 1f);
         h_wizard.wizardAnims = 0;
@@ -1208,7 +1207,7 @@ public class h_wizard : MonoBehaviour
         else if (this.hAchieve == 10)
           this.hAchieve = 20;
         GameObject fireworks = (GameObject) Resources.Load("house_location/fw_02");
-        UnityEngine.Object.Instantiate((UnityEngine.Object) fireworks, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f));
+        UnityEngine.Object.Instantiate(fireworks, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.Euler(0.0f, 0.0f, 0.0f));
       }
     }
     // The snore particles are turned off once when the wizard leaves the sleep state.
