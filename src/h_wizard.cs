@@ -137,20 +137,16 @@ public class h_wizard : MonoBehaviour
     // fade-in places it.
     if (h_wizard.wizardAnims == 1)
     {
-      int num = 2222;
       Vector3 position = this.myTransform.position;
-      float num2 = (float) num;
-      position.x = num2;
+      position.x = 2222f;
       this.myTransform.position = position;
     }
     // Called before any storm coroutine runs. Outside a storm it only hides the sphere.
     this.sphereFieldOnOff(1);
     h_wizard.wizardAnimWhole = false;
     // The speech cloud is moved to y 999 to hide it until a hint is shown.
-    int num1 = 999;
     Vector3 position1 = this.speakCloud.transform.position;
-    float num3 = (float) num1;
-    position1.y = num3;
+    position1.y = 999f;
     this.speakCloud.transform.position = position1;
     this.dreamFX.particleSystem.enableEmission = false;
     this.clockFX1.particleSystem.enableEmission = false;
@@ -312,7 +308,7 @@ public class h_wizard : MonoBehaviour
   {
     // A volume option of zero or less means no sound at all. Otherwise the option is read as a
     // percentage: 50 at a=1 gives a volume of 0.5.
-    if ((double) window_options.optionsSound <= 0.0)
+    if (window_options.optionsSound <= 0)
       return;
     this.audio.clip = c;
     this.audio.volume = (float) ((double) window_options.optionsSound * 0.0099999997764825821 * (double) a);
@@ -325,7 +321,7 @@ public class h_wizard : MonoBehaviour
   {
     // Skipped while the wizard is parked off-screen (x of 999 or more), so a hidden wizard makes
     // no sound.
-    if ((double) this.myTransform.position.x >= 999.0 || (double) window_options.optionsSound <= 0.0)
+    if (this.myTransform.position.x >= 999f || window_options.optionsSound <= 0)
       return;
     this.wizard.audio.clip = c;
     this.wizard.audio.volume = (float) ((double) window_options.optionsSound * 0.0099999997764825821 * (double) a);
@@ -358,25 +354,24 @@ public class h_wizard : MonoBehaviour
     // s cut-off they have made half a swing and are back at 0.
     float num = 77f * Mathf.Sin(this.movingTime * 0.8333f * 3.1415927f);
     Vector3 localPosition = this.clockFX1.transform.localPosition;
-    float num1 = num;
-    localPosition.x = num1;
+    localPosition.x = num;
     this.clockFX1.transform.localPosition = localPosition;
     this.movingTime += Time.deltaTime;
     this.clock1.animation.Play("clockFX");
     this.clock2.transform.Rotate(0.0f, 0.0f, Time.deltaTime * 300f);
-    if ((double) this.movingTime > 0.05000000074505806 && (double) this.movingTime < 0.20000000298023224)
+    if (this.movingTime > 0.05f && this.movingTime < 0.2f)
     {
       this.clockFX1.particleSystem.enableEmission = true;
       this.clockFX2.particleSystem.enableEmission = true;
       this.clockFX3.particleSystem.enableEmission = true;
     }
-    else if ((double) this.movingTime > 0.20000000298023224 && (double) this.movingTime < 0.50)
+    else if (this.movingTime > 0.2f && this.movingTime < 0.5f)
       this.clockFX3.particleSystem.enableEmission = false;
     else
     {
       // Between 0.5 s and 1.2 s nothing changes. At 1.2 s the effect stops. clockFX3 was already
       // turned off at 0.2 s.
-      if ((double) this.movingTime < 1.2000000476837158)
+      if (this.movingTime < 1.2f)
         return;
       this.moving = false;
       this.movingTime = 0.0f;
@@ -402,14 +397,12 @@ public class h_wizard : MonoBehaviour
       return;
     this.speakTime += Time.deltaTime;
     // The opening clip is restarted on every tick during the first 0.1 s.
-    if ((double) this.speakTime < 0.10000000149011612)
+    if (this.speakTime < 0.1f)
       this.speakCloud.animation.Play("speakCloud_start");
-    else if ((double) this.speakTime > 4.5)
+    else if (this.speakTime > 4.5f)
     {
-      int num = 1999;
       Vector3 localPosition = this.speakCloud.transform.localPosition;
-      float num1 = (float) num;
-      localPosition.y = num1;
+      localPosition.y = 1999f;
       this.speakCloud.transform.localPosition = localPosition;
       h_wizard.wizardSpeak = 0;
       this.speakTime = 0.0f;
@@ -605,10 +598,8 @@ public class h_wizard : MonoBehaviour
     // Hidden game mode parks the wizard off-screen once.
     if (this.hiddenWizard != 1 && gameMode_hidden.gameModeHidden > 0)
     {
-      int num = 2222;
       Vector3 position = this.myTransform.position;
-      float num1 = (float) num;
-      position.x = num1;
+      position.x = 2222f;
       this.myTransform.position = position;
       this.hiddenWizard = 1;
     }
@@ -1233,10 +1224,8 @@ public class h_wizard : MonoBehaviour
       // A click in a 220 by 120 box around the cloud closes the current hint early.
       if ((double) this.ray1.origin.x > (double) this.speakCloud.transform.position.x - 110.0 && (double) this.ray1.origin.x < (double) this.speakCloud.transform.position.x + 110.0 && ((double) this.ray1.origin.y > (double) this.speakCloud.transform.position.y - 60.0 && (double) this.ray1.origin.y < (double) this.speakCloud.transform.position.y + 60.0))
       {
-        int num = 1999;
         Vector3 localPosition = this.speakCloud.transform.localPosition;
-        float num1 = (float) num;
-        localPosition.y = num1;
+        localPosition.y = 1999f;
         this.speakCloud.transform.localPosition = localPosition;
         h_wizard.wizardSpeak = 0;
         this.speakTime = 0.0f;
