@@ -153,12 +153,11 @@ public class h_button_fountain : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, new object[] {1}), 0)))
 		{
 			// While locked, the button fades from 0.5 to 0 alpha and timeOnce is set to 1 to
 			// request the fade back in.
-			if ((h_menu_shop.menuShopLock == isTrue) && h_studying.study != 200 && gameMode_hidden.gameModeHidden == 0)
+			if (h_menu_shop.menuShopLock && h_studying.study != 200 && gameMode_hidden.gameModeHidden == 0)
 			{
 				renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, animBlocked(0.5f, 0f)));
 				timeOnce = 1;
@@ -217,7 +216,7 @@ public class h_button_fountain : MonoBehaviour
 				checkOnce = 2;
 			}
 		}
-		else if (giveOff == isTrue)
+		else if (giveOff)
 		{
 			int posY = 999;
 			Vector3 pos;

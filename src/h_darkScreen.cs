@@ -46,7 +46,6 @@ public class h_darkScreen : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		float a = Time.timeSinceLevelLoad;
 		
 		// During the first half second of each level, the opening fade is re-armed and the exit
@@ -60,18 +59,18 @@ public class h_darkScreen : MonoBehaviour
 		if (Application.loadedLevelName == "Loading_scene")
 		{
 			// In the loading scene the opening fade waits 4.5 s instead of 0.5 s.
-			if (a > 4.5f && animOnce == isTrue && ds == isTrue)
+			if (a > 4.5f && animOnce && ds)
 			{
 				animation.Play("dark_screen_animCloser");
 				animOnce = false;
 			}
 		}
-		else if (a > 0.5f && animOnce == isTrue && ds == isTrue)
+		else if (a > 0.5f && animOnce && ds)
 		{
 			animation.Play("dark_screen_animCloser");
 			animOnce = false;
 		}
-		if (sceneExit == isTrue)
+		if (sceneExit)
 		{
 			animation.CrossFade("dark_screen_animCloserBack", 0.3f);
 			// sceneExit is reset at once so the crossfade starts only once per request.

@@ -106,10 +106,9 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         return;
     }
     public virtual void study() {
-        var enabled = true;
         // The hint fires at most once per component lifetime (studyOnce) and only after 2.5
         // seconds in the level, with hints on and outside crystals mode.
-        if (window_options.optionsHints == 1 && !(UnityEngine.Time.timeSinceLevelLoad <= 2.5f) && gameMode_crystals.gameModeCrystals == 0 && this.studyOnce == 0 && h_fireworks_window.fwEnough == enabled) {
+        if (window_options.optionsHints == 1 && !(UnityEngine.Time.timeSinceLevelLoad <= 2.5f) && gameMode_crystals.gameModeCrystals == 0 && this.studyOnce == 0 && h_fireworks_window.fwEnough) {
             // studyCount holds a four-digit progress code; only these four values make hint 1
             // eligible, so hint 1 has not yet been seen.
             if (this.studyCount == 1000 || this.studyCount == 1010 || this.studyCount == 1011 || this.studyCount == 1001) {
@@ -219,7 +218,6 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         }
     }
     public virtual void pointsText() {
-        var enabled = true;
         if (this.pCount != match3.allPointsCount) {
             // The counter refreshes only while the panel is on screen (y above -10) or in the
             // first 0.1 s, so it can catch up in one jump when the panel returns.
@@ -250,7 +248,7 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
             // Timeline of a gain: after 0.25 s the "+ n" text and animation start once; after 0.5
             // s moneyPlus resets and the cycle can run again. soundOnce means the sound plays only
             // on the first gain.
-            if (!(this.changeTime <= 0.25f) && this.changeTextCount == enabled) {
+            if (!(this.changeTime <= 0.25f) && this.changeTextCount) {
                 this.changeTextCount = false;
                 this.pCText_plus.animation.Play("text_plus");
                 ((UnityEngine.TextMesh)this.pCText_plus.GetComponent(typeof(UnityEngine.TextMesh))).text = "+ " + h_menu_shop.moneyPlus;
@@ -279,10 +277,9 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         return value;
     }
     public virtual void lockedBtn() {
-        var locked = true;
         // Fading to dark stops once the red channel reaches 0.8; the blue channel goes only to
         // 0.95, giving a bluish tint.
-        if (h_menu_shop.menuShopLock == locked && !(this.darkLockedBtn.x <= 0.8f)) {
+        if (h_menu_shop.menuShopLock && !(this.darkLockedBtn.x <= 0.8f)) {
             // timeOnce records the fade direction (1 dark, 2 light); blockedTime is reset only on
             // a change of direction so a fade restarts from its beginning.
             if (this.timeOnce == 2 || this.timeOnce == 0) {
@@ -318,21 +315,20 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         return;
     }
     public virtual void Update() {
-        var enabled = true;
         // The achievement check runs only once, after one second in the level, outside hidden
         // mode.
-        if (this.checkAcheve == enabled && gameMode_hidden.gameModeHidden == 0 && !(UnityEngine.Time.timeSinceLevelLoad <= 1) && gameMode_crystals.GMCrystals < 3) {
+        if (this.checkAcheve && gameMode_hidden.gameModeHidden == 0 && !(UnityEngine.Time.timeSinceLevelLoad <= 1) && gameMode_crystals.GMCrystals < 3) {
             this.checkNewAcheve("a");
             this.checkAcheve = false;
         }
         this.StartCoroutine(this.disasterFX());
-        if (h_menu_shop.menuMoveDown == enabled) {
+        if (h_menu_shop.menuMoveDown) {
             this.animation.Play("GUI_shop_down");
             this.buttonReturn.animation.Play("GUI_shop_buttonUP1");
             music_sounds.numSound = 15;
             h_menu_shop.menuMoveDown = false;
         }
-        if (h_menu_shop.menuMoveUp == enabled) {
+        if (h_menu_shop.menuMoveUp) {
             this.animation.Play("GUI_shop_up");
             this.buttonReturn.animation.Play("GUI_shop_buttonUP2");
             music_sounds.numSound = 16;
@@ -342,14 +338,14 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         // already below, only the return button changes. animOnce is what lets menuShopUp slide it
         // back up later.
         if (gameMode_crystals.gameModeCrystals == 1 && this.myTransform.position.y == -2) {
-            if (this.animOnce == enabled) {
+            if (this.animOnce) {
                 this.animation.Play("GUI_shop_down");
                 music_sounds.numSound = 15;
                 this.animOnce = false;
             }
         } else {
             if (gameMode_crystals.gameModeCrystals == 1 && !(this.myTransform.position.y >= -2)) {
-                if (this.animOnce == enabled) {
+                if (this.animOnce) {
                     this.buttonReturn.animation.Play("GUI_shop_buttonUP2");
                     this.animOnce = false;
                 }
@@ -373,7 +369,7 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         this.pointsText();
         // The points achievement is saved once; pCountNon is read from save data in Start so it is
         // not granted twice.
-        if (this.pCount >= 75000 && this.pCountNon == enabled) {
+        if (this.pCount >= 75000 && this.pCountNon) {
             SetItem(saveGame.achOptions[9], 1, 1);
             saveGame.mustSave = 4;
             h_menu_shop.newAcheve = true;
@@ -392,7 +388,7 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         }
         // The house achievement needs all 14 elements bought plus shop slots 3 and 9 for the
         // current house; index currentHouse + 1 because entry 0 of each shop row is not a house.
-        if (System.Convert.ToInt32(menu_element_globals.buyElements[0]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[1]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[2]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[3]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[4]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[5]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[6]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[7]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[8]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[9]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[10]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[11]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[12]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[13]) > 0 && System.Convert.ToInt32(GetItem(saveGame.shopOptions[3], EnterYourName.currentHouse + 1)) > 0 && System.Convert.ToInt32(GetItem(saveGame.shopOptions[9], EnterYourName.currentHouse + 1)) > 0 && this.achHouseNon == enabled) {
+        if (System.Convert.ToInt32(menu_element_globals.buyElements[0]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[1]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[2]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[3]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[4]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[5]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[6]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[7]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[8]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[9]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[10]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[11]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[12]) > 0 && System.Convert.ToInt32(menu_element_globals.buyElements[13]) > 0 && System.Convert.ToInt32(GetItem(saveGame.shopOptions[3], EnterYourName.currentHouse + 1)) > 0 && System.Convert.ToInt32(GetItem(saveGame.shopOptions[9], EnterYourName.currentHouse + 1)) > 0 && this.achHouseNon) {
             SetItem(saveGame.achOptions[7], 1, 1);
             saveGame.mustSave = 4;
             h_menu_shop.newAcheve = true;
@@ -406,14 +402,14 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
                 }
             }
         }
-        if (h_fireworks_window.fwEnough == enabled) {
+        if (h_fireworks_window.fwEnough) {
             this.fwBtnFX1.particleSystem.enableEmission = true;
             this.fwBtnFX2.particleSystem.enableEmission = true;
         } else {
             this.fwBtnFX1.particleSystem.enableEmission = false;
             this.fwBtnFX2.particleSystem.enableEmission = false;
         }
-        if (h_menu_shop.newBuying == enabled) {
+        if (h_menu_shop.newBuying) {
             this.arrowBtnFX1.particleSystem.enableEmission = true;
             this.arrowBtnFX2.particleSystem.enableEmission = true;
         } else {

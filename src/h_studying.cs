@@ -724,7 +724,6 @@ public class h_studying : MonoBehaviour
 
     public virtual void btnOK()
     {
-        bool oj = true;
         if (!click)
             {
                 // This is a hover test on a 100x50 box centred on the OK button, using the mouse
@@ -769,7 +768,7 @@ public class h_studying : MonoBehaviour
 
         // A release counts only if the press started on the button. click is cleared on any
         // release, inside or outside the box.
-        if (Input.GetMouseButtonUp(0) && click == oj)
+        if (Input.GetMouseButtonUp(0) && click)
             {
                 if (!(ray1.origin.x <= buttonOK.transform.position.x - 50))
                     if (!(ray1.origin.x >= buttonOK.transform.position.x + 50))
