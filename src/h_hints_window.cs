@@ -139,38 +139,30 @@ public class h_hints_window : MonoBehaviour
 				text02_shad.animation.Stop();
 				text03_shad.animation.Stop();
 				text04_shad.animation.Stop();
-				int num = 20;
 				Vector3 localPosition = text01.transform.localPosition;
-				float num2 = (localPosition.z = num);
-				Vector3 vector = (text01.transform.localPosition = localPosition);
-				int num3 = 20;
+				localPosition.z = 20;
+				text01.transform.localPosition = localPosition;
 				Vector3 localPosition2 = text02.transform.localPosition;
-				float num4 = (localPosition2.z = num3);
-				Vector3 vector2 = (text02.transform.localPosition = localPosition2);
-				int num5 = 20;
+				localPosition2.z = 20;
+				text02.transform.localPosition = localPosition2;
 				Vector3 localPosition3 = text03.transform.localPosition;
-				float num6 = (localPosition3.z = num5);
-				Vector3 vector3 = (text03.transform.localPosition = localPosition3);
-				int num7 = 20;
+				localPosition3.z = 20;
+				text03.transform.localPosition = localPosition3;
 				Vector3 localPosition4 = text04.transform.localPosition;
-				float num8 = (localPosition4.z = num7);
-				Vector3 vector4 = (text04.transform.localPosition = localPosition4);
-				int num9 = 20;
+				localPosition4.z = 20;
+				text04.transform.localPosition = localPosition4;
 				Vector3 localPosition5 = text01_shad.transform.localPosition;
-				float num10 = (localPosition5.z = num9);
-				Vector3 vector5 = (text01_shad.transform.localPosition = localPosition5);
-				int num11 = 20;
+				localPosition5.z = 20;
+				text01_shad.transform.localPosition = localPosition5;
 				Vector3 localPosition6 = text02_shad.transform.localPosition;
-				float num12 = (localPosition6.z = num11);
-				Vector3 vector6 = (text02_shad.transform.localPosition = localPosition6);
-				int num13 = 20;
+				localPosition6.z = 20;
+				text02_shad.transform.localPosition = localPosition6;
 				Vector3 localPosition7 = text03_shad.transform.localPosition;
-				float num14 = (localPosition7.z = num13);
-				Vector3 vector7 = (text03_shad.transform.localPosition = localPosition7);
-				int num15 = 20;
+				localPosition7.z = 20;
+				text03_shad.transform.localPosition = localPosition7;
 				Vector3 localPosition8 = text04_shad.transform.localPosition;
-				float num16 = (localPosition8.z = num15);
-				Vector3 vector8 = (text04_shad.transform.localPosition = localPosition8);
+				localPosition8.z = 20;
+				text04_shad.transform.localPosition = localPosition8;
 				animTextStop = false;
 			}
 			// Each band brings its text to z = -20 and its shadow to z = -15, so the text stays in
@@ -179,53 +171,45 @@ public class h_hints_window : MonoBehaviour
 			{
 				text01.animation.Play("text_fadeIn");
 				text01_shad.animation.Play("text_fadeIn_half");
-				int num17 = -20;
 				Vector3 localPosition9 = text01.transform.localPosition;
-				float num18 = (localPosition9.z = num17);
-				Vector3 vector9 = (text01.transform.localPosition = localPosition9);
-				int num19 = -15;
+				localPosition9.z = -20;
+				text01.transform.localPosition = localPosition9;
 				Vector3 localPosition10 = text01_shad.transform.localPosition;
-				float num20 = (localPosition10.z = num19);
-				Vector3 vector10 = (text01_shad.transform.localPosition = localPosition10);
+				localPosition10.z = -15;
+				text01_shad.transform.localPosition = localPosition10;
 			}
 			else if (animTime > 0.1f && animTime < 0.2f)
 			{
 				text02.animation.Play("text_fadeIn");
 				text02_shad.animation.Play("text_fadeIn_half");
-				int num21 = -20;
 				Vector3 localPosition11 = text02.transform.localPosition;
-				float num22 = (localPosition11.z = num21);
-				Vector3 vector11 = (text02.transform.localPosition = localPosition11);
-				int num23 = -15;
+				localPosition11.z = -20;
+				text02.transform.localPosition = localPosition11;
 				Vector3 localPosition12 = text02_shad.transform.localPosition;
-				float num24 = (localPosition12.z = num23);
-				Vector3 vector12 = (text02_shad.transform.localPosition = localPosition12);
+				localPosition12.z = -15;
+				text02_shad.transform.localPosition = localPosition12;
 			}
 			else if (animTime > 0.2f && animTime < 0.3f)
 			{
 				text03.animation.Play("text_fadeIn");
 				text03_shad.animation.Play("text_fadeIn_half");
-				int num25 = -20;
 				Vector3 localPosition13 = text03.transform.localPosition;
-				float num26 = (localPosition13.z = num25);
-				Vector3 vector13 = (text03.transform.localPosition = localPosition13);
-				int num27 = -15;
+				localPosition13.z = -20;
+				text03.transform.localPosition = localPosition13;
 				Vector3 localPosition14 = text03_shad.transform.localPosition;
-				float num28 = (localPosition14.z = num27);
-				Vector3 vector14 = (text03_shad.transform.localPosition = localPosition14);
+				localPosition14.z = -15;
+				text03_shad.transform.localPosition = localPosition14;
 			}
 			else if (animTime > 0.3f && animTime < 0.4f)
 			{
 				text04.animation.Play("text_fadeIn");
 				text04_shad.animation.Play("text_fadeIn_half");
-				int num29 = -20;
 				Vector3 localPosition15 = text04.transform.localPosition;
-				float num30 = (localPosition15.z = num29);
-				Vector3 vector15 = (text04.transform.localPosition = localPosition15);
-				int num31 = -15;
+				localPosition15.z = -20;
+				text04.transform.localPosition = localPosition15;
 				Vector3 localPosition16 = text04_shad.transform.localPosition;
-				float num32 = (localPosition16.z = num31);
-				Vector3 vector16 = (text04_shad.transform.localPosition = localPosition16);
+				localPosition16.z = -15;
+				text04_shad.transform.localPosition = localPosition16;
 				// The run ends here, inside the last band. The flags and timer are reset so the
 				// next tip change starts again from line 1.
 				animTextOnce = false;
