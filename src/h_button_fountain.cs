@@ -33,7 +33,6 @@ public class h_button_fountain : MonoBehaviour
 		
 		myTransform = transform;
 		
-		int secondOption;
 		// Scales 570 by the aspect ratio relative to 16:9, e.g. at 1920x1080 posX is 570, at
 		// 1280x1024 it is about 400.
 		float posX = (570 * Camera.main.pixelWidth / Camera.main.pixelHeight) * 9 / 16;
@@ -43,18 +42,16 @@ public class h_button_fountain : MonoBehaviour
 		pos.x = posX;
 		myTransform.position = pos;
 		
-		secondOption = default(int);
-		int firstOption = default(int);
 		// The clamp keeps both values at most 24 before comparing, so any two values of 25 or more
 		// compare equal.
-		firstOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, new object[] {1}));
+		int firstOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, new object[] {1}));
 		if (firstOption >= 25)
 		{
 			{
 				firstOption = 24;
 			}
 		}
-		secondOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[18], string.Empty, new object[] {1}));
+		int secondOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[18], string.Empty, new object[] {1}));
 		if (secondOption >= 25)
 		{
 			{
@@ -144,11 +141,8 @@ public class h_button_fountain : MonoBehaviour
 	/// </summary>
 	public virtual float animBlocked( float n,  float m)
 	{
-		float animBlocked;
-		animBlocked = default(float);
 		blockedTime += Time.deltaTime;
-		animBlocked = Mathf.Lerp(n, m, (2f * blockedTime));
-		return animBlocked;
+		return Mathf.Lerp(n, m, (2f * blockedTime));
 	}
 
 	public virtual void  Update()

@@ -30,7 +30,7 @@ public class h_darkScreen : MonoBehaviour
 	{
 		// Kept across scene loads, so the timeSinceLevelLoad checks below re-arm it for each new
 		// level.
-		UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)this).transform).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(gameObject);
 		
 		int posY = 0;
 		Vector3 pos;

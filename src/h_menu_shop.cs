@@ -271,10 +271,8 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
     /// speeds up threefold and each channel samples a slightly later t.
     /// </summary>
     public virtual float animBlocked(float n, float m) {
-        var value = 0f;
         this.blockedTime += UnityEngine.Time.deltaTime;
-        value = UnityEngine.Mathf.Lerp(n, m, 1.2f * this.blockedTime);
-        return value;
+        return UnityEngine.Mathf.Lerp(n, m, 1.2f * this.blockedTime);
     }
     public virtual void lockedBtn() {
         // Fading to dark stops once the red channel reaches 0.8; the blue channel goes only to

@@ -497,10 +497,9 @@ public class h_studying : MonoBehaviour
                     windowText.transform.localScale = new Vector3(526, 1, 172);
                     windowText.renderer.material.mainTexture = (Texture)Resources.Load("windows_options/study_PowerUp");
                     powerUpIcon.renderer.enabled = false;
-                    int studyRem = default(int);
                     // study is kept in studyRem before it is set to 111, so the later choices of
                     // icon, particle and sound still know which power-up this was.
-                    studyRem = study;
+                    int studyRem = study;
                     study = 111;
                     music_sounds.numSound = 9;
                     sOnce = 0;
@@ -655,10 +654,8 @@ public class h_studying : MonoBehaviour
                     yield return new WaitForSeconds(animation.clip.length);
                     if (study != -1) yield break;
                     {
-                        int a = 2222;
                         Vector3 temp = transform.position;
-                        float y = a;
-                        temp.y = y;
+                        temp.y = 2222;
                         // Parking the window at y 2222 hides it without disabling the object, so
                         // Update keeps running for the next hint step.
                         transform.position = temp;
@@ -685,10 +682,8 @@ public class h_studying : MonoBehaviour
                     yield return new WaitForSeconds(animation.clip.length);
                     if (study != -2) yield break;
                     {
-                        int a = 2222;
                         Vector3 temp = transform.position;
-                        float y = a;
-                        temp.y = y;
+                        temp.y = 2222;
                         transform.position = temp;
                     }
                     match3.darkScreenLock = false;
@@ -709,10 +704,8 @@ public class h_studying : MonoBehaviour
                     yield return new WaitForSeconds(animation.clip.length);
                     if (study != -3) yield break;
                     {
-                        int a = 2222;
                         Vector3 temp = transform.position;
-                        float y = a;
-                        temp.y = y;
+                        temp.y = 2222;
                         transform.position = temp;
                     }
                     h_menu_shop.menuShopLock = false;

@@ -72,9 +72,8 @@ public virtual void Update () {
       Xoutput=ray1.origin.x;
       // Moving the pointer 5 units right with magnitude 1 adds 0.6 degrees.
       c = (Xoutput-Xinput)*0.12f*magnitude+lastAngle;
-      float d = c;
       Vector3 temp = myTransform.eulerAngles;
-      temp.z = d;       
+      temp.z = c;       
       myTransform.eulerAngles = temp;
     }
     else if(swing == false && timeEscape < 2){
@@ -88,9 +87,8 @@ public virtual void Update () {
 	  // lastAngle.
 	  angle = (1.41f*fading*lastAngle*Mathf.Sin((Time.time-timeOut)*5+45));
 
-	  float e = (angle);
       Vector3 temp2 = myTransform.eulerAngles;
-      temp2.z = e;       
+      temp2.z = angle;       
       myTransform.eulerAngles = temp2;
 	  
 	  timeEscape += Time.deltaTime;
