@@ -82,10 +82,8 @@ public class h_button_fountain : MonoBehaviour
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_active");
 			renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, 0.5f));
-			int posY = 300;
-			Vector3 pos;
-			pos = myTransform.position;
-			pos.y = posY;
+			Vector3 pos = myTransform.position;
+			pos.y = 300;
 			myTransform.position = pos;
 		}
 	}
@@ -97,10 +95,8 @@ public class h_button_fountain : MonoBehaviour
 			renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, 1));
 			renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_pressed");
 			// A one-unit drop from y 300 gives the pressed look; exit and release restore 300.
-			int posY = 299;
-			Vector3 pos;
-			pos = myTransform.position;
-			pos.y = posY;
+			Vector3 pos = myTransform.position;
+			pos.y = 299;
 			myTransform.position = pos;
 			
 			music_sounds.numSound = 2;
@@ -112,9 +108,8 @@ public class h_button_fountain : MonoBehaviour
 		if ((((h_menu_shop.menuShopLock == false) && gameMode_hidden.gameModeHidden == 0) || h_studying.study == 200))
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_active");
-			int posY = 300;
 			Vector3 pos = myTransform.position;
-			pos.y = posY;
+			pos.y = 300;
 			myTransform.position = pos;
 			
 			door.LockDoor = true;
@@ -162,10 +157,8 @@ public class h_button_fountain : MonoBehaviour
 					blockedTime = 0;
 					
 					timeOnce = 2;
-					int posY = 300;
-					Vector3 pos;
-					pos = myTransform.position;
-					pos.y = posY;
+					Vector3 pos = myTransform.position;
+					pos.y = 300;
 					myTransform.position = pos;
 				}
 				
@@ -187,10 +180,8 @@ public class h_button_fountain : MonoBehaviour
 				timeOnce = 1;
 				blockedTime = 0;
 
-					int posY = 999;
-					Vector3 pos;
-					pos = myTransform.position;
-					pos.y = posY;
+					Vector3 pos = myTransform.position;
+					pos.y = 999;
 					myTransform.position = pos;
 			}
 			
@@ -212,10 +203,8 @@ public class h_button_fountain : MonoBehaviour
 		}
 		else if (giveOff)
 		{
-			int posY = 999;
-			Vector3 pos;
-			pos = myTransform.position;
-			pos.y = posY;
+			Vector3 pos = myTransform.position;
+			pos.y = 999;
 			myTransform.position = pos;
 			
 			glowFX1.particleSystem.enableEmission = false;

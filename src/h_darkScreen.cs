@@ -32,10 +32,8 @@ public class h_darkScreen : MonoBehaviour
 		// level.
 		UnityEngine.Object.DontDestroyOnLoad(gameObject);
 		
-		int posY = 0;
-		Vector3 pos;
-		pos = transform.position;
-		pos.y = posY;
+		Vector3 pos = transform.position;
+		pos.y = 0;
 		transform.position = pos;
 	}
 
