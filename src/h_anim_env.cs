@@ -5,7 +5,7 @@ using UnityScript.Lang;
 [Serializable]
 public class h_anim_env : MonoBehaviour
 {
-	private float cloudVelosity = 0;
+	private float cloudOffset = 0;
 
 	private float timeGear = 0;
 
@@ -416,8 +416,8 @@ public class h_anim_env : MonoBehaviour
 	{
 		// Depends on absolute time, not on a running total, so the scroll keeps going without
 		// wrapping and does not drift.
-		cloudVelosity = Time.time * -0.01f;
-		clouds.renderer.material.mainTextureOffset = new Vector2(cloudVelosity, 0);
+		cloudOffset = Time.time * -0.01f;
+		clouds.renderer.material.mainTextureOffset = new Vector2(cloudOffset, 0);
 		if (numberOf(menu_element_globals.buyElements[10]) == 0)
 		{
 			// timeGear is only written here. The gears turn only once element 10 has been bought.

@@ -39,21 +39,21 @@ public class h_wizard : MonoBehaviour
   private bool fxOnceOut = true;
   private int prevNum = 99;
   private bool snoreZZZ = true;
-  private UnityScript.Lang.Array texturesList1 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList2 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList3 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList4 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList5 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList6 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList7 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList8 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList9 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList10 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList11 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList12 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList13 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList14 = new UnityScript.Lang.Array();
-  private UnityScript.Lang.Array texturesList15 = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array afraidFrames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array dreamFrames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array happy01Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array happy02Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array happy03Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array idle01Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array idle02Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array idle03Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array idle04Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array magicFadeInFrames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array magic01Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array magic02Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array magic03Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array magic05Frames = new UnityScript.Lang.Array();
+  private UnityScript.Lang.Array magic06Frames = new UnityScript.Lang.Array();
   /// <summary>
   /// Default clip is Idle03 with the playing flag at 0, so nothing animates until a state sets a
   /// full animOpt.
@@ -96,7 +96,7 @@ public class h_wizard : MonoBehaviour
   private Transform myTransform;
   private Ray ray1;
   private float animTime;
-  private int prevNum2;
+  private int magic06Chain;
   private GameObject magicFX;
   private int sphereOff;
   private int sOnce;
@@ -188,35 +188,35 @@ public class h_wizard : MonoBehaviour
       // numbers.
       Texture2D texture2D = (Texture2D) Resources.Load(path);
       if (s == "Afraid")
-        this.texturesList1.push(texture2D);
+        this.afraidFrames.push(texture2D);
       else if (s == "Dream")
-        this.texturesList2.push(texture2D);
+        this.dreamFrames.push(texture2D);
       else if (s == "Happy01")
-        this.texturesList3.push(texture2D);
+        this.happy01Frames.push(texture2D);
       else if (s == "Happy02")
-        this.texturesList4.push(texture2D);
+        this.happy02Frames.push(texture2D);
       else if (s == "Happy03")
-        this.texturesList5.push(texture2D);
+        this.happy03Frames.push(texture2D);
       else if (s == "Idle01")
-        this.texturesList6.push(texture2D);
+        this.idle01Frames.push(texture2D);
       else if (s == "Idle02")
-        this.texturesList7.push(texture2D);
+        this.idle02Frames.push(texture2D);
       else if (s == "Idle03")
-        this.texturesList8.push(texture2D);
+        this.idle03Frames.push(texture2D);
       else if (s == "Idle04")
-        this.texturesList9.push(texture2D);
+        this.idle04Frames.push(texture2D);
       else if (s == "Magic_fadeIn")
-        this.texturesList10.push(texture2D);
+        this.magicFadeInFrames.push(texture2D);
       else if (s == "Magic01")
-        this.texturesList11.push(texture2D);
+        this.magic01Frames.push(texture2D);
       else if (s == "Magic02")
-        this.texturesList12.push(texture2D);
+        this.magic02Frames.push(texture2D);
       else if (s == "Magic03")
-        this.texturesList13.push(texture2D);
+        this.magic03Frames.push(texture2D);
       else if (s == "Magic05")
-        this.texturesList14.push(texture2D);
+        this.magic05Frames.push(texture2D);
       else if (s == "Magic06")
-        this.texturesList15.push(texture2D);
+        this.magic06Frames.push(texture2D);
     }
   }
 
@@ -237,35 +237,35 @@ public class h_wizard : MonoBehaviour
       if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", num, this.animOpt[0])) && RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", num, this.animOpt[1])) && this.prevNum != num)
       {
         if (RuntimeServices.EqualityOperator(this.animOpt[5], "Afraid"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList1[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.afraidFrames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Dream"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList2[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.dreamFrames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Happy01"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList3[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.happy01Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Happy02"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList4[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.happy02Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Happy03"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList5[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.happy03Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle01"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList6[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.idle01Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle02"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList7[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.idle02Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle03"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList8[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.idle03Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Idle04"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList9[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.idle04Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic_fadeIn"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList10[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magicFadeInFrames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic01"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList11[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magic01Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic02"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList12[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magic02Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic03"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList13[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magic03Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic05"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList14[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magic05Frames[num], typeof (Texture));
         else if (RuntimeServices.EqualityOperator(this.animOpt[5], "Magic06"))
-          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList15[num], typeof (Texture));
+          this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magic06Frames[num], typeof (Texture));
         this.prevNum = num;
       }
       else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", num, this.animOpt[0])) || RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", num, this.animOpt[1])))
@@ -289,12 +289,12 @@ public class h_wizard : MonoBehaviour
           h_wizard.wizardAnims = 5;
           this.animMagic05 = 0;
         }
-        // prevNum2 chains the Magic06 parts: start (15) and cast (16) each lead on to 16, and a
+        // magic06Chain links the Magic06 parts: start (15) and cast (16) each lead on to 16, and a
         // value of 2 leads to fade-out (state 2). This runs after the Magic05 chain, so it can
         // override the state set there.
-        if (this.prevNum2 == 1)
+        if (this.magic06Chain == 1)
           h_wizard.wizardAnims = 16;
-        else if (this.prevNum2 == 2)
+        else if (this.magic06Chain == 2)
           h_wizard.wizardAnims = 2;
         // Clearing this flag lets OnMouseDown react again and tells other scripts the wizard is
         // free.
@@ -1087,7 +1087,7 @@ public class h_wizard : MonoBehaviour
       this.fxGlow1.animation.Play("wizard_glow_magic6_start");
       this.delay = Time.timeSinceLevelLoad + 2f;
       h_wizard.wizardAnims = 0;
-      this.prevNum2 = 1;
+      this.magic06Chain = 1;
     }
     else if (h_wizard.wizardAnims == 16)
     {
@@ -1098,7 +1098,7 @@ public class h_wizard : MonoBehaviour
       this.fxGlow1.animation.Play("wizard_glow_magic6_cast");
       this.delay = Time.timeSinceLevelLoad + 2f;
       h_wizard.wizardAnims = 0;
-      this.prevNum2 = 1;
+      this.magic06Chain = 1;
     }
     else if (h_wizard.wizardAnims == 17)
     {
@@ -1113,7 +1113,7 @@ public class h_wizard : MonoBehaviour
       this.fxGlow1.animation.Play("wizard_glow_magic6_end");
       this.delay = Time.timeSinceLevelLoad + 2f;
       this.SoundPlayW(this.audio12_afraid, 1f);
-      this.prevNum2 = 0;
+      this.magic06Chain = 0;
       // States 77 and 88 match no branch, so the wizard holds here until something outside sets a
       // new state.
       h_wizard.wizardAnims = 77;
@@ -1138,7 +1138,7 @@ public class h_wizard : MonoBehaviour
       localScale.x = -192f;
       this.wizard.transform.localScale = localScale;
       // Shows the first Magic06 frame as a still pose, with no animation.
-      this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.texturesList15[0], typeof (Texture));
+      this.wizard.renderer.material.mainTexture = (Texture) RuntimeServices.Coerce(this.magic06Frames[0], typeof (Texture));
       h_wizard.wizardAnims = 88;
     }
     else if (h_wizard.wizardAnims == 20)
