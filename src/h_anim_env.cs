@@ -130,7 +130,6 @@ public class h_anim_env : MonoBehaviour
 		for (int i = 0; i < 5; ++i)
 		{
 			string cloudPath = null;
-			string fullPath = null;
 			// The third cloud sits inside vortex_03_grp, the group that cloudRain moves and
 			// animates, so its path differs.
 			if (i != 2)
@@ -145,31 +144,21 @@ public class h_anim_env : MonoBehaviour
 			// lightning, i*3+2 its spirals. Every later index into cloudList depends on this
 			// layout, so cloud k uses entries 3k to 3k+2.
 			cloudList[i * 3] = transform.Find(cloudPath);
-			fullPath = cloudPath + "/p_lightning";
-			cloudList[i * 3 + 1] = transform.Find(fullPath);
-			fullPath = cloudPath + "/p_spirals";
-			cloudList[i * 3 + 2] = transform.Find(fullPath);
+			cloudList[i * 3 + 1] = transform.Find(cloudPath + "/p_lightning");
+			cloudList[i * 3 + 2] = transform.Find(cloudPath + "/p_spirals");
 		}
 		// Fixed slots: 0-1 first snow and its clouds, 2-3 second snow and its clouds, 4 rain, 5
 		// drops, 6 rain lightning, 7 the group's water. Start, disasterOnOff and Update address
 		// these by number.
 		snowRainList = new UnityScript.Lang.Array();
-		string snowRainPath = "p_snow1";
-		snowRainList[0] = transform.Find(snowRainPath);
-		snowRainPath = "p_snow1/p_clouds";
-		snowRainList[1] = transform.Find(snowRainPath);
-		snowRainPath = "p_snow2";
-		snowRainList[2] = transform.Find(snowRainPath);
-		snowRainPath = "p_snow2/p_clouds";
-		snowRainList[3] = transform.Find(snowRainPath);
-		snowRainPath = "clouds/vortex_03_grp/p_vortex_03/p_rain";
-		snowRainList[4] = transform.Find(snowRainPath);
-		snowRainPath = "p_drops";
-		snowRainList[5] = transform.Find(snowRainPath);
-		snowRainPath = "clouds/vortex_03_grp/p_vortex_03/p_rain/p_lightning";
-		snowRainList[6] = transform.Find(snowRainPath);
-		snowRainPath = "clouds/vortex_03_grp/p_water";
-		snowRainList[7] = transform.Find(snowRainPath);
+		snowRainList[0] = transform.Find("p_snow1");
+		snowRainList[1] = transform.Find("p_snow1/p_clouds");
+		snowRainList[2] = transform.Find("p_snow2");
+		snowRainList[3] = transform.Find("p_snow2/p_clouds");
+		snowRainList[4] = transform.Find("clouds/vortex_03_grp/p_vortex_03/p_rain");
+		snowRainList[5] = transform.Find("p_drops");
+		snowRainList[6] = transform.Find("clouds/vortex_03_grp/p_vortex_03/p_rain/p_lightning");
+		snowRainList[7] = transform.Find("clouds/vortex_03_grp/p_water");
 		clockTime = new Vector2(DateTime.Now.Hour, DateTime.Now.Minute);
 		Vector3 pointer1Angles = clockPointer1.transform.localEulerAngles;
 		// Hour hand angle from the real time: 30 degrees per hour plus 0.5 degree per minute

@@ -58,7 +58,7 @@ public class h_fireworks_window : MonoBehaviour
 		} else if (FWwindow == 1 && Input.GetMouseButtonUp(0) && !animation.IsPlaying("w_fireworks_down")) {
 			int[] prices = { price1, price2, price3, price4 };
 			int[] anims = { 6, 7, 8, 14 };
-			for (int i = 0; i < 4; i++) {
+			for (int i = 0; i < prices.Length; i++) {
 				if (!over(transform.Find("fw" + (i + 1)))) continue;
 				if (match3.allPointsCount >= prices[i]) {
 					match3.allPointsCount -= prices[i];

@@ -103,7 +103,6 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         // The new-purchase arrow starts off; Update turns it on only while newBuying is true.
         this.arrowBtnFX1.particleSystem.enableEmission = false;
         this.arrowBtnFX2.particleSystem.enableEmission = false;
-        return;
     }
     public virtual void study() {
         // The hint fires at most once per component lifetime (studyOnce) and only after 2.5
@@ -117,7 +116,6 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
                 this.studyOnce = 1;
             }
         }
-        return;
     }
     public virtual System.Collections.IEnumerator disasterFX() {
         // Update starts this coroutine every frame, so disasterOnce is what stops repeats; it is
@@ -264,7 +262,6 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
                 }
             }
         }
-        return;
     }
     /// <summary>
     /// blockedTime grows on each call, and lockedBtn calls this three times per frame, so the fade
@@ -310,7 +307,6 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
                 this.buttonStart.renderer.material.SetVector("_Color", this.darkLockedBtn);
             }
         }
-        return;
     }
     public virtual void Update() {
         // The achievement check runs only once, after one second in the level, outside hidden
@@ -416,7 +412,6 @@ public class h_menu_shop : UnityEngine.MonoBehaviour
         }
         this.lockedBtn();
         this.study();
-        return;
     }
     public virtual void Main() {
     }
