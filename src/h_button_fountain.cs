@@ -33,7 +33,6 @@ public class h_button_fountain : MonoBehaviour
 		
 		myTransform = transform;
 		
-		int secondOption;
 		// Scales 570 by the aspect ratio relative to 16:9, e.g. at 1920x1080 posX is 570, at
 		// 1280x1024 it is about 400.
 		float posX = (570 * Camera.main.pixelWidth / Camera.main.pixelHeight) * 9 / 16;
@@ -43,18 +42,16 @@ public class h_button_fountain : MonoBehaviour
 		pos.x = posX;
 		myTransform.position = pos;
 		
-		secondOption = default(int);
-		int firstOption = default(int);
 		// The clamp keeps both values at most 24 before comparing, so any two values of 25 or more
 		// compare equal.
-		firstOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, new object[] {1}));
+		int firstOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, new object[] {1}));
 		if (firstOption >= 25)
 		{
 			{
 				firstOption = 24;
 			}
 		}
-		secondOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[18], string.Empty, new object[] {1}));
+		int secondOption = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[18], string.Empty, new object[] {1}));
 		if (secondOption >= 25)
 		{
 			{
@@ -85,10 +82,8 @@ public class h_button_fountain : MonoBehaviour
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_active");
 			renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, 0.5f));
-			int posY = 300;
-			Vector3 pos;
-			pos = myTransform.position;
-			pos.y = posY;
+			Vector3 pos = myTransform.position;
+			pos.y = 300;
 			myTransform.position = pos;
 		}
 	}
@@ -100,10 +95,8 @@ public class h_button_fountain : MonoBehaviour
 			renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, 1));
 			renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_pressed");
 			// A one-unit drop from y 300 gives the pressed look; exit and release restore 300.
-			int posY = 299;
-			Vector3 pos;
-			pos = myTransform.position;
-			pos.y = posY;
+			Vector3 pos = myTransform.position;
+			pos.y = 299;
 			myTransform.position = pos;
 			
 			music_sounds.numSound = 2;
@@ -115,9 +108,8 @@ public class h_button_fountain : MonoBehaviour
 		if ((((h_menu_shop.menuShopLock == false) && gameMode_hidden.gameModeHidden == 0) || h_studying.study == 200))
 		{
 			renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_active");
-			int posY = 300;
 			Vector3 pos = myTransform.position;
-			pos.y = posY;
+			pos.y = 300;
 			myTransform.position = pos;
 			
 			door.LockDoor = true;
@@ -144,21 +136,17 @@ public class h_button_fountain : MonoBehaviour
 	/// </summary>
 	public virtual float animBlocked( float n,  float m)
 	{
-		float animBlocked;
-		animBlocked = default(float);
 		blockedTime += Time.deltaTime;
-		animBlocked = Mathf.Lerp(n, m, (2f * blockedTime));
-		return animBlocked;
+		return Mathf.Lerp(n, m, (2f * blockedTime));
 	}
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", Boo.Lang.Runtime.RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, new object[] {1}), 0)))
 		{
 			// While locked, the button fades from 0.5 to 0 alpha and timeOnce is set to 1 to
 			// request the fade back in.
-			if ((h_menu_shop.menuShopLock == isTrue) && h_studying.study != 200 && gameMode_hidden.gameModeHidden == 0)
+			if (h_menu_shop.menuShopLock && h_studying.study != 200 && gameMode_hidden.gameModeHidden == 0)
 			{
 				renderer.material.SetVector("_Color", new Vector4(1.0f, 1.0f, 1.0f, animBlocked(0.5f, 0f)));
 				timeOnce = 1;
@@ -169,10 +157,8 @@ public class h_button_fountain : MonoBehaviour
 					blockedTime = 0;
 					
 					timeOnce = 2;
-					int posY = 300;
-					Vector3 pos;
-					pos = myTransform.position;
-					pos.y = posY;
+					Vector3 pos = myTransform.position;
+					pos.y = 300;
 					myTransform.position = pos;
 				}
 				
@@ -194,10 +180,8 @@ public class h_button_fountain : MonoBehaviour
 				timeOnce = 1;
 				blockedTime = 0;
 
-					int posY = 999;
-					Vector3 pos;
-					pos = myTransform.position;
-					pos.y = posY;
+					Vector3 pos = myTransform.position;
+					pos.y = 999;
 					myTransform.position = pos;
 			}
 			
@@ -217,12 +201,10 @@ public class h_button_fountain : MonoBehaviour
 				checkOnce = 2;
 			}
 		}
-		else if (giveOff == isTrue)
+		else if (giveOff)
 		{
-			int posY = 999;
-			Vector3 pos;
-			pos = myTransform.position;
-			pos.y = posY;
+			Vector3 pos = myTransform.position;
+			pos.y = 999;
 			myTransform.position = pos;
 			
 			glowFX1.particleSystem.enableEmission = false;

@@ -30,12 +30,10 @@ public class h_darkScreen : MonoBehaviour
 	{
 		// Kept across scene loads, so the timeSinceLevelLoad checks below re-arm it for each new
 		// level.
-		UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)this).transform).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(gameObject);
 		
-		int posY = 0;
-		Vector3 pos;
-		pos = transform.position;
-		pos.y = posY;
+		Vector3 pos = transform.position;
+		pos.y = 0;
 		transform.position = pos;
 	}
 
@@ -46,7 +44,6 @@ public class h_darkScreen : MonoBehaviour
 
 	public virtual void  Update()
 	{
-		bool isTrue = true;
 		float a = Time.timeSinceLevelLoad;
 		
 		// During the first half second of each level, the opening fade is re-armed and the exit
@@ -60,18 +57,18 @@ public class h_darkScreen : MonoBehaviour
 		if (Application.loadedLevelName == "Loading_scene")
 		{
 			// In the loading scene the opening fade waits 4.5 s instead of 0.5 s.
-			if (a > 4.5f && animOnce == isTrue && ds == isTrue)
+			if (a > 4.5f && animOnce && ds)
 			{
 				animation.Play("dark_screen_animCloser");
 				animOnce = false;
 			}
 		}
-		else if (a > 0.5f && animOnce == isTrue && ds == isTrue)
+		else if (a > 0.5f && animOnce && ds)
 		{
 			animation.Play("dark_screen_animCloser");
 			animOnce = false;
 		}
-		if (sceneExit == isTrue)
+		if (sceneExit)
 		{
 			animation.CrossFade("dark_screen_animCloserBack", 0.3f);
 			// sceneExit is reset at once so the crossfade starts only once per request.
