@@ -41,16 +41,13 @@ public class sm_button_exit  : MonoBehaviour
     }
 	
 	public virtual float animBlocked(float n, float m){
-	float t;
-	// Called three times per frame, so t grows by 3 × deltaTime and a fade takes about 1/3 s.
+	// Called three times per frame, so blockedTime grows by 3 × deltaTime and a fade takes about 1/3 s.
 	blockedTime += Time.deltaTime;
-	t = Mathf.Lerp(n,m,blockedTime);
-	return t;
+	return Mathf.Lerp(n,m,blockedTime);
 	}
 	
 	public virtual void Update(){
-	bool i = true;
-	if(window_options.optionsLock == i && darkLockedBtn.x > 0.8f){
+	if(window_options.optionsLock && darkLockedBtn.x > 0.8f){
 	// timeOnce 1 means dimming, 2 brightening; blockedTime resets only when the direction changes.
 	// Lerp clamps, so x settles exactly on 0.8 or 1 and updates stop.
 	if(timeOnce == 2 || timeOnce == 0){

@@ -41,16 +41,13 @@ public class sm_button_houses  : MonoBehaviour
     }
 	
 	public virtual float animBlocked(float n, float m){
-	float t;
-	// Three calls per frame advance t by 3 × deltaTime, so a fade lasts about 1/3 s.
+	// Three calls per frame advance blockedTime by 3 × deltaTime, so a fade lasts about 1/3 s.
 	blockedTime += Time.deltaTime;
-	t = Mathf.Lerp(n,m,blockedTime);
-	return t;
+	return Mathf.Lerp(n,m,blockedTime);
 	}
 	
 	public virtual void Update(){
-	bool i = true;
-	if(window_options.optionsLock == i && darkLockedBtn.x > 0.8f){
+	if(window_options.optionsLock && darkLockedBtn.x > 0.8f){
 	// timeOnce 1 is dimming, 2 brightening; blockedTime restarts only on a change of direction.
 	// Lerp clamps, so x lands on 0.8 or 1 exactly and updates stop.
 	if(timeOnce == 2 || timeOnce == 0){

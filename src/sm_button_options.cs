@@ -41,16 +41,13 @@ public class sm_button_options  : MonoBehaviour
     }
 	
 	public virtual float animBlocked(float n, float m){
-	float t;
-	// Three calls each frame move t by 3 × deltaTime, so a fade takes about 1/3 s.
+	// Three calls each frame move blockedTime by 3 × deltaTime, so a fade takes about 1/3 s.
 	blockedTime += Time.deltaTime;
-	t = Mathf.Lerp(n,m,blockedTime);
-	return t;
+	return Mathf.Lerp(n,m,blockedTime);
 	}
 	
 	public virtual void Update(){
-	bool i = true;
-	if(window_options.optionsLock == i && darkLockedBtn.x > 0.8f){
+	if(window_options.optionsLock && darkLockedBtn.x > 0.8f){
 	// timeOnce 1 marks dimming, 2 brightening; blockedTime resets only when direction changes.
 	// Lerp clamps, so x ends exactly at 0.8 or 1 and updates stop.
 	if(timeOnce == 2 || timeOnce == 0){

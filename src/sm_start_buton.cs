@@ -16,10 +16,9 @@ public class sm_start_buton  : MonoBehaviour
     /// rearmed in OnMouseExit.
     /// </summary>
     public virtual void OnMouseOver () {
-    bool a = true;
 	// Input is ignored for the first 2 s after the scene loads.
 	if(!window_options.optionsLock && Time.timeSinceLevelLoad > 2){
-	if(agreeOnce == a){
+	if(agreeOnce){
 	sm_wizard.startWiz = 1;
 	agreeOnce = false;
       renderer.material.mainTexture = (Texture)Resources.Load("startmenu/textures/buttons/start_active");
@@ -78,15 +77,12 @@ public class sm_start_buton  : MonoBehaviour
     }
 	
 	public virtual float animBlocked(float n, float m){
-	float t;
 	blockedTime += Time.deltaTime;
-	t = Mathf.Lerp(n,m,blockedTime);
-	return t;
+	return Mathf.Lerp(n,m,blockedTime);
 	}
 	
 	public virtual void Update(){
-	bool i = true;
-	if(window_options.optionsLock == i && darkLockedBtn.x > 0.8f){
+	if(window_options.optionsLock && darkLockedBtn.x > 0.8f){
 	if(timeOnce == 2 || timeOnce == 0){
 	blockedTime = 0;
 	timeOnce = 1;

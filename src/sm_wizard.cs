@@ -109,7 +109,6 @@ public class sm_wizard : MonoBehaviour
 	
 	public virtual void FixedUpdate ()
 	{
-	    bool renderTrue = true;
 	    if(startWiz == 0)
 	    {
 	        timeEyes  += Time.deltaTime; 
@@ -158,7 +157,7 @@ public class sm_wizard : MonoBehaviour
 	        shadow1.animation.Play("fadeShadow2");
 	        shadow2.animation.Play("fadeShadow2");
 	        glowFX1.animation.Play("glow_in");
-	        if (FXonce == renderTrue)
+	        if (FXonce)
 	        {
 	            fw("FXfadeIn");
 	            FXonce = false;
@@ -169,9 +168,8 @@ public class sm_wizard : MonoBehaviour
 	            glowFX3.particleSystem.enableEmission = true;
 	            startWiz = 0;
 	        }
-	        int height = 0;
 			var tempPos = myTransform.position;
-			tempPos.y = height;
+			tempPos.y = 0;
 			myTransform.position = tempPos;
 	    }
 	    animTexture();
