@@ -28,26 +28,25 @@ public class mus_surv : MonoBehaviour
 		this.music = base.transform.Find("music");
 		music_sounds.soundFade = 1;
 		mus_surv.soundClick = 0;
-		music_sounds.SoundPlay(this.music, this.Maudio1, (float)0, 2);
+		music_sounds.SoundPlay(this.music, this.Maudio1, 0f, 2);
 	}
 
 	public virtual void sFade()
 	{
-		bool flag = true;
 		if (music_sounds.soundFade > 0) {
 			if (music_sounds.soundFade == 1) {
-				this.fadeAmpl.x = (float)0;
-				this.fadeAmpl.y = (float)1;
+				this.fadeAmpl.x = 0f;
+				this.fadeAmpl.y = 1f;
 			} else if (music_sounds.soundFade == 2) {
-				this.fadeAmpl.x = (float)1;
-				this.fadeAmpl.y = (float)0;
+				this.fadeAmpl.x = 1f;
+				this.fadeAmpl.y = 0f;
 			}
-			this.fadeTime = (float)0;
+			this.fadeTime = 0f;
 			this.fadeMode = true;
 			music_sounds.soundFade = 0;
 		}
 		this.fadeTime += Time.deltaTime;
-		if (this.fadeMode == flag) {
+		if (this.fadeMode) {
 			this.soundVolume = Mathf.Lerp(this.fadeAmpl.x, this.fadeAmpl.y, 0.75f * this.fadeTime);
 		}
 		if (this.fadeTime > 2) {
@@ -58,9 +57,9 @@ public class mus_surv : MonoBehaviour
 	public virtual void Update()
 	{
 		this.sFade();
-		this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
+		this.music.audio.volume = window_options.optionsMusic * 0.01f * this.soundVolume;
 		if (mus_surv.soundClick == 1) {
-			music_sounds.SoundPlay(this.buttons, this.audio1, (float)1, 1);
+			music_sounds.SoundPlay(this.buttons, this.audio1, 1f, 1);
 			mus_surv.soundClick = 0;
 		}
 	}

@@ -65,7 +65,7 @@ public class music_sounds : MonoBehaviour
 		music_sounds.soundFade = 1;
 		music_sounds.numSound = 0;
 		music_sounds.numSound2 = 0;
-		SoundPlay(this.music, this.Maudio1, (float)0, 2);
+		SoundPlay(this.music, this.Maudio1, 0f, 2);
 	}
 
 	/// <summary>
@@ -77,12 +77,12 @@ public class music_sounds : MonoBehaviour
 		t.audio.Stop();
 		t.audio.clip = c;
 		if (b == 1) {
-			t.audio.volume = (float)window_options.optionsSound * 0.01f * a;
+			t.audio.volume = window_options.optionsSound * 0.01f * a;
 			if (window_options.optionsSound > 0) {
 				t.audio.Play();
 			}
 		} else if (b == 2) {
-			t.audio.volume = (float)window_options.optionsMusic * 0.01f * a;
+			t.audio.volume = window_options.optionsMusic * 0.01f * a;
 			if (window_options.optionsMusic > 0) {
 				t.audio.Play();
 			}
@@ -91,21 +91,20 @@ public class music_sounds : MonoBehaviour
 
 	public virtual void sFade()
 	{
-		bool flag = true;
 		if (music_sounds.soundFade > 0) {
 			if (music_sounds.soundFade == 1) {
-				this.fadeAmpl.x = (float)0;
-				this.fadeAmpl.y = (float)1;
+				this.fadeAmpl.x = 0f;
+				this.fadeAmpl.y = 1f;
 			} else {
-				this.fadeAmpl.x = (float)1;
-				this.fadeAmpl.y = (float)0;
+				this.fadeAmpl.x = 1f;
+				this.fadeAmpl.y = 0f;
 			}
-			this.fadeTime = (float)0;
+			this.fadeTime = 0f;
 			this.fadeMode = true;
 			music_sounds.soundFade = 0;
 		}
 		this.fadeTime += Time.deltaTime;
-		if (this.fadeMode == flag) {
+		if (this.fadeMode) {
 			this.soundVolume = Mathf.Lerp(this.fadeAmpl.x, this.fadeAmpl.y, 0.75f * this.fadeTime);
 		}
 		if (this.fadeTime > 2) {
@@ -147,17 +146,17 @@ public class music_sounds : MonoBehaviour
 	public virtual void Update()
 	{
 		this.sFade();
-		this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
+		this.music.audio.volume = window_options.optionsMusic * 0.01f * this.soundVolume;
 		// Buttons 1-4 and 11-13, windows and hints 7-10, the rain loop 31, the rest on other.
 		if (music_sounds.numSound > 0) {
 			if (music_sounds.numSound <= 4 || music_sounds.numSound >= 11 && music_sounds.numSound <= 13) {
-				SoundPlay(this.buttons, this.clipOf(music_sounds.numSound), (float)1, 1);
+				SoundPlay(this.buttons, this.clipOf(music_sounds.numSound), 1f, 1);
 			} else if (music_sounds.numSound <= 10) {
-				SoundPlay(this.windows, this.clipOf(music_sounds.numSound), (float)1, 1);
+				SoundPlay(this.windows, this.clipOf(music_sounds.numSound), 1f, 1);
 			} else if (music_sounds.numSound == 31) {
 				SoundPlay(this.rain, this.audio31, 0.5f, 1);
 			} else {
-				SoundPlay(this.other, this.clipOf(music_sounds.numSound), (float)1, 1);
+				SoundPlay(this.other, this.clipOf(music_sounds.numSound), 1f, 1);
 			}
 			music_sounds.numSound = 0;
 		}
@@ -166,7 +165,7 @@ public class music_sounds : MonoBehaviour
 			this.rain.audio.Stop();
 			music_sounds.numSound2 = 0;
 		} else if (music_sounds.numSound2 > 0) {
-			SoundPlay(this.other2, this.clipOf(music_sounds.numSound2), (float)1, 1);
+			SoundPlay(this.other2, this.clipOf(music_sounds.numSound2), 1f, 1);
 			music_sounds.numSound2 = 0;
 		}
 	}

@@ -61,10 +61,10 @@ public class music_sounds_sm : MonoBehaviour
 		// 1 asks sFade for a fade-in from silence on the first Update.
 		music_sounds.soundFade = 1;
 		music_sounds_sm.numSoundSM = 0;
-		this.SoundPlay(this.env1_cricket, this.audio12, (float)0, 1);
-		this.SoundPlay(this.env2_wind, this.audio13, (float)0, 1);
-		this.SoundPlay(this.env3_birds, this.audio15, (float)0, 1);
-		this.SoundPlay(this.music, this.Maudio1, (float)0, 2);
+		this.SoundPlay(this.env1_cricket, this.audio12, 0f, 1);
+		this.SoundPlay(this.env2_wind, this.audio13, 0f, 1);
+		this.SoundPlay(this.env3_birds, this.audio15, 0f, 1);
+		this.SoundPlay(this.music, this.Maudio1, 0f, 2);
 	}
 		
 	/// <summary>
@@ -78,12 +78,12 @@ public class music_sounds_sm : MonoBehaviour
 		t.audio.Stop();
 		t.audio.clip = c;
 		if (b == 1) {
-			t.audio.volume = (float)window_options.optionsSound * 0.01f * a;
+			t.audio.volume = window_options.optionsSound * 0.01f * a;
 			if (window_options.optionsSound > 0) {
 				t.audio.Play();
 			}
 		} else if (b == 2) {
-			t.audio.volume = (float)window_options.optionsMusic * 0.01f * a;
+			t.audio.volume = window_options.optionsMusic * 0.01f * a;
 			if (window_options.optionsMusic > 0) {
 				t.audio.Play();
 			}
@@ -96,21 +96,20 @@ public class music_sounds_sm : MonoBehaviour
 	/// </summary>
 	public virtual void sFade()
 	{
-		bool flag = true;
 		if (music_sounds.soundFade > 0) {
 			if (music_sounds.soundFade == 1) {
-				this.fadeAmpl.x = (float)0;
-				this.fadeAmpl.y = (float)1;
+				this.fadeAmpl.x = 0f;
+				this.fadeAmpl.y = 1f;
 			} else if (music_sounds.soundFade == 2) {
-				this.fadeAmpl.x = (float)1;
-				this.fadeAmpl.y = (float)0;
+				this.fadeAmpl.x = 1f;
+				this.fadeAmpl.y = 0f;
 			}
-			this.fadeTime = (float)0;
+			this.fadeTime = 0f;
 			this.fadeMode = true;
 			music_sounds.soundFade = 0;
 		}
 		this.fadeTime += Time.deltaTime;
-		if (this.fadeMode == flag) {
+		if (this.fadeMode) {
 			// With a factor of 0.75 the lerp reaches its target after about 1.33 s, and Lerp
 			// clamps beyond that.
 			this.soundVolume = Mathf.Lerp(this.fadeAmpl.x, this.fadeAmpl.y, 0.75f * this.fadeTime);
@@ -126,39 +125,39 @@ public class music_sounds_sm : MonoBehaviour
 		this.sFade();
 		// The fixed factors balance the loops against each other, for example cricket at 0.07 ×
 		// 100 × 0.01 × 1 = 0.07 with full settings.
-		this.env1_cricket.audio.volume = 0.07f * (float)window_options.optionsSound * 0.01f * this.soundVolume;
-		this.env2_wind.audio.volume = 0.5f * (float)window_options.optionsSound * 0.01f * this.soundVolume;
-		this.env3_birds.audio.volume = 0.2f * (float)window_options.optionsSound * 0.01f * this.soundVolume;
-		this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
+		this.env1_cricket.audio.volume = 0.07f * window_options.optionsSound * 0.01f * this.soundVolume;
+		this.env2_wind.audio.volume = 0.5f * window_options.optionsSound * 0.01f * this.soundVolume;
+		this.env3_birds.audio.volume = 0.2f * window_options.optionsSound * 0.01f * this.soundVolume;
+		this.music.audio.volume = window_options.optionsMusic * 0.01f * this.soundVolume;
 		if (music_sounds_sm.numSoundSM == 1) {
-			this.SoundPlay(this.buttons, this.audio1, (float)1, 1);
+			this.SoundPlay(this.buttons, this.audio1, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 2) {
-			this.SoundPlay(this.buttons, this.audio2, (float)1, 1);
+			this.SoundPlay(this.buttons, this.audio2, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 3) {
-			this.SoundPlay(this.buttons, this.audio3, (float)1, 1);
+			this.SoundPlay(this.buttons, this.audio3, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 4) {
 			this.SoundPlay(this.other, this.audio4, 0.3f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 5) {
-			this.SoundPlay(this.windows, this.audio5, (float)1, 1);
+			this.SoundPlay(this.windows, this.audio5, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 6) {
-			this.SoundPlay(this.windows, this.audio6, (float)1, 1);
+			this.SoundPlay(this.windows, this.audio6, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 7) {
-			this.SoundPlay(this.windows, this.audio7, (float)1, 1);
+			this.SoundPlay(this.windows, this.audio7, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 8) {
-			this.SoundPlay(this.windows, this.audio8, (float)1, 1);
+			this.SoundPlay(this.windows, this.audio8, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 9) {
-			this.SoundPlay(this.windows, this.audio9, (float)1, 1);
+			this.SoundPlay(this.windows, this.audio9, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 10) {
-			this.SoundPlay(this.windows, this.audio10, (float)1, 1);
+			this.SoundPlay(this.windows, this.audio10, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		} else if (music_sounds_sm.numSoundSM == 11) {
 			this.SoundPlay(this.windows, this.audio11, 0.7f, 1);
@@ -167,7 +166,7 @@ public class music_sounds_sm : MonoBehaviour
 		// These are separate ifs, so codes 14 and 16 are still checked after the chain above has
 		// reset the slot to 0.
 		if (music_sounds_sm.numSoundSM == 14) {
-			this.SoundPlay(this.buttons, this.audio14, (float)1, 1);
+			this.SoundPlay(this.buttons, this.audio14, 1f, 1);
 			music_sounds_sm.numSoundSM = 0;
 		}
 		if (music_sounds_sm.numSoundSM == 16) {
