@@ -251,9 +251,6 @@ public partial class EnterYourName : MonoBehaviour {
 			warningsAnim = 1;
 			checkLock = true;
 			return false;
-		} else {
-			
-			
 		}
 		
 		return true;
@@ -683,8 +680,6 @@ public partial class EnterYourName : MonoBehaviour {
 	public void newPlayerName(){
 		
 		
-		bool yy = true;
-		
 		bool checkThisName = true;
 		
 		int freeCell=0;
@@ -712,11 +707,11 @@ public partial class EnterYourName : MonoBehaviour {
 			warningsAnim = 3;
 		}
 		
-		if(checkThisName==yy) checkThisName = blackList(newName);
+		if(checkThisName) checkThisName = blackList(newName);
 		
-		if(checkThisName==yy)checkThisName = checkFileExist(newName);
+		if(checkThisName)checkThisName = checkFileExist(newName);
 		
-		if(checkThisName==yy && freeCell!=0){
+		if(checkThisName && freeCell!=0){
 			nameActive=freeCell;
 			
 			
@@ -769,16 +764,15 @@ public partial class EnterYourName : MonoBehaviour {
 	/// </summary>
 	public void canCreateNewPlayer(){
 		
-		bool mm = true;
-		bool flag=false;
+		bool freeSlot=false;
 		for(int i=1; i<11; i++){				//пробегаем весь список и ищем свободное место
 			if((string)saveGame.PlayerList10[i-1]=="noName"){
-				flag=true;
+				freeSlot=true;
 				i=20;
 			}
 		}
 		
-		if(flag==mm){
+		if(freeSlot){
 			Vector3 allPos = windowAll.transform.position;
 			allPos.y = 200;
 			windowAll.transform.position = allPos;
@@ -786,7 +780,7 @@ public partial class EnterYourName : MonoBehaviour {
 			windowName = true;
 			newName = "Enter Name";
 			playerListLock = true;
-		}else if(flag==false){
+		}else if(!freeSlot){
 			warningsAnim = 2;
 		}
 		
@@ -1444,14 +1438,10 @@ public partial class EnterYourName : MonoBehaviour {
 		
 		
 		if(playerListLock==false){
-			int yy;
-			int rz;
-			int ty;
-			yy = 120 - ((nameActive)*27);
 			
 			
 			Vector3 glowPos = activeText.transform.localPosition;
-			glowPos.y = yy;
+			glowPos.y = 120 - nameActive*27;
 			activeText.transform.localPosition = glowPos;
 			
 			// With no row, or an empty row, the highlight goes to z=15. A real player brings it to
@@ -1459,18 +1449,15 @@ public partial class EnterYourName : MonoBehaviour {
 			if(nameActive ==0 || (nameActive>0 && selectName == "noName")){			//отсутствует выбранный игрок
 				
 				
-				rz = 15;
 				glowPos = activeText.transform.localPosition;
-				glowPos.z = rz;
+				glowPos.z = 15;
 				activeText.transform.localPosition = glowPos;
 				
 			}else if(nameActive > 0  && selectName != "noName"){			//присутствует выбранный игрок
 				
 				
-				ty=-15;
-				
 				glowPos = activeText.transform.localPosition;
-				glowPos.z = ty;
+				glowPos.z = -15;
 				activeText.transform.localPosition = glowPos;
 				
 				
@@ -1635,7 +1622,7 @@ public partial class EnterYourName : MonoBehaviour {
 	
 	
 	private int firstStart = 0;
-	private int fpl = 0;
+	private int firstPlayers = 0;
 	
 	public void Update () {
 	
@@ -1647,7 +1634,7 @@ public partial class EnterYourName : MonoBehaviour {
 
 	
 	// For the first 1.2 s after load the options stay locked.
-	if(Time.timeSinceLevelLoad>=1.2){}else	window_options.optionsLock=true;
+	if(Time.timeSinceLevelLoad<1.2) window_options.optionsLock=true;
 	
 	
 	// With a profile and a last player already known, options unlock once after 1.5 s. firstStart
@@ -1666,13 +1653,13 @@ public partial class EnterYourName : MonoBehaviour {
 		helloHere=1;
 	}
 	// Profiles exist but no player is active: drop the players window once so one must be picked.
-	// fpl becomes 1 by 2 s either way.
-	if(Time.timeSinceLevelLoad > 1.5f && (string)saveGame.PlayerList10[0]!="noName" && (string)saveGame.lastData[1]=="noName" && fpl == 0){
+	// firstPlayers becomes 1 by 2 s either way.
+	if(Time.timeSinceLevelLoad > 1.5f && (string)saveGame.PlayerList10[0]!="noName" && (string)saveGame.lastData[1]=="noName" && firstPlayers == 0){
 		windowPlayers.animation.Play("win_players_down");
 		music_sounds_sm.numSoundSM = 5;
 		window_options.optionsLock=true;
-		fpl = 1;
-	}else if(Time.timeSinceLevelLoad > 2 && fpl == 0) fpl = 1;
+		firstPlayers = 1;
+	}else if(Time.timeSinceLevelLoad > 2 && firstPlayers == 0) firstPlayers = 1;
 	
 	
 	
