@@ -68,8 +68,8 @@ textWarnings.GetComponent<TextMesh>().text = "";
 /// </summary>
 public void changeLength() {
 int half = (int)(newName.Length * 0.5f);
-int varka = 0;
-string endName = "";	string lastMad = null;
+int matches = 0;
+string endName = "";	string cutName = null;
 int varlength;
 int k;
 if (half * 2 == newName.Length) {
@@ -81,11 +81,11 @@ if (half * 2 == newName.Length) {
 	}
 	for (k = 0; k < varlength; k++) {
 	if (k + varlength <= newName.Length) {
-		if (newName[k] == newName[k + varlength]) varka++;
+		if (newName[k] == newName[k + varlength]) matches++;
 	}
-	else varka++;
+	else matches++;
 	}
-	if (varka == varlength) {
+	if (matches == varlength) {
 	for (k = 0; k < varlength; k++) endName += newName[k];
 	newName = endName;
 	}
@@ -93,9 +93,9 @@ if (half * 2 == newName.Length) {
 // Names longer than 10 characters are cut to their first 10.
 if (newName.Length > 10) {
 	for (k = 0; k < 10; k++) {
-	lastMad += newName[k];
+	cutName += newName[k];
 	}
-	newName = lastMad;
+	newName = cutName;
 }
 }
 
@@ -136,16 +136,13 @@ return true;
 /// </summary>
 public void activeNamePos() {
 if (EnterYourName.currentHouse == 0) {
-	int x0 = -170;
-	Vector3 v30 = activeName.transform.localPosition; v30.x = x0; activeName.transform.localPosition = v30;
+	Vector3 v30 = activeName.transform.localPosition; v30.x = -170; activeName.transform.localPosition = v30;
 }
 else if (EnterYourName.currentHouse == 1) {
-	int x1 = 0;
-	Vector3 v31 = activeName.transform.localPosition; v31.x = x1; activeName.transform.localPosition = v31;
+	Vector3 v31 = activeName.transform.localPosition; v31.x = 0; activeName.transform.localPosition = v31;
 }
 else if (EnterYourName.currentHouse == 2) {
-	int x2 = 170;
-	Vector3 v32 = activeName.transform.localPosition; v32.x = x2; activeName.transform.localPosition = v32;
+	Vector3 v32 = activeName.transform.localPosition; v32.x = 170; activeName.transform.localPosition = v32;
 }
 }
 
@@ -173,7 +170,6 @@ else if (haveHousesHere == 2) { 	name02.GetComponent<TextMesh>().text = (string)
 /// same press and release pattern as the house buttons, and validates the name before saving it.
 /// </summary>
 public void btnOK() {
-bool tr = true;
 if (!clickOK) {
 	// soundOnce set to 5 makes the hover sound play once per entry into the box. Leaving the box
 	// resets it.
@@ -203,8 +199,8 @@ if (Input.GetMouseButtonUp(0)) {	if (ray1.origin.x > nameOK.transform.position.x
 				warningsAnim = 3;
 			}
 			if (isAlright) isAlright = blackList(newName);
-			if (isAlright == tr) isAlright = checkFileExist(newName);
-			if (isAlright == tr) {
+			if (isAlright) isAlright = checkFileExist(newName);
+			if (isAlright) {
 			windowH.animation.Play("wExit_2"); darkBack.animation.Play("wExit_back_2");
 			window_options.optionsLock = false;
 			// The naming window is hidden by moving it to y = 1111 rather than disabling it. It is
