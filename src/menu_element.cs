@@ -242,7 +242,7 @@ public class menu_element : MonoBehaviour
 	}
 	
 	// Установка подсвеченных маленьких кнопок
-	void SBA(int a,int b,int c)
+	void showSmallButtons(int a,int b,int c)
 	{
 		// A nonzero argument shows the active texture on that small button.
 		if ( a == 0 ) small1.renderer.material.mainTexture = btnsmall2;
@@ -254,7 +254,7 @@ public class menu_element : MonoBehaviour
 	}
 	
 	// Выбор элемента
-	public virtual void chioceElem(int elem)
+	public virtual void chooseElem(int elem)
 	{
 		// This writes the previewed variant into the shared slot, so the house shows the choice
 		// while it is hovered. curElem holds the value to restore.
@@ -495,12 +495,12 @@ public class menu_element : MonoBehaviour
 		}
 		else if ( sameThing == 1 ) {
 			// The hovered preview variant is restored to the value saved when hovering began.
-			chioceElem(curElem);
+			chooseElem(curElem);
 			h_wizard.wizardSpeak = 9;
 			menu_element_globals.brightElem = 99;
 		}
 		else {
-			chioceElem(curElem);
+			chooseElem(curElem);
 			h_wizard.wizardSpeak = 1;
 			menu_element_globals.brightElem = 99;
 		}
@@ -639,8 +639,8 @@ public class menu_element : MonoBehaviour
 					smallActive = false;
 					shopElActive = false;
 					smallButtons = new Array(new object[] {0,0,0});
-					SBA(0,0,0);
-					chioceElem(curElem);
+					showSmallButtons(0,0,0);
+					chooseElem(curElem);
 					menu_element_globals.brightElem = 99;
 					priceElem(false,1);
 					
@@ -664,9 +664,9 @@ public class menu_element : MonoBehaviour
 						// The soundOnce value stores the current band, so the preview, price and
 						// sound fire once per band change rather than every frame.
 						if ( soundOnce != 1 ) {
-							chioceElem(1);
+							chooseElem(1);
 							smallButtons = new Array(new object[] {1,0,0});
-							SBA(1,0,0);
+							showSmallButtons(1,0,0);
 							priceElem(true,1);
 							music_sounds.numSound = 12;
 							soundOnce = 1;
@@ -675,9 +675,9 @@ public class menu_element : MonoBehaviour
 					else if ( changeElements.rayHouse.origin.y > elem.transform.position.y-11
 					&& changeElements.rayHouse.origin.y < elem.transform.position.y+11 ) {
 						if ( soundOnce != 2 ) {
-							chioceElem(2);
+							chooseElem(2);
 							smallButtons = new Array(new object[] {0,1,0});
-							SBA(0,1,0);
+							showSmallButtons(0,1,0);
 							priceElem(true,2);
 							music_sounds.numSound = 12;
 							soundOnce = 2;
@@ -686,9 +686,9 @@ public class menu_element : MonoBehaviour
 					else if ( changeElements.rayHouse.origin.y > elem.transform.position.y-33
 					&& changeElements.rayHouse.origin.y < elem.transform.position.y-11 ) {
 						if ( soundOnce != 3 ) {
-							chioceElem(3);
+							chooseElem(3);
 							smallButtons = new Array(new object[] {0,0,1});
-							SBA(0,0,1);
+							showSmallButtons(0,0,1);
 							priceElem(true,3);
 							music_sounds.numSound = 12;
 							soundOnce = 3;
@@ -700,7 +700,7 @@ public class menu_element : MonoBehaviour
 						smallActive = false;
 						shopElActive = false;
 						smallButtons = new Array(new object[] {0,0,0});
-						SBA(0,0,0);
+						showSmallButtons(0,0,0);
 						priceElem(false,1);
 						music_sounds.numSound = 13;
 						// The value 11 matches no band, so the next hover re-triggers a band.
@@ -713,8 +713,8 @@ public class menu_element : MonoBehaviour
 				else if ( changeElements.rayHouse.origin.x < elem.transform.position.x+42 || changeElements.rayHouse.origin.x > elem.transform.position.x+76 || changeElements.rayHouse.origin.y < elem.transform.position.y-33 || changeElements.rayHouse.origin.y > elem.transform.position.y+33 ) {
 					if ( smallActive == true && locked > 0 ) {
 						smallButtons = new Array(new object[] {0,0,0});
-						SBA(0,0,0);
-						chioceElem(curElem);
+						showSmallButtons(0,0,0);
+						chooseElem(curElem);
 						priceElem(false,1);
 						
 						soundOnce = 0;
@@ -744,7 +744,7 @@ public class menu_element : MonoBehaviour
 				h_wantBuy_window.wWantBuy = 20;
 			}
 			else if ( h_wantBuy_window.wWantBuy == 3 && isEqual(curBr, h_wantBuy_window.wwbData[0]) ) {
-				chioceElem(curElem);
+				chooseElem(curElem);
 				menu_element_globals.brightElem = 99;
 				h_wantBuy_window.wWantBuy = 0;
 			}
