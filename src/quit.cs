@@ -27,14 +27,13 @@ public class quit : MonoBehaviour
 	public virtual void LoadLinkFromXml()
 	{
 		// Relative path, so the file is looked up in the process working directory.
-		string text = "BFsurveyLink.xml";
+		string path = "BFsurveyLink.xml";
 		XmlDocument xmlDocument = new XmlDocument();
 		// No resolver, so external DTDs and entities in the file are not fetched.
 		xmlDocument.XmlResolver = null;
 		string innerText = null;
-		if (File.Exists(text)) {
-			xmlDocument.Load(text);
-			innerText = null;
+		if (File.Exists(path)) {
+			xmlDocument.Load(path);
 			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(xmlDocument);
 			// Each top-level node overwrites innerText, so the last node's text is the link
 			// opened.
