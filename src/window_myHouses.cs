@@ -205,7 +205,7 @@ if (Input.GetMouseButtonUp(0)) {	if (ray1.origin.x > nameOK.transform.position.x
 			window_options.optionsLock = false;
 			// The naming window is hidden by moving it to y = 1111 rather than disabling it. It is
 			// shown again by moving it to y = -210.
-			Vector3 height = windowName.transform.position; height.y = 1111; windowName.transform.position = height;
+			Vector3 namePos = windowName.transform.position; namePos.y = 1111; windowName.transform.position = namePos;
 			enterNameLock = false;
 			music_sounds_sm.numSoundSM = 6;
 			// The name goes to the slot of the house chosen: house 2 names slot 2, house 3 slot 3.
@@ -337,7 +337,7 @@ if (Input.GetMouseButtonUp(0)) {
 			// A slot still marked "Need Name" opens the naming window and locks the other buttons
 			// instead of closing the menu. The house is still selected and saved either way.
 			if (object.Equals(((IList)saveGame.PlayerOptions[2])[1], "Need Name")) {
-				Vector3 height1 = windowName.transform.position; height1.y = -210; windowName.transform.position = height1;
+				Vector3 namePos = windowName.transform.position; namePos.y = -210; windowName.transform.position = namePos;
 				enterNameLock = true;
 				music_sounds_sm.numSoundSM = 9;
 			} else { windowH.animation.Play("wExit_2"); darkBack.animation.Play("wExit_back_2");
@@ -354,7 +354,7 @@ if (Input.GetMouseButtonUp(0)) {
 	 && ray1.origin.y > myHouse3.transform.position.y - 55 && ray1.origin.y < myHouse3.transform.position.y + 55 && haveHousesHere > 1 && !enterNameLock) {
 			myHouse3.renderer.material.mainTexture = (Texture)Resources.Load("windows_options/button_MyHouses");
 			if (object.Equals(((IList)saveGame.PlayerOptions[3])[1], "Need Name")) {
-				Vector3 height2 = windowName.transform.position; height2.y = -210; windowName.transform.position = height2;
+				Vector3 namePos = windowName.transform.position; namePos.y = -210; windowName.transform.position = namePos;
 				enterNameLock = true;
 				music_sounds_sm.numSoundSM = 9;
 			} else { windowH.animation.Play("wExit_2"); darkBack.animation.Play("wExit_back_2");
