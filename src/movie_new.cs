@@ -89,7 +89,7 @@ public class movie_new : MonoBehaviour
 		cloudsList = new Array();
 		BTNpressed = true;
 		animOnce = true;
-		clockRotateCoef = new Vector2((float)1, (float)1);
+		clockRotateCoef = new Vector2(1f, 1f);
 	}
 
 	public virtual void Start()
@@ -152,37 +152,32 @@ public class movie_new : MonoBehaviour
 		starsFall2 = transform.Find("p_starfall/p_down");
 		wpsGround = transform.Find("wps_ground_plane");
 		wpsGroundUp = transform.Find("wps_ground_up_plane");
-		clockTime = new Vector2((float)DateTime.Now.Hour, (float)DateTime.Now.Minute);
+		clockTime = new Vector2(DateTime.Now.Hour, DateTime.Now.Minute);
 		// This sets the hour hand from the system clock. It turns -30 degrees per hour, plus a
 		// fixed -70 offset, plus -0.5 degrees per minute (6*min/12). For 3:30 that is -90 - 70 -
 		// 15 = -175.
-		float num = -30f * clockTime.x - 70f - 6f * clockTime.y / 12f;
 		Vector3 vector = clockPointer1.localEulerAngles;
-		vector.z = num;
-		Vector3 vector2 = clockPointer1.localEulerAngles = vector;
+		vector.z = -30f * clockTime.x - 70f - 6f * clockTime.y / 12f;
+		clockPointer1.localEulerAngles = vector;
 		// This sets the minute hand at -6 degrees per minute plus a fixed 91 offset. For minute 30
 		// that is -180 + 91 = -89.
-		float num2 = -6f * clockTime.y + (float)91;
 		Vector3 vector3 = clockPointer2.localEulerAngles;
-		vector3.z = num2;
-		Vector3 vector4 = clockPointer2.localEulerAngles = vector3;
+		vector3.z = -6f * clockTime.y + 91f;
+		clockPointer2.localEulerAngles = vector3;
 		starsFall1.particleSystem.enableEmission = false;
 		starsFall2.particleSystem.enableEmission = false;
 		BTNnext.renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_blocked");
 		// The three elem pieces are parked at y 999 so they are out of view until elemAnim plays
 		// their animations.
-		int num3 = 999;
 		Vector3 vector5 = elem1.transform.position;
-		vector5.y = (float)num3;
-		Vector3 vector6 = elem1.transform.position = vector5;
-		int num4 = 999;
+		vector5.y = 999f;
+		elem1.transform.position = vector5;
 		Vector3 vector7 = elem2.transform.position;
-		vector7.y = (float)num4;
-		Vector3 vector8 = elem2.transform.position = vector7;
-		int num5 = 999;
+		vector7.y = 999f;
+		elem2.transform.position = vector7;
 		Vector3 vector9 = elem3.transform.position;
-		vector9.y = (float)num5;
-		Vector3 vector10 = elem3.transform.position = vector9;
+		vector9.y = 999f;
+		elem3.transform.position = vector9;
 		artifact.animation.Play("artifact_rotate");
 		// The order of these base names sets the texture indices used below and in boomAnim. Both
 		// textureList and textureListOld are filled from the same array, so index n refers to the
@@ -238,19 +233,19 @@ public class movie_new : MonoBehaviour
 		wallBack.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureList[10], typeof(Texture));
 		wpsGround.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureList[11], typeof(Texture));
 		wpsGroundUp.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureList[12], typeof(Texture));
-		Transform transform2 = null;
+		Transform cloudPart = null;
 		// Each vortex i = 1..5 adds three entries, the vortex, its lightning and its spirals,
 		// giving 15 in all. cloudsOnOff switches emission on every entry, so if a Find returns
 		// null, that switch fails for that entry.
 		for (int i = 1; i < 6; i++)
 		{
 			text = RuntimeServices.op_Addition("clouds/p_vortex_0", i);
-			transform2 = this.transform.Find(text);
-			cloudsList.Push(transform2);
-			transform2 = this.transform.Find(RuntimeServices.op_Addition(text, "/p_lightning"));
-			cloudsList.Push(transform2);
-			transform2 = this.transform.Find(RuntimeServices.op_Addition(text, "/p_spirals"));
-			cloudsList.Push(transform2);
+			cloudPart = this.transform.Find(text);
+			cloudsList.Push(cloudPart);
+			cloudPart = this.transform.Find(RuntimeServices.op_Addition(text, "/p_lightning"));
+			cloudsList.Push(cloudPart);
+			cloudPart = this.transform.Find(RuntimeServices.op_Addition(text, "/p_spirals"));
+			cloudsList.Push(cloudPart);
 		}
 		// The clouds start switched off and only appear when the explosion calls cloudsOnOff(1).
 		cloudsOnOff(0);
@@ -269,9 +264,9 @@ public class movie_new : MonoBehaviour
 		boom.animation.Play();
 		// This makes the hands spin wildly through the Update rotation. The gears are already
 		// stopped in Update because broken is now true.
-		clockRotateCoef = new Vector2((float)(-220), (float)50);
+		clockRotateCoef = new Vector2(-220f, 50f);
 		artifactGlow.particleSystem.enableEmission = false;
-		createSmth("particles/story/explosion", (object)80, (object)(-160), (object)400);
+		createSmth("particles/story/explosion", 80, -160, 400);
 		// The explosion flash and ring come first, then after 0.2 s the house parts start their
 		// collapse animations and swap to the ruined textures.
 		yield return new WaitForSeconds(0.2f);
@@ -317,8 +312,8 @@ public class movie_new : MonoBehaviour
 		wpsGroundUp.renderer.material.mainTexture = (Texture)RuntimeServices.Coerce(textureListOld[12], typeof(Texture));
 		// The window is moved and tilted to its broken position in one step; nothing animates it
 		// there.
-		windowH.transform.position = new Vector3((float)66, (float)(-110), (float)800);
-		windowH.eulerAngles = new Vector3((float)85, (float)270, (float)90);
+		windowH.transform.position = new Vector3(66f, -110f, 800f);
+		windowH.eulerAngles = new Vector3(85f, 270f, 90f);
 		// This starts the elem timeline again. Step 5 set elemAnimOnce to 1 about 1.5 s earlier,
 		// and this line sets it back to 1 without resetting elemAnimTime, so the stage goes back
 		// to 1 while the elapsed time keeps counting.
@@ -353,16 +348,14 @@ public class movie_new : MonoBehaviour
 
 	public virtual void createSmth(string s, object x, object y, object z)
 	{
-		GameObject gameObject = null;
-		gameObject = (GameObject)Resources.Load(s);
-		UnityEngine.Object.Instantiate(gameObject, new Vector3(RuntimeServices.UnboxSingle(x), RuntimeServices.UnboxSingle(y), RuntimeServices.UnboxSingle(z)), Quaternion.Euler((float)0, (float)0, (float)0));
+		GameObject gameObject = (GameObject)Resources.Load(s);
+		UnityEngine.Object.Instantiate(gameObject, new Vector3(RuntimeServices.UnboxSingle(x), RuntimeServices.UnboxSingle(y), RuntimeServices.UnboxSingle(z)), Quaternion.Euler(0f, 0f, 0f));
 	}
 
 	public virtual void createCast()
 	{
-		GameObject gameObject = null;
-		gameObject = (GameObject)Resources.Load("story/wizard_mag06");
-		castFX = (GameObject)UnityEngine.Object.Instantiate(gameObject, new Vector3((float)0, (float)0, (float)0), Quaternion.Euler((float)0, (float)0, (float)0));
+		GameObject gameObject = (GameObject)Resources.Load("story/wizard_mag06");
+		castFX = (GameObject)UnityEngine.Object.Instantiate(gameObject, Vector3.zero, Quaternion.Euler(0f, 0f, 0f));
 	}
 
 	/// <summary>
@@ -375,7 +368,7 @@ public class movie_new : MonoBehaviour
 		if (elemAnimOnce > 0)
 		{
 			elemAnimTime += Time.deltaTime;
-			if (elemAnimTime > (float)2 && elemAnimOnce == 1)
+			if (elemAnimTime > 2f && elemAnimOnce == 1)
 			{
 				elem2.animation.Play();
 				music_sounds_story.numSoundStory = 13;
@@ -396,7 +389,6 @@ public class movie_new : MonoBehaviour
 
 	public virtual IEnumerator periodStory()
 	{
-		bool value = true;
 		// This holds the Next button blocked for 3 seconds after each step. While timePeriod is
 		// under 3 only the counter grows, and once it reaches 3 the else branch unblocks the
 		// button in a single frame. BtnClick resets timePeriod to 0 on every accepted press.
@@ -404,7 +396,7 @@ public class movie_new : MonoBehaviour
 		{
 			timePeriod += Time.deltaTime;
 		}
-		else if (timePeriod >= 2.4f && BTNpressed == value)
+		else if (timePeriod >= 2.4f && BTNpressed)
 		{
 			BTNpressed = false;
 			BTNnext.renderer.material.mainTexture = (Texture)Resources.Load("story/button_next");
@@ -414,29 +406,26 @@ public class movie_new : MonoBehaviour
 		// starts the exit.
 		if (clickNext == 1)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				textStory.animation.Play("text_fadeIn");
 				textStory2.animation.Play("text_fadeIn");
 				textStory3.animation.Play("text_fadeIn");
 				animOnce = false;
-				yield return new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "Recently, there was a star fall.";
 				// Text lines are placed by their y value. -999 hides a line that the current step
 				// does not use, and the other values center the lines that are used. For example,
 				// with three lines the y values are -278, -308 and -338, spaced 30 apart.
-				int num = -308;
 				Vector3 vector = textStory.transform.position;
-				vector.y = (float)num;
-				Vector3 vector2 = textStory.transform.position = vector;
-				int num2 = -999;
+				vector.y = -308f;
+				textStory.transform.position = vector;
 				Vector3 vector3 = textStory2.transform.position;
-				vector3.y = (float)num2;
-				Vector3 vector4 = textStory2.transform.position = vector3;
-				int num3 = -999;
+				vector3.y = -999f;
+				textStory2.transform.position = vector3;
 				Vector3 vector5 = textStory3.transform.position;
-				vector5.y = (float)num3;
-				Vector3 vector6 = textStory3.transform.position = vector5;
+				vector5.y = -999f;
+				textStory3.transform.position = vector5;
 				starsFall1.particleSystem.enableEmission = true;
 				starsFall2.particleSystem.enableEmission = true;
 				music_sounds_story.numSoundStory = 25;
@@ -444,22 +433,20 @@ public class movie_new : MonoBehaviour
 		}
 		else if (clickNext == 2)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				textStory.animation.Play("text_fadeIn");
 				textStory2.animation.Play("text_fadeIn");
 				animOnce = false;
-				yield return new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "I found something near the house.";
 				((TextMesh)textStory2.GetComponent(typeof(TextMesh))).text = "I think it was an ancient artifact!";
-				int num4 = -293;
 				Vector3 vector7 = textStory.transform.position;
-				vector7.y = (float)num4;
-				Vector3 vector8 = textStory.transform.position = vector7;
-				int num5 = -323;
+				vector7.y = -293f;
+				textStory.transform.position = vector7;
 				Vector3 vector9 = textStory2.transform.position;
-				vector9.y = (float)num5;
-				Vector3 vector10 = textStory2.transform.position = vector9;
+				vector9.y = -323f;
+				textStory2.transform.position = vector9;
 				artifactGrp.animation.Play("artifact_flyIn");
 				music_sounds_story.numSoundStory = 26;
 				yield return new WaitForSeconds(1.5f);
@@ -468,23 +455,21 @@ public class movie_new : MonoBehaviour
 		}
 		else if (clickNext == 3)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				textStory.animation.Play("text_fadeIn");
 				textStory2.animation.Play("text_fadeIn");
 				animOnce = false;
 				starsFall1.particleSystem.enableEmission = false;
 				starsFall2.particleSystem.enableEmission = false;
-				yield return new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "And I tried to see what properties it has.";
-				int num6 = -308;
 				Vector3 vector11 = textStory.transform.position;
-				vector11.y = (float)num6;
-				Vector3 vector12 = textStory.transform.position = vector11;
-				int num7 = -999;
+				vector11.y = -308f;
+				textStory.transform.position = vector11;
 				Vector3 vector13 = textStory2.transform.position;
-				vector13.y = (float)num7;
-				Vector3 vector14 = textStory2.transform.position = vector13;
+				vector13.y = -999f;
+				textStory2.transform.position = vector13;
 				h_wizard.wizardAnims = 15;
 				// The cast sound and effect start 0.15 s after the wizard's cast animation begins.
 				yield return new WaitForSeconds(0.15f);
@@ -494,12 +479,12 @@ public class movie_new : MonoBehaviour
 		}
 		else if (clickNext == 4)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				textStory.animation.Play("text_fadeIn");
 				animOnce = false;
-				yield return new WaitForSeconds((float)1);
-				createSmth("particles/story/artifact_activate", (object)80, (object)(-160), (object)400);
+				yield return new WaitForSeconds(1f);
+				createSmth("particles/story/artifact_activate", 80, -160, 400);
 				artifactGlow.particleSystem.enableEmission = true;
 				artifactGrp.animation.Play("artifact_noise");
 				music_sounds_story.numSoundStory = 21;
@@ -514,34 +499,31 @@ public class movie_new : MonoBehaviour
 		}
 		else if (clickNext == 5)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				lampGlow1.particleSystem.enableEmission = false;
 				lampGlow2.particleSystem.enableEmission = false;
 				lampGlow3.particleSystem.enableEmission = false;
 				animOnce = false;
 				music_sounds_story.numSoundStory = 22;
-				createSmth("particles/story/artifact_lightnings", (object)80, (object)(-160), (object)200);
+				createSmth("particles/story/artifact_lightnings", 80, -160, 200);
 				signs.particleSystem.enableEmission = false;
 				textStory.animation.Play("text_fadeIn");
 				textStory2.animation.Play("text_fadeIn");
 				textStory3.animation.Play("text_fadeIn");
-				yield return new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "The artifact exploded and now there are";
 				((TextMesh)textStory2.GetComponent(typeof(TextMesh))).text = "strange clouds everywhere. My house is";
 				((TextMesh)textStory3.GetComponent(typeof(TextMesh))).text = "destroyed and it saddens me.";
-				int num8 = -278;
 				Vector3 vector15 = textStory.transform.position;
-				vector15.y = (float)num8;
-				Vector3 vector16 = textStory.transform.position = vector15;
-				int num9 = -308;
+				vector15.y = -278f;
+				textStory.transform.position = vector15;
 				Vector3 vector17 = textStory2.transform.position;
-				vector17.y = (float)num9;
-				Vector3 vector18 = textStory2.transform.position = vector17;
-				int num10 = -338;
+				vector17.y = -308f;
+				textStory2.transform.position = vector17;
 				Vector3 vector19 = textStory3.transform.position;
-				vector19.y = (float)num10;
-				Vector3 vector20 = textStory3.transform.position = vector19;
+				vector19.y = -338f;
+				textStory3.transform.position = vector19;
 				elemAnimOnce = 1;
 				h_wizard.wizardAnims = 18;
 				yield return new WaitForSeconds(1.5f);
@@ -553,33 +535,30 @@ public class movie_new : MonoBehaviour
 		}
 		else if (clickNext == 6)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				textStory.animation.Play("text_fadeIn");
 				textStory2.animation.Play("text_fadeIn");
 				textStory3.animation.Play("text_fadeIn");
 				animOnce = false;
-				yield return new WaitForSeconds((float)1);
+				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(EnterYourName.currentName, " help me fix my house!");
 				((TextMesh)textStory2.GetComponent(typeof(TextMesh))).text = "I will not be able to do this on my own.";
-				int num11 = -293;
 				Vector3 vector21 = textStory.transform.position;
-				vector21.y = (float)num11;
-				Vector3 vector22 = textStory.transform.position = vector21;
-				int num12 = -323;
+				vector21.y = -293f;
+				textStory.transform.position = vector21;
 				Vector3 vector23 = textStory2.transform.position;
-				vector23.y = (float)num12;
-				Vector3 vector24 = textStory2.transform.position = vector23;
-				int num13 = -999;
+				vector23.y = -323f;
+				textStory2.transform.position = vector23;
 				Vector3 vector25 = textStory3.transform.position;
-				vector25.y = (float)num13;
-				Vector3 vector26 = textStory3.transform.position = vector25;
+				vector25.y = -999f;
+				textStory3.transform.position = vector25;
 				clickNext = 7;
 			}
 		}
 		else if (clickNext == 8)
 		{
-			if (animOnce == value)
+			if (animOnce)
 			{
 				h_darkScreen.sceneExit = true;
 				music_sounds.soundFade = 2;
@@ -589,7 +568,7 @@ public class movie_new : MonoBehaviour
 			// frames therefore do nothing, and only the copy running here loads the level after 2
 			// seconds.
 			clickNext = 9;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2f);
 			h_darkScreen.sceneExit = false;
 			Application.LoadLevel("house_loc_scene");
 		}
@@ -680,7 +659,7 @@ public class movie_new : MonoBehaviour
 			CancelPressed = true;
 			h_darkScreen.sceneExit = true;
 			music_sounds.soundFade = 3;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2f);
 			h_darkScreen.sceneExit = false;
 			Application.LoadLevel("house_loc_scene");
 		}
@@ -701,14 +680,14 @@ public class movie_new : MonoBehaviour
 		elemAnim();
 		if (!broken)
 		{
-			gear.transform.Rotate(new Vector3((float)0, 4f * Time.deltaTime, (float)0), Space.Self);
-			gearBig.transform.Rotate(new Vector3((float)0, -1f * Time.deltaTime, (float)0), Space.Self);
+			gear.transform.Rotate(new Vector3(0f, 4f * Time.deltaTime, 0f), Space.Self);
+			gearBig.transform.Rotate(new Vector3(0f, -1f * Time.deltaTime, 0f), Space.Self);
 		}
 		// At clockRotateCoef (1,1) the hands turn at real speed: -30 degrees per 3600 s for the
 		// hour hand and -6 degrees per 60 s for the minute hand. boomAnim sets (-220, 50), which
 		// makes them spin fast, with the hour hand turning backwards.
-		clockPointer1.transform.Rotate(new Vector3((float)0, (float)0, -30f * clockRotateCoef.x * Time.deltaTime / 3600f), Space.Self);
-		clockPointer2.transform.Rotate(new Vector3((float)0, (float)0, -6f * clockRotateCoef.y * Time.deltaTime / 60f), Space.Self);
+		clockPointer1.transform.Rotate(new Vector3(0f, 0f, -30f * clockRotateCoef.x * Time.deltaTime / 3600f), Space.Self);
+		clockPointer2.transform.Rotate(new Vector3(0f, 0f, -6f * clockRotateCoef.y * Time.deltaTime / 60f), Space.Self);
 	}
 
 	public virtual void Main()
