@@ -47,7 +47,7 @@ public class music_sounds_story : MonoBehaviour
 	/// Remembers which fade was requested after soundFade is reset: 1 fades everything in, 3 fades
 	/// everything out, and 2 fades out only the music.
 	/// </summary>
-	private int t;
+	private int fadeRequest;
 	private bool stormFading;
 	private float fadeStormTime;
 	/// <summary>
@@ -83,10 +83,10 @@ public class music_sounds_story : MonoBehaviour
 		this.castWiz = base.transform.Find("cast");
 		music_sounds.soundFade = 1;
 		music_sounds_story.numSoundStory = 0;
-		this.SoundPlay(this.env1_cricket, this.audio4, (float)0, 1);
-		this.SoundPlay(this.env2_mech, this.audio3, (float)0, 1);
-		this.SoundPlay(this.env3_water, this.audio5, (float)0, 1);
-		this.SoundPlay(this.music, this.Maudio1, (float)0, 2);
+		this.SoundPlay(this.env1_cricket, this.audio4, 0f, 1);
+		this.SoundPlay(this.env2_mech, this.audio3, 0f, 1);
+		this.SoundPlay(this.env3_water, this.audio5, 0f, 1);
+		this.SoundPlay(this.music, this.Maudio1, 0f, 2);
 	}
 		
 	/// <summary>
@@ -112,25 +112,24 @@ public class music_sounds_story : MonoBehaviour
 		
 	public virtual void sFade()
 	{
-		bool flag = true;
-		// The request is copied into t and cleared, so a new value written later starts a fresh
-		// fade from time 0.
+		// The request is copied into fadeRequest and cleared, so a new value written later starts
+		// a fresh fade from time 0.
 		if (music_sounds.soundFade > 0) {
 			if (music_sounds.soundFade == 1) {
-				this.fadeAmpl.x = (float)0;
-				this.fadeAmpl.y = (float)1;
+				this.fadeAmpl.x = 0f;
+				this.fadeAmpl.y = 1f;
 			} else if (music_sounds.soundFade == 2 || music_sounds.soundFade == 3) {
-				this.fadeAmpl.x = (float)1;
-				this.fadeAmpl.y = (float)0;
+				this.fadeAmpl.x = 1f;
+				this.fadeAmpl.y = 0f;
 			}
-			this.t = music_sounds.soundFade;
-			this.fadeTime = (float)0;
+			this.fadeRequest = music_sounds.soundFade;
+			this.fadeTime = 0f;
 			this.fadeMode = true;
 			music_sounds.soundFade = 0;
 		}
 		this.fadeTime += Time.deltaTime;
-		if (this.fadeMode == flag) {
-			if (this.t == 1 || this.t == 3) {
+		if (this.fadeMode) {
+			if (this.fadeRequest == 1 || this.fadeRequest == 3) {
 				// Volumes are written only while fadeMode lasts, 2 s. After that, levels set by
 				// SoundPlay or the storm code are left alone.
 				this.soundVolume = Mathf.Lerp(this.fadeAmpl.x, this.fadeAmpl.y, 0.75f * this.fadeTime);
@@ -146,7 +145,7 @@ public class music_sounds_story : MonoBehaviour
 				this.env5_storm4.audio.volume = (float)window_options.optionsSound * 0.01f * this.sVolume;
 				this.env6_wood.audio.volume = (float)window_options.optionsSound * 0.01f * this.soundVolume;
 				this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
-			} else if (this.fadeMode == flag && this.t == 2) {
+			} else if (this.fadeMode && this.fadeRequest == 2) {
 				this.soundVolume = Mathf.Lerp(this.fadeAmpl.x, this.fadeAmpl.y, 0.75f * this.fadeTime);
 				this.music.audio.volume = (float)window_options.optionsMusic * 0.01f * this.soundVolume;
 			}
@@ -162,10 +161,9 @@ public class music_sounds_story : MonoBehaviour
 	/// </summary>
 	public virtual void stormFade()
 	{
-		bool flag = true;
-		if (this.stormFading == flag) {
+		if (this.stormFading) {
 			this.fadeStormTime += Time.deltaTime;
-			this.sVolume = Mathf.Lerp((float)1, (float)0, 0.75f * this.fadeStormTime);
+			this.sVolume = Mathf.Lerp(1f, 0f, 0.75f * this.fadeStormTime);
 			this.env1_cricket.audio.volume = 0.15f * (float)window_options.optionsSound * 0.01f * this.sVolume;
 			this.env2_mech.audio.volume = 0.6f * (float)window_options.optionsSound * 0.01f * this.sVolume;
 			this.env3_water.audio.volume = 0.7f * (float)window_options.optionsSound * 0.01f * this.sVolume;
@@ -188,19 +186,18 @@ public class music_sounds_story : MonoBehaviour
 	/// </summary>
 	public virtual void stormSound()
 	{
-		bool flag = true;
-		if (this.stormRND == flag) {
+		if (this.stormRND) {
 			this.stormRNDtime += Time.deltaTime;
 			// The gap and volume are drawn once per strike, not every frame, so the wait target
 			// stays fixed.
-			if (this.RNDonce == flag) {
-				this.rnd.x = UnityEngine.Random.Range((float)0, 2.5f);
-				this.rnd.y = UnityEngine.Random.Range(0.4f, (float)1);
+			if (this.RNDonce) {
+				this.rnd.x = UnityEngine.Random.Range(0f, 2.5f);
+				this.rnd.y = UnityEngine.Random.Range(0.4f, 1f);
 				this.RNDonce = false;
 			}
 			if (this.stormRNDtime > this.audio10.length + this.rnd.x) {
 				this.SoundPlay(this.env5_storm3, this.audio10, this.rnd.y, 1);
-				this.stormRNDtime = (float)0;
+				this.stormRNDtime = 0f;
 				this.RNDonce = true;
 			}
 		}
@@ -214,13 +211,13 @@ public class music_sounds_story : MonoBehaviour
 		this.stormSound();
 		this.stormFade();
 		if (music_sounds_story.numSoundStory == 1) {
-			this.SoundPlay(this.buttons, this.audio1, (float)1, 1);
+			this.SoundPlay(this.buttons, this.audio1, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 2) {
-			this.SoundPlay(this.buttons, this.audio2, (float)1, 1);
+			this.SoundPlay(this.buttons, this.audio2, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 3) {
-			this.SoundPlay(this.env2_mech, this.audio3, (float)1, 1);
+			this.SoundPlay(this.env2_mech, this.audio3, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 4) {
 			this.SoundPlay(this.env1_cricket, this.audio4, 0.3f, 1);
@@ -229,64 +226,64 @@ public class music_sounds_story : MonoBehaviour
 			this.SoundPlay(this.env3_water, this.audio5, 0.7f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 6) {
-			this.SoundPlay(this.env4_wind, this.audio6, (float)1, 1);
+			this.SoundPlay(this.env4_wind, this.audio6, 1f, 1);
 			this.SoundPlay(this.env5_storm4, this.audio10, 0.7f, 1);
 			// Turns on the random thunder; code 11 turns it off.
 			this.stormRND = true;
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 7) {
-			this.SoundPlay(this.env5_storm, this.audio7, (float)1, 1);
-			this.SoundPlay(this.env5_storm2, this.audio9, (float)1, 1);
+			this.SoundPlay(this.env5_storm, this.audio7, 1f, 1);
+			this.SoundPlay(this.env5_storm2, this.audio9, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 8) {
-			this.SoundPlay(this.env6_wood, this.audio8, (float)1, 1);
+			this.SoundPlay(this.env6_wood, this.audio8, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 11) {
 			this.stormRND = false;
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 12) {
 			this.stormFading = true;
-			this.fadeStormTime = (float)0;
+			this.fadeStormTime = 0f;
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 13) {
-			this.SoundPlay(this.other, this.audio11, (float)1, 1);
+			this.SoundPlay(this.other, this.audio11, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 14) {
-			this.SoundPlay(this.other, this.audio12, (float)1, 1);
+			this.SoundPlay(this.other, this.audio12, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 15) {
-			this.SoundPlay(this.castWiz, this.audio13, (float)1, 1);
+			this.SoundPlay(this.castWiz, this.audio13, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		}
 		if (music_sounds_story.numSoundStory == 20) {
-			this.SoundPlay(this.castWiz, this.audio13, (float)1, 1);
+			this.SoundPlay(this.castWiz, this.audio13, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 21) {
-			this.SoundPlay(this.other, this.audio8, (float)1, 1);
-			this.SoundPlay(this.castWiz, this.audio10, (float)1, 1);
+			this.SoundPlay(this.other, this.audio8, 1f, 1);
+			this.SoundPlay(this.castWiz, this.audio10, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 22) {
 			// Ends the cast sound before the next effect plays on another source.
 			this.castWiz.audio.Stop();
-			this.SoundPlay(this.other, this.audio9, (float)1, 1);
+			this.SoundPlay(this.other, this.audio9, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 23) {
 			// Storm3 is stopped before it is reused, so the random thunder clip does not overlap
 			// the new one.
 			this.env5_storm3.audio.Stop();
-			this.SoundPlay(this.env5_storm4, this.audio12, (float)1, 1);
-			this.SoundPlay(this.env5_storm3, this.audio14, (float)1, 1);
+			this.SoundPlay(this.env5_storm4, this.audio12, 1f, 1);
+			this.SoundPlay(this.env5_storm3, this.audio14, 1f, 1);
 			this.env2_mech.audio.Stop();
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 24) {
 			// Starts a 1 s countdown that lowers the water loop.
-			this.waterFades = (float)1;
+			this.waterFades = 1f;
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 25) {
-			this.SoundPlay(this.env5_storm3, this.audio15, (float)1, 1);
+			this.SoundPlay(this.env5_storm3, this.audio15, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		} else if (music_sounds_story.numSoundStory == 26) {
-			this.SoundPlay(this.env5_storm4, this.audio16, (float)1, 1);
+			this.SoundPlay(this.env5_storm4, this.audio16, 1f, 1);
 			music_sounds_story.numSoundStory = 0;
 		}
 		if (this.waterFades > 0) {
@@ -299,7 +296,7 @@ public class music_sounds_story : MonoBehaviour
 				this.env3_water.audio.volume = num;
 			} else {
 				this.env3_water.audio.Stop();
-				this.waterFades = (float)0;
+				this.waterFades = 0f;
 			}
 		}
 	}
