@@ -147,10 +147,9 @@ public class gameMode_hidden : MonoBehaviour {
 			gameModeHidden = 1;
 			
 			// first animation
-			int hideY1 = 0;
 			// y 0 brings the hidden group into view; y 2222 moves it out of sight when the round
 			// is not played.
-			hiddenGroup.transform.position = new Vector3(hiddenGroup.transform.position.x, hideY1, hiddenGroup.transform.position.z);
+			hiddenGroup.transform.position = new Vector3(hiddenGroup.transform.position.x, 0, hiddenGroup.transform.position.z);
 			
 			// coordinate position
 			objPlaces();
@@ -159,8 +158,7 @@ public class gameMode_hidden : MonoBehaviour {
 			if (curLevel == 1) h_studying.study = 7;
 		} else {
 			// dead mode
-			int hideY2 = 2222;
-			hiddenGroup.transform.position = new Vector3(hiddenGroup.transform.position.x, hideY2, hiddenGroup.transform.position.z);
+			hiddenGroup.transform.position = new Vector3(hiddenGroup.transform.position.x, 2222, hiddenGroup.transform.position.z);
 		}
 	}
 	
@@ -426,7 +424,7 @@ public class gameMode_hidden : MonoBehaviour {
 			Vector3 fxPos = hintDirectFX1.transform.localPosition;
 			// The glow swings sideways on a sine with a 4 second period, so over the 2 second move
 			// it goes out to 77 and back to 0.
-			fxPos.x = 77 * Mathf.Sin(movingTime * 0.5f * 3.1415927f);
+			fxPos.x = 77 * Mathf.Sin(movingTime * 0.5f * Mathf.PI);
 			hintDirectFX1.transform.localPosition = fxPos;
 			
 			// move cursor object
@@ -444,8 +442,7 @@ public class gameMode_hidden : MonoBehaviour {
 		for (var i = 0; i < allObjects.length; i++) ((Transform)allObjects[i]).animation.Play("hiddenObj_select3");
 		
 		yield return new WaitForSeconds(1);
-		int hideGroup = 2222;
-		hiddenGroup.transform.position = new Vector3(hiddenGroup.transform.position.x, hideGroup, hiddenGroup.transform.position.z);
+		hiddenGroup.transform.position = new Vector3(hiddenGroup.transform.position.x, 2222, hiddenGroup.transform.position.z);
 	}
 	
 	public void skipButton (){
@@ -524,10 +521,9 @@ public class gameMode_hidden : MonoBehaviour {
 			RuntimeServices.SetSlice(saveGame.PlayerOptions[7], string.Empty, new object[] { 1, match3.allPointsCount });
 			
 			// ach
-			var plusAch = 1;
 			// The achievement counter is read as the stored value plus one; the achievement is
 			// granted once this goes past 4 and the flag has not been set yet.
-			plusAch = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", 1, RuntimeServices.GetSlice(saveGame.achOptions[13], string.Empty, new object[] { 1 })));
+			var plusAch = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", 1, RuntimeServices.GetSlice(saveGame.achOptions[13], string.Empty, new object[] { 1 })));
 			if (plusAch > 4 && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.achOptions[3], string.Empty, new object[] { 1 }), 0)) {
 				RuntimeServices.SetSlice(saveGame.achOptions[3], string.Empty, new object[] { 1, 1 });
 				h_menu_shop.newAcheve = true; // new achievement
