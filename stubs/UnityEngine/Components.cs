@@ -36,13 +36,13 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		Material shared;
+		Material ownMaterial;
 
 		public Material material {
 			get {
-				if (shared == null) shared = new Material();
-				shared.owner = this;
-				return shared;
+				if (ownMaterial == null) ownMaterial = new Material();
+				ownMaterial.owner = this;
+				return ownMaterial;
 			}
 		}
 
@@ -51,8 +51,8 @@ namespace UnityEngine
 		internal override Component Copy()
 		{
 			Renderer r = (Renderer)base.Copy();
-			if (shared != null) {
-				r.shared = shared.Copy();
+			if (ownMaterial != null) {
+				r.ownMaterial = ownMaterial.Copy();
 			}
 			return r;
 		}
@@ -68,7 +68,7 @@ namespace UnityEngine
 		// Set by the scene table: clip lengths, and where a clip leaves its object (local position).
 		public static Dictionary<string, float> lengths = new Dictionary<string, float>();
 		public static Dictionary<string, Vector3> ends = new Dictionary<string, Vector3>();
-		public string defaultClip = "default";
+		internal string defaultClip = "default";
 		internal string current;
 		internal float startTime;
 

@@ -176,7 +176,7 @@ namespace UnityEngine
 		Vector3 localPos;
 		Quaternion localRot = Quaternion.identity;
 		Vector3 localSize = new Vector3(1, 1, 1);
-		Transform up;
+		Transform parentTransform;
 		internal List<Transform> children = new List<Transform>();
 
 		internal void CopyFrom(Transform t)
@@ -188,13 +188,13 @@ namespace UnityEngine
 
 		internal void SetParent(Transform p)
 		{
-			if (up != null) up.children.Remove(this); else Engine.roots.Remove(this);
-			up = p;
+			if (parentTransform != null) parentTransform.children.Remove(this); else Engine.roots.Remove(this);
+			parentTransform = p;
 			if (p != null) p.children.Add(this); else Engine.roots.Add(this);
 		}
 
 		public Transform parent {
-			get { return up; }
+			get { return parentTransform; }
 			set {
 				Vector3 p = position;
 				Quaternion r = rotation;
@@ -204,32 +204,32 @@ namespace UnityEngine
 			}
 		}
 
-		internal Transform root { get { return up == null ? this : up.root; } }
+		internal Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
 		public int childCount { get { return children.Count; } }
 
 		internal Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 inParent = localPos + localRot * Vector3.Scale(localSize, p);
-			return up == null ? inParent : up.TransformPoint(inParent);
+			return parentTransform == null ? inParent : parentTransform.TransformPoint(inParent);
 		}
 
 		internal Vector3 InverseTransformPoint(Vector3 p)
 		{
-			Vector3 inParent = up == null ? p : up.InverseTransformPoint(p);
+			Vector3 inParent = parentTransform == null ? p : parentTransform.InverseTransformPoint(p);
 			return Vector3.Unscale(localRot.inverse * (inParent - localPos), localSize);
 		}
 
 		public Vector3 position {
-			get { return up == null ? localPos : up.TransformPoint(localPos); }
-			set { localPos = up == null ? value : up.InverseTransformPoint(value); }
+			get { return parentTransform == null ? localPos : parentTransform.TransformPoint(localPos); }
+			set { localPos = parentTransform == null ? value : parentTransform.InverseTransformPoint(value); }
 		}
 
 		public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
 
 		public Quaternion rotation {
-			get { return up == null ? localRot : up.rotation * localRot; }
-			set { localRot = up == null ? value : up.rotation.inverse * value; }
+			get { return parentTransform == null ? localRot : parentTransform.rotation * localRot; }
+			set { localRot = parentTransform == null ? value : parentTransform.rotation.inverse * value; }
 		}
 
 		public Vector3 eulerAngles {
