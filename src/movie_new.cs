@@ -156,28 +156,28 @@ public class movie_new : MonoBehaviour
 		// This sets the hour hand from the system clock. It turns -30 degrees per hour, plus a
 		// fixed -70 offset, plus -0.5 degrees per minute (6*min/12). For 3:30 that is -90 - 70 -
 		// 15 = -175.
-		Vector3 vector = clockPointer1.localEulerAngles;
-		vector.z = -30f * clockTime.x - 70f - 6f * clockTime.y / 12f;
-		clockPointer1.localEulerAngles = vector;
+		Vector3 hourAngles = clockPointer1.localEulerAngles;
+		hourAngles.z = -30f * clockTime.x - 70f - 6f * clockTime.y / 12f;
+		clockPointer1.localEulerAngles = hourAngles;
 		// This sets the minute hand at -6 degrees per minute plus a fixed 91 offset. For minute 30
 		// that is -180 + 91 = -89.
-		Vector3 vector3 = clockPointer2.localEulerAngles;
-		vector3.z = -6f * clockTime.y + 91f;
-		clockPointer2.localEulerAngles = vector3;
+		Vector3 minuteAngles = clockPointer2.localEulerAngles;
+		minuteAngles.z = -6f * clockTime.y + 91f;
+		clockPointer2.localEulerAngles = minuteAngles;
 		starsFall1.particleSystem.enableEmission = false;
 		starsFall2.particleSystem.enableEmission = false;
 		BTNnext.renderer.material.mainTexture = (Texture)Resources.Load("story/button_next_blocked");
 		// The three elem pieces are parked at y 999 so they are out of view until elemAnim plays
 		// their animations.
-		Vector3 vector5 = elem1.transform.position;
-		vector5.y = 999f;
-		elem1.transform.position = vector5;
-		Vector3 vector7 = elem2.transform.position;
-		vector7.y = 999f;
-		elem2.transform.position = vector7;
-		Vector3 vector9 = elem3.transform.position;
-		vector9.y = 999f;
-		elem3.transform.position = vector9;
+		Vector3 elem1Pos = elem1.transform.position;
+		elem1Pos.y = 999f;
+		elem1.transform.position = elem1Pos;
+		Vector3 elem2Pos = elem2.transform.position;
+		elem2Pos.y = 999f;
+		elem2.transform.position = elem2Pos;
+		Vector3 elem3Pos = elem3.transform.position;
+		elem3Pos.y = 999f;
+		elem3.transform.position = elem3Pos;
 		artifact.animation.Play("artifact_rotate");
 		// The order of these base names sets the texture indices used below and in boomAnim. Both
 		// textureList and textureListOld are filled from the same array, so index n refers to the
@@ -417,15 +417,15 @@ public class movie_new : MonoBehaviour
 				// Text lines are placed by their y value. -999 hides a line that the current step
 				// does not use, and the other values center the lines that are used. For example,
 				// with three lines the y values are -278, -308 and -338, spaced 30 apart.
-				Vector3 vector = textStory.transform.position;
-				vector.y = -308f;
-				textStory.transform.position = vector;
-				Vector3 vector3 = textStory2.transform.position;
-				vector3.y = -999f;
-				textStory2.transform.position = vector3;
-				Vector3 vector5 = textStory3.transform.position;
-				vector5.y = -999f;
-				textStory3.transform.position = vector5;
+				Vector3 line1Pos = textStory.transform.position;
+				line1Pos.y = -308f;
+				textStory.transform.position = line1Pos;
+				Vector3 line2Pos = textStory2.transform.position;
+				line2Pos.y = -999f;
+				textStory2.transform.position = line2Pos;
+				Vector3 line3Pos = textStory3.transform.position;
+				line3Pos.y = -999f;
+				textStory3.transform.position = line3Pos;
 				starsFall1.particleSystem.enableEmission = true;
 				starsFall2.particleSystem.enableEmission = true;
 				music_sounds_story.numSoundStory = 25;
@@ -441,12 +441,12 @@ public class movie_new : MonoBehaviour
 				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "I found something near the house.";
 				((TextMesh)textStory2.GetComponent(typeof(TextMesh))).text = "I think it was an ancient artifact!";
-				Vector3 vector7 = textStory.transform.position;
-				vector7.y = -293f;
-				textStory.transform.position = vector7;
-				Vector3 vector9 = textStory2.transform.position;
-				vector9.y = -323f;
-				textStory2.transform.position = vector9;
+				Vector3 line1Pos = textStory.transform.position;
+				line1Pos.y = -293f;
+				textStory.transform.position = line1Pos;
+				Vector3 line2Pos = textStory2.transform.position;
+				line2Pos.y = -323f;
+				textStory2.transform.position = line2Pos;
 				artifactGrp.animation.Play("artifact_flyIn");
 				music_sounds_story.numSoundStory = 26;
 				yield return new WaitForSeconds(1.5f);
@@ -464,12 +464,12 @@ public class movie_new : MonoBehaviour
 				starsFall2.particleSystem.enableEmission = false;
 				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "And I tried to see what properties it has.";
-				Vector3 vector11 = textStory.transform.position;
-				vector11.y = -308f;
-				textStory.transform.position = vector11;
-				Vector3 vector13 = textStory2.transform.position;
-				vector13.y = -999f;
-				textStory2.transform.position = vector13;
+				Vector3 line1Pos = textStory.transform.position;
+				line1Pos.y = -308f;
+				textStory.transform.position = line1Pos;
+				Vector3 line2Pos = textStory2.transform.position;
+				line2Pos.y = -999f;
+				textStory2.transform.position = line2Pos;
 				h_wizard.wizardAnims = 15;
 				// The cast sound and effect start 0.15 s after the wizard's cast animation begins.
 				yield return new WaitForSeconds(0.15f);
@@ -515,15 +515,15 @@ public class movie_new : MonoBehaviour
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = "The artifact exploded and now there are";
 				((TextMesh)textStory2.GetComponent(typeof(TextMesh))).text = "strange clouds everywhere. My house is";
 				((TextMesh)textStory3.GetComponent(typeof(TextMesh))).text = "destroyed and it saddens me.";
-				Vector3 vector15 = textStory.transform.position;
-				vector15.y = -278f;
-				textStory.transform.position = vector15;
-				Vector3 vector17 = textStory2.transform.position;
-				vector17.y = -308f;
-				textStory2.transform.position = vector17;
-				Vector3 vector19 = textStory3.transform.position;
-				vector19.y = -338f;
-				textStory3.transform.position = vector19;
+				Vector3 line1Pos = textStory.transform.position;
+				line1Pos.y = -278f;
+				textStory.transform.position = line1Pos;
+				Vector3 line2Pos = textStory2.transform.position;
+				line2Pos.y = -308f;
+				textStory2.transform.position = line2Pos;
+				Vector3 line3Pos = textStory3.transform.position;
+				line3Pos.y = -338f;
+				textStory3.transform.position = line3Pos;
 				elemAnimOnce = 1;
 				h_wizard.wizardAnims = 18;
 				yield return new WaitForSeconds(1.5f);
@@ -544,15 +544,15 @@ public class movie_new : MonoBehaviour
 				yield return new WaitForSeconds(1f);
 				((TextMesh)textStory.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(EnterYourName.currentName, " help me fix my house!");
 				((TextMesh)textStory2.GetComponent(typeof(TextMesh))).text = "I will not be able to do this on my own.";
-				Vector3 vector21 = textStory.transform.position;
-				vector21.y = -293f;
-				textStory.transform.position = vector21;
-				Vector3 vector23 = textStory2.transform.position;
-				vector23.y = -323f;
-				textStory2.transform.position = vector23;
-				Vector3 vector25 = textStory3.transform.position;
-				vector25.y = -999f;
-				textStory3.transform.position = vector25;
+				Vector3 line1Pos = textStory.transform.position;
+				line1Pos.y = -293f;
+				textStory.transform.position = line1Pos;
+				Vector3 line2Pos = textStory2.transform.position;
+				line2Pos.y = -323f;
+				textStory2.transform.position = line2Pos;
+				Vector3 line3Pos = textStory3.transform.position;
+				line3Pos.y = -999f;
+				textStory3.transform.position = line3Pos;
 				clickNext = 7;
 			}
 		}
