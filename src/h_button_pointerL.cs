@@ -52,10 +52,10 @@ public class h_button_pointerL : MonoBehaviour
 			{
 				renderer.material.mainTexture = (Texture)Resources.Load("house_location/textures/gui/button_pointerL");
 			}
-			menu_element_globals.MooveAnimR = true;
-			// MooveAnimR stays true for 0.05 s, a short pulse for whatever reads it.
+			menu_element_globals.MoveAnimR = true;
+			// MoveAnimR stays true for 0.05 s, a short pulse for whatever reads it.
 			yield return new WaitForSeconds(0.05f);
-			menu_element_globals.MooveAnimR = false;
+			menu_element_globals.MoveAnimR = false;
 		}
 	}
 

@@ -53,9 +53,9 @@ public class h_button_pointerR : MonoBehaviour
 			{
 				renderer.material.mainTexture = (Texture)Resources.Load("house_location/textures/gui/button_pointerR");
 			}
-			menu_element_globals.MooveAnimL = true;
+			menu_element_globals.MoveAnimL = true;
 			yield return new WaitForSeconds(0.05f);
-			menu_element_globals.MooveAnimL = false;
+			menu_element_globals.MoveAnimL = false;
 		}
 	}
 

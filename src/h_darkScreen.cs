@@ -10,7 +10,7 @@ public class h_darkScreen : MonoBehaviour
 	[System.NonSerialized]
 	public static bool sceneExit;
 	[System.NonSerialized]
-	public static bool ds;
+	public static bool fadeInAllowed;
 	[System.NonSerialized]
 	public static bool fadeLock;
 
@@ -39,7 +39,7 @@ public class h_darkScreen : MonoBehaviour
 
 	public virtual void  Start()
 	{
-		ds = true;
+		fadeInAllowed = true;
 	}
 
 	public virtual void  Update()
@@ -57,13 +57,13 @@ public class h_darkScreen : MonoBehaviour
 		if (Application.loadedLevelName == "Loading_scene")
 		{
 			// In the loading scene the opening fade waits 4.5 s instead of 0.5 s.
-			if (a > 4.5f && animOnce && ds)
+			if (a > 4.5f && animOnce && fadeInAllowed)
 			{
 				animation.Play("dark_screen_animCloser");
 				animOnce = false;
 			}
 		}
-		else if (a > 0.5f && animOnce && ds)
+		else if (a > 0.5f && animOnce && fadeInAllowed)
 		{
 			animation.Play("dark_screen_animCloser");
 			animOnce = false;

@@ -332,8 +332,8 @@ public class menu_element : MonoBehaviour
 	// Анимация элемента интерфейса
 	public virtual void moveAnim()
 	{
-		if (menu_element_globals.MooveAnimL == true) move.animation.Play ("GUI_shop_buy_moveL");
-		else if (menu_element_globals.MooveAnimR == true) move.animation.Play ("GUI_shop_buy_moveR");
+		if (menu_element_globals.MoveAnimL == true) move.animation.Play ("GUI_shop_buy_moveL");
+		else if (menu_element_globals.MoveAnimR == true) move.animation.Play ("GUI_shop_buy_moveR");
 	}
 	
 	// Покупка элемента

@@ -27,7 +27,7 @@ public class nextlevel : MonoBehaviour
 		
 	public virtual void Start()
 	{
-		h_darkScreen.ds = false;
+		h_darkScreen.fadeInAllowed = false;
 		this.FXclock1 = base.transform.Find("p_glow");
 		this.FXclock2 = base.transform.Find("p_glow/p_clock");
 		this.FXclock3 = base.transform.Find("p_glow/p_pointer");
@@ -68,7 +68,7 @@ public class nextlevel : MonoBehaviour
 			// The dark screen is signalled 0.3 s after emission stops, and the object is removed 3
 			// s later so the particles already emitted can finish.
 			if (this.timeFX > 2.3f) {
-				h_darkScreen.ds = true;
+				h_darkScreen.fadeInAllowed = true;
 				Destroy(base.gameObject, 3);
 			}
 		}
