@@ -24,7 +24,6 @@ public partial class match3 : MonoBehaviour {
 	}
 
 	public virtual void Hint () {
-		bool hintVariable = true;
 		float timeStamp = Time.timeSinceLevelLoad;
 		int quickMath;
 		GameObject particleBonus;
@@ -32,7 +31,7 @@ public partial class match3 : MonoBehaviour {
 		// The automatic hint needs three things: more than 7 seconds since the last hint, hints
 		// switched on in options, and the one-shot flag armed. Example: a hint at t=10 blocks the
 		// next one until t>17.
-		if(timeStamp > (hintlastTime + 7) && window_options.optionsHints == 1 && hintOnlyOne == hintVariable)
+		if(timeStamp > (hintlastTime + 7) && window_options.optionsHints == 1 && hintOnlyOne)
 		{
 			hintDelete = false;
 			if(!M3Chaine)
@@ -151,7 +150,6 @@ public partial class match3 : MonoBehaviour {
 
 	public virtual void HintPossibles () {
 		Vector2 hintGems;
-		bool bHasLocked = true;
 		// The list is rebuilt from scratch on every call. The same cell can be pushed by several
 		// patterns and appear more than once.
 		hintGemsList = new Array();
@@ -164,7 +162,7 @@ public partial class match3 : MonoBehaviour {
 			{
 				// Cells inside the locked rectangle are skipped while addMode is true. The bounds
 				// are inclusive, so a runs from fieldLockedCmin to fieldLockedCmax.
-				if(a > fieldLockedCmin - 1 && a < fieldLockedCmax + 1 && b > fieldLockedRmin - 1 && b < fieldLockedRmax + 1 && addMode == bHasLocked)
+				if(a > fieldLockedCmin - 1 && a < fieldLockedCmax + 1 && b > fieldLockedRmin - 1 && b < fieldLockedRmax + 1 && addMode)
 				{
 					continue;
 				}
@@ -178,19 +176,19 @@ public partial class match3 : MonoBehaviour {
 					Array hintGemsV = new Array(new object[] { new Vector2(0, -2), new Vector2(-1, -1), new Vector2(1, -1), new Vector2(-1, 2), new Vector2(1, 2), new Vector2(0, 3) });
 					// If the far end a+2 lies in the locked columns, only the left-side candidates
 					// remain. If a-1 is locked instead, only the right-side candidates remain.
-					if(a + 2 > fieldLockedCmin -1 && a + 2 < fieldLockedCmax + 1 && addMode == bHasLocked)
+					if(a + 2 > fieldLockedCmin -1 && a + 2 < fieldLockedCmax + 1 && addMode)
 					{
 						hintGemsH = new Array(new object[] { new Vector2(-2, 0), new Vector2(-1, -1), new Vector2(-1, 1) });
 					}
-					else if(a - 1 > fieldLockedCmin - 1 && a - 1 < fieldLockedCmax + 1 && addMode == bHasLocked)
+					else if(a - 1 > fieldLockedCmin - 1 && a - 1 < fieldLockedCmax + 1 && addMode)
 					{
 						hintGemsH = new Array(new object[] { new Vector2(2, -1), new Vector2(2, 1), new Vector2(3, 0) });
 					}
-					if(b + 2 > fieldLockedRmin -1 && b + 2 < fieldLockedRmax + 1 && addMode == bHasLocked)
+					if(b + 2 > fieldLockedRmin -1 && b + 2 < fieldLockedRmax + 1 && addMode)
 					{
 						hintGemsV = new Array(new object[] { new Vector2(0, -2), new Vector2(-1, -1), new Vector2(1, -1) });
 					}
-					else if(b - 1 > fieldLockedRmin - 1 && b - 1 < fieldLockedRmax + 1 && addMode == bHasLocked)
+					else if(b - 1 > fieldLockedRmin - 1 && b - 1 < fieldLockedRmax + 1 && addMode)
 					{
 						hintGemsV = new Array(new object[] { new Vector2(-1, 2), new Vector2(1, 2), new Vector2(0, 3) });
 					}

@@ -6,7 +6,6 @@ public partial class match3 : MonoBehaviour
 {
     public virtual void BonusSwapFunc()
     {
-        bool flagTrue = true;
 
         int xs = default(int);
 
@@ -56,7 +55,7 @@ public partial class match3 : MonoBehaviour
                 {
                     // In add mode, the locked rectangle (inclusive bounds fieldLocked*min..max) is
                     // off limits. Outside add mode, any cell passes.
-                    if (addMode != flagTrue || !(xs > fieldLockedCmin - 1 && (xs < fieldLockedCmax + 1 && (ys > fieldLockedRmin - 1 && ys < fieldLockedRmax + 1))))
+                    if (!addMode || !(xs > fieldLockedCmin - 1 && (xs < fieldLockedCmax + 1 && (ys > fieldLockedRmin - 1 && ys < fieldLockedRmax + 1))))
                     {
                         // State 2 is the preview phase. Resetting bonusScursorOnce lets state 2
                         // create its own second cursor on the next frame.
@@ -205,7 +204,7 @@ public partial class match3 : MonoBehaviour
                 // The hover target follows the same pickability rules as the source cell.
                 if (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "unUsed") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb01") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb02") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb03") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb04") && (!RuntimeServices.ToBool(((Array)cellBlocksArray[xs])[ys]) && RuntimeServices.EqualityOperator(((Array)cellCloudArray[xs])[ys], 0)))))))
                 {
-                    if (addMode != flagTrue || !(xs > fieldLockedCmin - 1 && (xs < fieldLockedCmax + 1 && (ys > fieldLockedRmin - 1 && ys < fieldLockedRmax + 1))))
+                    if (!addMode || !(xs > fieldLockedCmin - 1 && (xs < fieldLockedCmax + 1 && (ys > fieldLockedRmin - 1 && ys < fieldLockedRmax + 1))))
                     {
                         // Recolouring only happens when the hovered colour changes and differs
                         // from the source colour. This avoids re-texturing every frame.
@@ -317,7 +316,6 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void BonusFreezeFunc()
     {
-        bool flagTrue = true;
 
         if (m3_button_freeze.bonusFreeze == 2 && !MoveCountMode && !addModeBright && m3_timeLine.timeGameMode == 1 && !endLevel && !darkScreenLock)
         {
@@ -331,7 +329,7 @@ public partial class match3 : MonoBehaviour
                 freezeGemPos = new Vector2(x, y);
                 // Cells in the locked rectangle during add mode, blocked cells and clouded cells
                 // are redrawn.
-                if (addMode == flagTrue && x > fieldLockedCmin - 1 && x < fieldLockedCmax + 1 && y > fieldLockedRmin - 1 && y < fieldLockedRmax + 1)
+                if (addMode && x > fieldLockedCmin - 1 && x < fieldLockedCmax + 1 && y > fieldLockedRmin - 1 && y < fieldLockedRmax + 1)
                 {
                     i = 0;
                 }
@@ -420,9 +418,8 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void cloudsBorn()
     {
-        bool flagTrue = true;
 
-        if (!addModeBright && (!addMode && cloudsTrue == flagTrue))
+        if (!addModeBright && (!addMode && cloudsTrue))
         {
             // The timer only runs below 10 clouds. Each 20 seconds of accumulated frame time
             // requests one new cloud.
@@ -445,7 +442,7 @@ public partial class match3 : MonoBehaviour
                     int x = UnityEngine.Random.Range(0, fieldCols);
                     int y = UnityEngine.Random.Range(0, fieldRows);
                     posC = new Vector2(x, y);
-                    if (addMode == flagTrue && x > fieldLockedCmin - 1 && x < fieldLockedCmax + 1 && y > fieldLockedRmin - 1 && y < fieldLockedRmax + 1)
+                    if (addMode && x > fieldLockedCmin - 1 && x < fieldLockedCmax + 1 && y > fieldLockedRmin - 1 && y < fieldLockedRmax + 1)
                     {
                         i = 0;
                     }

@@ -163,7 +163,6 @@ public partial class match3 : MonoBehaviour
 	
 	public virtual void BonusLightningFunc()
 	{
-		bool enabled = true;
 		string gemName = null;
 		Vector2 cellPos = default(Vector2);
 		int strikeCount = 10;
@@ -177,7 +176,7 @@ public partial class match3 : MonoBehaviour
 			row = UnityEngine.Random.Range(0, fieldRows);
 			duplicates = 0;
 			
-			if (addMode == enabled && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1)
+			if (addMode && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1)
 			{
 				// Gems inside the locked area are skipped and the draw is repeated, so the locked
 				// area never takes a strike.
@@ -289,7 +288,7 @@ public partial class match3 : MonoBehaviour
 		isSwapping = (true);
 		music_sounds_match3.numSoundM3bb = (64);
 		
-		if (M3Chaine == enabled)
+		if (M3Chaine)
 		{
 			findAndRemoveMatches();
 		}
@@ -299,7 +298,6 @@ public partial class match3 : MonoBehaviour
 	
 	public virtual void BonusBreakFunc()
 	{
-		bool enabled = true;
 		
 		if (m3_button_break.bonusBreak == 1)
 		{
@@ -329,7 +327,7 @@ public partial class match3 : MonoBehaviour
 				
 				if (col >= 0 && col < fieldCols && row >= 0 && row < fieldRows && !slotEquals(grid[col], row, "unUsed"))
 				{
-					if (!(addMode == enabled && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1))
+					if (!(addMode && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1))
 					{
 		              	gemName = (string)slotAt(grid[col], row);
 						cellPos = new Vector2((float)col, (float)row);
@@ -363,7 +361,7 @@ public partial class match3 : MonoBehaviour
 		// The match check waits until 0.1 s after the break, so the queued gem removal runs first.
 		timeBreakDelay += Time.deltaTime;
 		
-		if (M3Chaine == enabled && timeBreakDelay > 0.1f && checkBreakOnce == 1)
+		if (M3Chaine && timeBreakDelay > 0.1f && checkBreakOnce == 1)
 		{
 			findAndRemoveMatches();
 			checkBreakOnce = (0);

@@ -10,8 +10,6 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void clickGemChaine()
     {
-        // oo is always true, so comparing to oo tests that a flag is true.
-        bool oo = true;
         int xPos = default(int);
         int yPos = default(int);
         Transform anim = null;
@@ -27,7 +25,7 @@ public partial class match3 : MonoBehaviour
             {
                 // The locked rectangle is inclusive: Cmin..Cmax by Rmin..Rmax. It only blocks
                 // cells while addMode is true.
-                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode == oo;
+                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode;
                 // A cell can start or join a chain only if it is in use, has a sprite, has no
                 // block, and has a cloud value of 0. The same test is repeated while dragging.
                 if (!locked
@@ -81,7 +79,7 @@ public partial class match3 : MonoBehaviour
             yPos = (int)Mathf.Ceil((ray2.origin.y - offsetY - 0.5f * spacing) / spacing);
             if (xPos >= 0 && xPos < fieldCols && yPos >= 0 && yPos < fieldRows)
             {
-                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode == oo;
+                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode;
                 if (!locked
                     && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[xPos], string.Empty, new object[1] { yPos }), "unUsed")
                     && RuntimeServices.ToBool(RuntimeServices.GetSlice(spriteArray[xPos], string.Empty, new object[1] { yPos }))
@@ -236,7 +234,7 @@ public partial class match3 : MonoBehaviour
                         bonusBreakCount++;
                         // An extra move is granted only when MoveCountMode or addModeBright is
                         // true.
-                        if (MoveCountMode == oo || addModeBright == oo)
+                        if (MoveCountMode || addModeBright)
                         {
                             MoveCountAdd++;
                             m3_timeLine.delayMovesView = 0;

@@ -5,12 +5,11 @@ public partial class match3 : UnityEngine.MonoBehaviour
 {
     public virtual void clickGem()
     {
-        bool on = true;
         // The tap branch runs only on the frame the left button is released while clickNoDrag is
         // set. The drag branch below sets clickNoDrag once a press starts inside the field, and
         // clears it after a completed drag swap, so a drag that already swapped is not also
         // handled as a tap.
-        if (UnityEngine.Input.GetMouseButtonUp(0) && clickNoDrag == on)
+        if (UnityEngine.Input.GetMouseButtonUp(0) && clickNoDrag)
         {
             isDragging = true;
             UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
@@ -73,7 +72,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (iceTrue == on && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(iceCellArray[cells], string.Empty, new object[]{rows}), 1))
+                                    if (iceTrue && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(iceCellArray[cells], string.Empty, new object[]{rows}), 1))
                                     {
                                         operational = false;
                                     }
@@ -91,7 +90,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     {
                                         if (rows < (fieldLockedRmax + 1))
                                         {
-                                            if (addMode == on)
+                                            if (addMode)
                                             {
                                                 operational = false;
                                             }
@@ -99,7 +98,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     }
                                 }
                             }
-                            if (operational == on)
+                            if (operational)
                             {
                                 selectGem01 = new UnityScript.Lang.Array(new object[]{cells, rows, obj});
                                 gemSelection = true;
@@ -198,12 +197,12 @@ public partial class match3 : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (gemActive == on)
+            if (gemActive)
             {
                 UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
                 int row = 0;
                 int col = 0;
-                if (clickOne == on)
+                if (clickOne)
                 {
                     // The drag start is captured once per press, while clickOne is set. Later
                     // frames measure against this fixed point, not against the moving cursor.
@@ -252,7 +251,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (iceTrue == on && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(iceCellArray[cells], string.Empty, new object[]{rows}), 1))
+                                        if (iceTrue && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(iceCellArray[cells], string.Empty, new object[]{rows}), 1))
                                         {
                                             operational = false;
                                         }
@@ -266,7 +265,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                         {
                                             if (rows < (fieldLockedRmax + 1))
                                             {
-                                                if (addMode == on)
+                                                if (addMode)
                                                 {
                                                     operational = false;
                                                 }
@@ -330,7 +329,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                         {
                                             if (rows + col < (fieldLockedRmax + 1))
                                             {
-                                                if (addMode == on)
+                                                if (addMode)
                                                 {
                                                     secondDrag = false;
                                                 }
@@ -360,7 +359,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                         }
                                         else
                                         {
-                                            if (iceTrue == on && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(iceCellArray[cells + row], string.Empty, new object[]{rows + col}), 1))
+                                            if (iceTrue && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Boo.Lang.Runtime.RuntimeServices.GetSlice(iceCellArray[cells + row], string.Empty, new object[]{rows + col}), 1))
                                             {
                                                 secondDrag = false;
                                             }
@@ -370,7 +369,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                 // secondDrag is only ever set true by a direction test above.
                                 // Without enough motion, it keeps whatever value it had, so this
                                 // check relies on that earlier state too.
-                                if (operational == on && secondDrag == on)
+                                if (operational && secondDrag)
                                 {
                                     selectGem01 = new UnityScript.Lang.Array(new object[]{cells, rows, obj});
                                     // A successful drag resets the hint timer, just as a tap

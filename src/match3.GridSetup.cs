@@ -15,8 +15,6 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 	//Setup one grid of cells for each block of gems - grid cells can be turned off and on to give the gem field irregular shapes
 	public virtual void  setupCellsGrid (){
 
-		// Compared with MoveCountMode so that move count mode always takes the empty branch below.
-		bool nr = true ;
 		//create + initialize layout arrays
 		cellArray = new UnityScript.Lang.Array();
 		cellAliveArray = new UnityScript.Lang.Array();
@@ -80,7 +78,7 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 					}
 					
 				}
-				else if(levelCellName(jX,jY) == "empty" || levelCellName(jX,jY) == "blocked" || levelCellName(jX,jY) == "cell01" ||levelCellName(jX,jY)=="cell02" || MoveCountMode == nr)
+				else if(levelCellName(jX,jY) == "empty" || levelCellName(jX,jY) == "blocked" || levelCellName(jX,jY) == "cell01" ||levelCellName(jX,jY)=="cell02" || MoveCountMode)
 				{
 					((UnityScript.Lang.Array)cellArray[jX])[jY] = null ;
 					((UnityScript.Lang.Array)cellAliveArray[jX])[jY] = 0 ;
@@ -345,8 +343,7 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 
 
 	public virtual void   addSymbols ( int n ,int  m ){
-		bool b = true ;
-		if(symbolCan == b) {
+		if(symbolCan) {
 			var iva = 0 ;
 			// Picks which gem counts as the target symbol from how many symbols are already
 			// collected; for example with 5 collected and gemsLevel 3, a normal level uses index 5

@@ -13,7 +13,6 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void HintPossiblesRND()
     {
-        bool lockCheck = true;
         hintGemsList = new Array();
         for (int i = 0, draws = 0; i < 2 && draws < maxCellDraws; i++, draws++)
         {
@@ -23,7 +22,7 @@ public partial class match3 : MonoBehaviour
             int row = UnityEngine.Random.Range(0, fieldRows);
             // A random cell inside the locked rectangle is rejected by resetting i to 0, which
             // forces another draw rather than counting as an attempt.
-            if (col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1 && addMode == lockCheck)
+            if (col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1 && addMode)
             {
                 i = 0;
             }
@@ -60,7 +59,7 @@ public partial class match3 : MonoBehaviour
                 // When the far end of the pair (col + 2) falls in the locked columns, only the
                 // left-side swaps are kept so no hint points into the locked area; the else branch
                 // does the same for the near end at col - 1, keeping only the right-side swaps.
-                if (col + 2 > fieldLockedCmin - 1 && col + 2 < fieldLockedCmax + 1 && addMode == lockCheck)
+                if (col + 2 > fieldLockedCmin - 1 && col + 2 < fieldLockedCmax + 1 && addMode)
                 {
                     horizontalSwaps = new Array(new object[3]
                     {
@@ -69,7 +68,7 @@ public partial class match3 : MonoBehaviour
                         new Vector2(-1f, 1f)
                     });
                 }
-                else if (col - 1 > fieldLockedCmin - 1 && col - 1 < fieldLockedCmax + 1 && addMode == lockCheck)
+                else if (col - 1 > fieldLockedCmin - 1 && col - 1 < fieldLockedCmax + 1 && addMode)
                 {
                     horizontalSwaps = new Array(new object[3]
                     {
@@ -80,7 +79,7 @@ public partial class match3 : MonoBehaviour
                 }
                 // Same trimming as for columns, applied to the vertical offsets against the locked
                 // rows.
-                if (row + 2 > fieldLockedRmin - 1 && row + 2 < fieldLockedRmax + 1 && addMode == lockCheck)
+                if (row + 2 > fieldLockedRmin - 1 && row + 2 < fieldLockedRmax + 1 && addMode)
                 {
                     verticalSwaps = new Array(new object[3]
                     {
@@ -89,7 +88,7 @@ public partial class match3 : MonoBehaviour
                         new Vector2(1f, -1f)
                     });
                 }
-                else if (row - 1 > fieldLockedRmin - 1 && row - 1 < fieldLockedRmax + 1 && addMode == lockCheck)
+                else if (row - 1 > fieldLockedRmin - 1 && row - 1 < fieldLockedRmax + 1 && addMode)
                 {
                     verticalSwaps = new Array(new object[3]
                     {
@@ -228,14 +227,13 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void HintPossiblesChaine()
     {
-        bool lockCheck = true;
         hintGemsList = new Array();
         for (int i = 0; i < fieldRows; i++)
         {
             for (int j = 0; j < fieldCols; j++)
             {
                 // Locked cells are skipped entirely in the row scan, without any step jump.
-                if (j > fieldLockedCmin - 1 && j < fieldLockedCmax + 1 && i > fieldLockedRmin - 1 && i < fieldLockedRmax + 1 && addMode == lockCheck)
+                if (j > fieldLockedCmin - 1 && j < fieldLockedCmax + 1 && i > fieldLockedRmin - 1 && i < fieldLockedRmax + 1 && addMode)
                 {
                     continue;
                 }
@@ -290,7 +288,7 @@ public partial class match3 : MonoBehaviour
         {
             for (int l = 0; l < fieldRows; l++)
             {
-                if (k > fieldLockedCmin - 1 && k < fieldLockedCmax + 1 && l > fieldLockedRmin - 1 && l < fieldLockedRmax + 1 && addMode == lockCheck)
+                if (k > fieldLockedCmin - 1 && k < fieldLockedCmax + 1 && l > fieldLockedRmin - 1 && l < fieldLockedRmax + 1 && addMode)
                 {
                     continue;
                 }

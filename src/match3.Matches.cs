@@ -8,7 +8,6 @@ public partial class match3 : UnityEngine.MonoBehaviour
 {
     public virtual UnityScript.Lang.Array lookForMatches(Int32 colmin, Int32 colmax, Int32 rowmin, Int32 rowmax)
     {
-        System.Boolean NormalBool = System.Convert.ToBoolean(1);
         UnityScript.Lang.Array matches = new UnityScript.Lang.Array();
         matchGemIndList = new UnityScript.Lang.Array();
         BombList = new UnityScript.Lang.Array();
@@ -47,7 +46,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     && ((col < (fieldLockedCmax + 1))
                                     && ((row > (fieldLockedRmin - 1))
                                     && ((row < (fieldLockedRmax + 1))
-                                    && (addMode == NormalBool))))))
+                                    && addMode)))))
                         {
                             continue;
                         }
@@ -82,7 +81,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     && ((col < (fieldLockedCmax + 1))
                                     && ((row > (fieldLockedRmin - 3))
                                     && ((row < (fieldLockedRmax + 1))
-                                    && (addMode == NormalBool))))))
+                                    && addMode)))))
                         {
                             continue;
                         }
@@ -127,13 +126,13 @@ public partial class match3 : UnityEngine.MonoBehaviour
                         {
                             if ((BombList.length == 0))
                             {
-                                noPile = NormalBool;
+                                noPile = true;
                             }
                         }
                         Int32 runLength = matchIndices(i).length;
                         // Testing j against the last index places a run's own bomb once per run,
                         // not once per cell.
-                        if (((noPile == NormalBool)
+                        if (((noPile)
                                     && ((runLength >= 4)
                                     && (j == (runLength - 1)))))
                         {
@@ -219,7 +218,6 @@ public partial class match3 : UnityEngine.MonoBehaviour
 
     public virtual System.Boolean checkSame(Int32 i, Int32 j, Int32 a)
     {
-        System.Boolean NormalBool = System.Convert.ToBoolean(1);
         UnityScript.Lang.Array Vector2BombList = null;
         System.Boolean noPile = false;
         {
@@ -256,7 +254,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                     // pass.
                     if ((BombList.length == 0))
                     {
-                        noPile = NormalBool;
+                        noPile = true;
                     }
                 }
             }
@@ -266,7 +264,6 @@ public partial class match3 : UnityEngine.MonoBehaviour
 
     public virtual UnityScript.Lang.Array getMatchHoriz(System.Object col, System.Object row)
     {
-        System.Boolean NormalBool = System.Convert.ToBoolean(1);
         Int32 column = RuntimeServices.UnboxInt32(col);
         Single rowValue = RuntimeServices.UnboxSingle(row);
         System.Object startCell = fieldCell(grid, column, row);
@@ -310,7 +307,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                             && ((column + i) < (fieldLockedCmax + 1))
                             && (rowValue > (fieldLockedRmin - 1))
                             && (rowValue < (fieldLockedRmax + 1))
-                            && (addMode == NormalBool)))
+                            && addMode))
                 {
                     break;
                 }

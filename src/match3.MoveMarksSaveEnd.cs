@@ -10,7 +10,6 @@ public partial class match3 : MonoBehaviour
 	/// </summary>
 	public virtual void MoveCountModeFunc()
 	{
-		bool on = true;
 		BrightGemsTime += Time.deltaTime;
 		// This happens once (brightCheck latches at 1). It arms the first marking 0.1 s after play
 		// starts.
@@ -23,7 +22,7 @@ public partial class match3 : MonoBehaviour
 		{
 			if (!(BrightGemsTime <= 0.24f))
 			{
-				if (MoveCountMode == on || addModeBright == on)
+				if (MoveCountMode || addModeBright)
 				{
 					// Setting i to 0 retries with a new random cell, and setting i to 50 ends
 					// the loop. So each pass marks one gem, however many cells are rejected,
@@ -36,7 +35,7 @@ public partial class match3 : MonoBehaviour
 						int row = UnityEngine.Random.Range(0, fieldRows);
 						// In addMode, cells inside the locked rectangle (bounds inclusive) are
 						// rejected.
-						if (addMode == on && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1)
+						if (addMode && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1)
 						{
 							i = 0;
 						}
@@ -83,9 +82,8 @@ public partial class match3 : MonoBehaviour
 
 	public virtual void saveGameHere()
 	{
-		bool on = true;
 		// saveOnce is cleared further down, so a repeated call never writes progress twice.
-		if (saveOnce == on)
+		if (saveOnce)
 		{
 			int nextLevel = levels.Level + 1;
 			// Level 69 finishing gives 70, which is stored as 23.
@@ -97,13 +95,13 @@ public partial class match3 : MonoBehaviour
 			saveStatistics();
 			// Level finished within 20% of LevelTime plus pause time, e.g. LevelTime 300 and no
 			// pause means under 60 s.
-			if (m3_timeLine.timeGameMode == 1 && !MoveCountMode && !(Time.timeSinceLevelLoad > levels.LevelTime * 0.2f + darkScreen.pauseTime) && CshortTimeNon == on)
+			if (m3_timeLine.timeGameMode == 1 && !MoveCountMode && !(Time.timeSinceLevelLoad > levels.LevelTime * 0.2f + darkScreen.pauseTime) && CshortTimeNon)
 			{
 				RuntimeServices.SetSlice(saveGame.achOptions[4], string.Empty, (object)1, (object)1);
 				h_menu_shop.newAcheve = true;
 			}
 			C10levels++;
-			if (C10levels >= 10 && C10levelsNon == on)
+			if (C10levels >= 10 && C10levelsNon)
 			{
 				RuntimeServices.SetSlice(saveGame.achOptions[1], string.Empty, (object)1, (object)1);
 				h_menu_shop.newAcheve = true;
@@ -184,7 +182,7 @@ public partial class match3 : MonoBehaviour
 				{
 					brightValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)1));
 				}
-				else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)4)) && addModeBright == on)
+				else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)4)) && addModeBright)
 				{
 					brightValue = 1;
 				}
@@ -199,7 +197,7 @@ public partial class match3 : MonoBehaviour
 				// Option 23 stops growing at 13 with M3Chaine and at 3 without, because higher
 				// values are not stored.
 				int chainValue = ((!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1), (object)0)) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1), (object)1)) : 1);
-				if (M3Chaine == on && chainValue < 14)
+				if (M3Chaine && chainValue < 14)
 				{
 					RuntimeServices.SetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1, (object)chainValue);
 				}
@@ -215,8 +213,7 @@ public partial class match3 : MonoBehaviour
 
 	public virtual void study()
 	{
-		bool on = true;
-		if (studyDelay == on)
+		if (studyDelay)
 		{
 			if (studyCellFirst == 0 && studyOnce == 1 && levels.Level > 1)
 			{
@@ -277,7 +274,6 @@ public partial class match3 : MonoBehaviour
 
 	public virtual void TheEnd()
 	{
-		bool on = true;
 		if (cellList <= 0 && allSymbols == -1 && !MoveCountMode && !addModeBright)
 		{
 			endLevelDelay += Time.deltaTime;
@@ -326,7 +322,7 @@ public partial class match3 : MonoBehaviour
 			endLevel = true;
 			timeOverLock = true;
 		}
-		if (MoveCount <= 0 && MoveCountMode == on && !endLevel)
+		if (MoveCount <= 0 && MoveCountMode && !endLevel)
 		{
 			endLevelDelay += Time.deltaTime;
 			// Ends 1.4 s after moves run out.
@@ -337,7 +333,7 @@ public partial class match3 : MonoBehaviour
 				timeOverLock = true;
 			}
 		}
-		if (brightCount <= 0 && addModeBright == on && !endLevel && !darkScreenLock)
+		if (brightCount <= 0 && addModeBright && !endLevel && !darkScreenLock)
 		{
 			saveGameHere();
 			endLevel = true;

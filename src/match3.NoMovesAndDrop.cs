@@ -6,7 +6,6 @@ public partial class match3 : MonoBehaviour {
 
 public void checkNoMoreMoves () {
 
-	bool bo = true;
 	
 	// The timer runs only while a check is pending (noMMcheck 1 or 2) and is reset to 0 whenever
 	// the check ends, so each check starts from zero.
@@ -31,7 +30,7 @@ public void checkNoMoreMoves () {
 			// added after 1.5 s and the check resets, so the 4.5 s branch is reached only without
 			// addMode.
 			if (!addMode && delayNoPossibles > 0.5f) noMoreMoves = true;
-			else if (addMode == bo && delayNoPossibles > 1.5f) {
+			else if (addMode && delayNoPossibles > 1.5f) {
 				addModeBombs();
 				noMMcheck = 0;
 				delayNoPossibles = 0;
@@ -52,7 +51,6 @@ public void checkNoMoreMoves () {
 
 public void addModeBombs () {
 				
-	bool bo = true;
 				
 	Array arr;
 	
@@ -66,7 +64,7 @@ public void addModeBombs () {
 			);
 	
 	// fxOnce is cleared here, so the creation particles play only on the first bomb drop.
-	if (fxOnce == bo) {
+	if (fxOnce) {
 		for(int k = 0; k < arr.length; k++) createSmth("particles/match3/bombsCreate",(((Vector2)arr[k]).x*spacing)+offsetX,(((Vector2)arr[k]).y*spacing)+offsetY,350);					
 		fxOnce = false;
 	}

@@ -44,8 +44,6 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void findAndRemoveMatches()
     {
-        // Kept in a variable so the bool fields below are compared with == against it.
-        bool trueValue = true;
         isDown = false;
         madeMove = false;
         symbolCan = true;
@@ -174,7 +172,7 @@ public partial class match3 : MonoBehaviour
 
                         // Ice absorbs the hit. With tIce set to 1, the gem is not destroyed this
                         // round and the cell below it is not touched.
-                        if (iceTrue == trueValue && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(iceCellArray[temp1], string.Empty, new object[] {temp2}), 1))
+                        if (iceTrue && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(iceCellArray[temp1], string.Empty, new object[] {temp2}), 1))
                         {
                             getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane/gem/cell_ice(Clone)");
                             iceCounter -= 1;
@@ -244,7 +242,7 @@ public partial class match3 : MonoBehaviour
                             music_sounds_match3.numSoundM3c2 = 1;
                         }
 
-                        if (MoveCountMode == trueValue || addModeBright == trueValue)
+                        if (MoveCountMode || addModeBright)
                         {
                             getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane");
                             // More than one child under "plane" marks a bright gem, worth 100
@@ -408,7 +406,7 @@ public partial class match3 : MonoBehaviour
         {
             affectAbove();
 
-            if (addNG == trueValue)
+            if (addNG)
             {
                 affectAbove();
                 addNewGems();
@@ -426,7 +424,7 @@ public partial class match3 : MonoBehaviour
             else
                 noMMcheck = -1;
         }
-        else if (M3Chaine == trueValue)
+        else if (M3Chaine)
         {
             HintPossiblesChaine();
             // In chain mode, no hint means no moves remain, and this starts a random move.

@@ -167,13 +167,12 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void moveGems()
     {
-        bool pe = true;
         // Setting a1 to fieldCols ends this block for the current swap. Until makeSwap() sets a
         // new a1, no timing or animation runs.
         if (a1 < fieldCols && b1 < fieldRows && b2 < fieldRows && a2 < fieldCols)
         {
             madeMove = false;
-            if (moveFindGems == pe)
+            if (moveFindGems)
             {
                 moveGem01 = ((GameObject)RuntimeServices.GetSlice(spriteArray[a1], string.Empty, new object[] { b1 })).transform.Find("plane");
                 moveGem02 = ((GameObject)RuntimeServices.GetSlice(spriteArray[a2], string.Empty, new object[] { b2 })).transform.Find("plane");
@@ -345,14 +344,14 @@ public partial class match3 : MonoBehaviour
         // At most one findAndRemoveMatches() per frame. A finished drop takes priority over a
         // swap. No search starts while lockDelete is set or once dontLookTime reaches 3 s since
         // the move began.
-        if (isDropping == pe && madeMove == pe && !lockDelete && !(dontLookTime >= 3))
+        if (isDropping && madeMove && !lockDelete && !(dontLookTime >= 3))
         {
             isDropping = false;
             findAndRemoveMatches();
         }
         else
         {
-            if (isSwapping == pe && !lockDelete && !(dontLookTime >= 3))
+            if (isSwapping && !lockDelete && !(dontLookTime >= 3))
             {
                 isSwapping = false;
                 findAndRemoveMatches();
@@ -362,7 +361,7 @@ public partial class match3 : MonoBehaviour
         dontLookTime = dontLookTime + Time.deltaTime;
         // Past 2 s the flags are cleared only on frames where afterDont was true. afterDont then
         // flips every frame, so clearing happens on every other frame.
-        if (!(dontLookTime <= 2) && afterDont == pe)
+        if (!(dontLookTime <= 2) && afterDont)
         {
             isSwapping = false;
             isDropping = false;

@@ -251,8 +251,6 @@ public partial class match3 : MonoBehaviour{
 	
 	public virtual void Update()
 	{
-		bool update;
-		update = true;
 		ray2 = Camera.main.ScreenPointToRay(Input.mousePosition);
 		delayClick += Time.deltaTime;
 		rndMoveChaineTime += Time.deltaTime;
@@ -268,12 +266,11 @@ public partial class match3 : MonoBehaviour{
 		{
 			timedPlayingTime += Time.deltaTime;
 		}
-		// Comparing with update, which is always true, is the same as testing the flag itself.
-		if (rndMove == update)
+		if (rndMove)
 		{
 			RandomMove();
 		}
-		if (darkScreenLock == update)
+		if (darkScreenLock)
 		{
 			BornCellsDelay += Time.deltaTime;
 		}
@@ -290,7 +287,7 @@ public partial class match3 : MonoBehaviour{
 		checkNoMoreMoves();
 		if (!endLevel && !darkScreenLock && !noMoreMoves)
 		{
-			if (madeMove == update)
+			if (madeMove)
 			{
 				// Clicks are ignored until more than 0.25 s of delayClick has built up.
 				if (!(delayClick <= 0.25f))
@@ -309,12 +306,12 @@ public partial class match3 : MonoBehaviour{
 								clickGem();
 							}
 							else{
-								if (MoveCountMode == update && MoveCount > 0 && !M3Chaine)
+								if (MoveCountMode && MoveCount > 0 && !M3Chaine)
 								{
 									clickGem();
 								}
 								else{
-									if (brightCount > 0 && addModeBright == update)
+									if (brightCount > 0 && addModeBright)
 									{
 										clickGem();
 									}
@@ -322,12 +319,12 @@ public partial class match3 : MonoBehaviour{
 							}
 							// In chain mode, clicks go to clickGemChaine under the same move-count
 							// rule.
-							if (!MoveCountMode && M3Chaine == update)
+							if (!MoveCountMode && M3Chaine)
 							{
 								clickGemChaine();
 							}
 							else{
-								if (MoveCountMode == update && MoveCount > 0 && M3Chaine == update)
+								if (MoveCountMode && MoveCount > 0 && M3Chaine)
 								{
 									clickGemChaine();
 								}

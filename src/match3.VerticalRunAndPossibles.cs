@@ -6,7 +6,6 @@ using Array = UnityScript.Lang.Array;
 public partial class match3 : MonoBehaviour {
 
 	public virtual Array getMatchVert(object col, object row) {
-		bool e = true;
 		int c = RuntimeServices.UnboxInt32(col);
 		int r = RuntimeServices.UnboxInt32(row);
 		Array a = new Array(new object[] { cell(grid, c, r) });
@@ -24,7 +23,7 @@ public partial class match3 : MonoBehaviour {
 							// When addMode is on, the run stops at the first cell inside the
 							// locked rectangle, bounds inclusive, so locked cells never join a
 							// match.
-							if ((r + b > fieldLockedRmin - 1) && (r + b) < (fieldLockedRmax + 1) && (c > (fieldLockedCmin - 1)) && (c < (fieldLockedCmax + 1)) && (addMode == e)) {
+							if ((r + b > fieldLockedRmin - 1) && (r + b) < (fieldLockedRmax + 1) && (c > (fieldLockedCmin - 1)) && (c < (fieldLockedCmax + 1)) && addMode) {
 								break;
 							}
 							a.Push(cell(grid, c, r + b));
@@ -82,11 +81,10 @@ public partial class match3 : MonoBehaviour {
 	}
 
 	public virtual bool lookForPossibles() {
-		bool b = true;
 		for (int i = 0; i < fieldCols; i++) {
 			for (int j = 0; j < fieldRows; j++) {
 				// In addMode, cells in the locked rectangle are never starting points.
-				if (i > (fieldLockedCmin - 1) && i < (fieldLockedCmax + 1) && j > (fieldLockedRmin - 1) && j < (fieldLockedRmax + 1) && (addMode == b)) continue;
+				if (i > (fieldLockedCmin - 1) && i < (fieldLockedCmax + 1) && j > (fieldLockedRmin - 1) && j < (fieldLockedRmax + 1) && addMode) continue;
 				if (!same(cell(grid, i, j), "unUsed") && !RuntimeServices.ToBool(cell(cellBlocksArray, i, j)) && same(cell(cellCloudArray, i, j), 0)) {
 					// Any usable bomb counts as an available move.
 					if (same(cell(grid, i, j), "GemBomb01") || same(cell(grid, i, j), "GemBomb02") || same(cell(grid, i, j), "GemBomb03") || same(cell(grid, i, j), "GemBomb04")) return true;

@@ -275,7 +275,6 @@ public partial class match3 : MonoBehaviour
 
     public void Start()
     {
-        bool tr = true;
         h_menu_shop.menuShopLock = false;
         // Column fieldCols + 1 and the "unselect" tag mark both selection slots as empty at round
         // start.
@@ -367,7 +366,7 @@ public partial class match3 : MonoBehaviour
         }
         this.setupCellsGrid();
         if (!M3Chaine) setupGrid();
-        else if (M3Chaine == tr)
+        else if (M3Chaine)
         {
             // Chain mode uses four gem kinds instead of six.
             numGems = 4;
@@ -445,17 +444,16 @@ public partial class match3 : MonoBehaviour
     }
     public void saveAcheves()
     {//сохранить цели достижений
-        bool tr = true;
         // Clearing the flag after writing makes each achievement fire newAcheve at most once per
         // round.
-        if (CbombsLevel >= 25 && CbombsLevelNon == tr)
+        if (CbombsLevel >= 25 && CbombsLevelNon)
         {
             SetOptionValue(saveGame.achOptions[8], 1);   
             CbombsLevelNon = false;
             h_menu_shop.newAcheve = true;
         }
         // This goal is granted only on levels above 0.
-        if (C15chips >= 35 && C15chipsNon == tr && levels.Level > 0)
+        if (C15chips >= 35 && C15chipsNon && levels.Level > 0)
         {
             SetOptionValue(saveGame.achOptions[10], 1);  
             C15chipsNon = false;
@@ -464,12 +462,11 @@ public partial class match3 : MonoBehaviour
     }
     public void saveStatistics()
     {//сохранить статистику целиком
-        bool tr = true;
         //сохранение бомб
         SetOptionValue(saveGame.achOptions[12], Cbombs);
         // Cbombs is written back first, so the lifetime bomb count is saved even when the
         // threshold is not reached.
-        if (Cbombs >= 350 && CbombsNon == tr)
+        if (Cbombs >= 350 && CbombsNon)
         {
             SetOptionValue(saveGame.achOptions[2], 1);    
             h_menu_shop.newAcheve = true;
