@@ -25,7 +25,7 @@ public partial class match3 : MonoBehaviour {
 
 	public virtual void Hint () {
 		float timeStamp = Time.timeSinceLevelLoad;
-		int quickMath;
+		int hintIndex;
 		GameObject particleBonus;
 		GameObject particleBonusObj;
 		// The automatic hint needs three things: more than 7 seconds since the last hint, hints
@@ -40,8 +40,8 @@ public partial class match3 : MonoBehaviour {
 				HintPossiblesChaine();
 			if(hintGemsList.length > 0)
 			{
-				quickMath = Random.Range(0, hintGemsList.length);
-				Vector3 hintGem = HintGemVector(hintGemsList[quickMath]);
+				hintIndex = Random.Range(0, hintGemsList.length);
+				Vector3 hintGem = HintGemVector(hintGemsList[hintIndex]);
 				if(!M3Chaine)
 				{
 					particleBonusObj = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
@@ -55,31 +55,27 @@ public partial class match3 : MonoBehaviour {
 					// keeps the prefab's own rotation.
 					if(hintGem.z == 1)
 					{
-						int zeroVar = 90;
-						Vector3 zeroVec = particleBonusObj.transform.eulerAngles;
-						zeroVec.z = zeroVar;
-						particleBonusObj.transform.eulerAngles = zeroVec;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 90;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -1)
 					{
-						int zeroVar1 = 270;
-						Vector3 zeroVec1 = particleBonusObj.transform.eulerAngles;
-						zeroVec1.z = zeroVar1;
-						particleBonusObj.transform.eulerAngles = zeroVec1;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 270;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == 2)
 					{
-						int zeroVar2 = 180;
-						Vector3 zeroVec2 = particleBonusObj.transform.eulerAngles;
-						zeroVec2.z = zeroVar2;
-						particleBonusObj.transform.eulerAngles = zeroVec2;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 180;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -2)
 					{
-						int zeroVar3 = 0;
-						Vector3 zeroVec3 = particleBonusObj.transform.eulerAngles;
-						zeroVec3.z = zeroVar3;
-						particleBonusObj.transform.eulerAngles = zeroVec3;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 0;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 				}
 			}
@@ -99,8 +95,8 @@ public partial class match3 : MonoBehaviour {
 			if(hintGemsList.length > 0)
 			{
 				hintDelete = false;
-				quickMath = Random.Range(0, hintGemsList.length);
-				Vector3 hintGem = HintGemVector(hintGemsList[quickMath]);
+				hintIndex = Random.Range(0, hintGemsList.length);
+				Vector3 hintGem = HintGemVector(hintGemsList[hintIndex]);
 				if(!M3Chaine)
 				{
 					particleBonusObj = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
@@ -111,31 +107,27 @@ public partial class match3 : MonoBehaviour {
 					particleBonusObj = (GameObject)Instantiate(particleBonus, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 					if(hintGem.z == 1)
 					{
-						int zeroVar4 = 90;
-						Vector3 zeroVec4 = particleBonusObj.transform.eulerAngles;
-						zeroVec4.z = zeroVar4;
-						particleBonusObj.transform.eulerAngles = zeroVec4;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 90;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -1)
 					{
-						int zeroVar5 = 270;
-						Vector3 zeroVec5 = particleBonusObj.transform.eulerAngles;
-						zeroVec5.z = zeroVar5;
-						particleBonusObj.transform.eulerAngles = zeroVec5;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 270;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == 2)
 					{
-						int zeroVar6 = 180;
-						Vector3 zeroVec6 = particleBonusObj.transform.eulerAngles;
-						zeroVec6.z = zeroVar6;
-						particleBonusObj.transform.eulerAngles = zeroVec6;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 180;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -2)
 					{
-						int zeroVar7 = 0;
-						Vector3 zeroVec7 = particleBonusObj.transform.eulerAngles;
-						zeroVec7.z = zeroVar7;
-						particleBonusObj.transform.eulerAngles = zeroVec7;
+						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						angles.z = 0;
+						particleBonusObj.transform.eulerAngles = angles;
 					}
 				}
 			}

@@ -39,9 +39,9 @@ public partial class match3 : MonoBehaviour
 						{
 							i = 0;
 						}
-						else if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, (object)row), (object)"GemBomb01") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, (object)row), (object)"GemBomb02") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, (object)row), (object)"GemBomb03") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, (object)row), (object)"GemBomb04") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, (object)row), (object)"unUsed"))
+						else if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, row), "GemBomb01") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, row), "GemBomb02") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, row), "GemBomb03") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, row), "GemBomb04") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, row), "unUsed"))
 						{
-							object planeObj = UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[col], string.Empty, (object)row), "transform"), "Find", new object[1]
+							object planeObj = UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[col], string.Empty, row), "transform"), "Find", new object[1]
 							{
 								"plane"
 							}, typeof(MonoBehaviour));
@@ -91,44 +91,44 @@ public partial class match3 : MonoBehaviour
 			{
 				nextLevel = 23;
 			}
-			RuntimeServices.SetSlice(saveGame.PlayerOptions[8], string.Empty, (object)1, (object)nextLevel);
+			RuntimeServices.SetSlice(saveGame.PlayerOptions[8], string.Empty, 1, nextLevel);
 			saveStatistics();
 			// Level finished within 20% of LevelTime plus pause time, e.g. LevelTime 300 and no
 			// pause means under 60 s.
 			if (m3_timeLine.timeGameMode == 1 && !MoveCountMode && !(Time.timeSinceLevelLoad > levels.LevelTime * 0.2f + darkScreen.pauseTime) && CshortTimeNon)
 			{
-				RuntimeServices.SetSlice(saveGame.achOptions[4], string.Empty, (object)1, (object)1);
+				RuntimeServices.SetSlice(saveGame.achOptions[4], string.Empty, 1, 1);
 				h_menu_shop.newAcheve = true;
 			}
 			C10levels++;
 			if (C10levels >= 10 && C10levelsNon)
 			{
-				RuntimeServices.SetSlice(saveGame.achOptions[1], string.Empty, (object)1, (object)1);
+				RuntimeServices.SetSlice(saveGame.achOptions[1], string.Empty, 1, 1);
 				h_menu_shop.newAcheve = true;
 			}
-			int optionValue = RuntimeServices.UnboxInt32(RuntimeServices.GetSlice(saveGame.PlayerOptions[13], string.Empty, (object)1));
+			int optionValue = RuntimeServices.UnboxInt32(RuntimeServices.GetSlice(saveGame.PlayerOptions[13], string.Empty, 1));
 			if (optionValue > 8)
 			{
 				optionValue = 1;
 			}
-			RuntimeServices.SetSlice(saveGame.PlayerOptions[13], string.Empty, (object)1, (object)optionValue);
+			RuntimeServices.SetSlice(saveGame.PlayerOptions[13], string.Empty, 1, optionValue);
 			int cycleCount = default(int);
 			// Option 16 cycles 2, 3, 1, 2… (0 means unset). Each wrap from 3 to 1 increments
 			// option 17. TheEnd reads a value of 3 to start addMode.
-			if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, (object)1), (object)0))
+			if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, 1), 0))
 			{
-				RuntimeServices.SetSlice(saveGame.PlayerOptions[16], string.Empty, (object)1, (object)2);
+				RuntimeServices.SetSlice(saveGame.PlayerOptions[16], string.Empty, 1, 2);
 			}
 			else
 			{
-				optionValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, (object)1), (object)1));
+				optionValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, 1), 1));
 				if (optionValue == 4)
 				{
-					cycleCount = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, (object)1), (object)1));
-					RuntimeServices.SetSlice(saveGame.PlayerOptions[17], string.Empty, (object)1, (object)cycleCount);
+					cycleCount = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[17], string.Empty, 1), 1));
+					RuntimeServices.SetSlice(saveGame.PlayerOptions[17], string.Empty, 1, cycleCount);
 					optionValue = 1;
 				}
-				RuntimeServices.SetSlice(saveGame.PlayerOptions[16], string.Empty, (object)1, (object)optionValue);
+				RuntimeServices.SetSlice(saveGame.PlayerOptions[16], string.Empty, 1, optionValue);
 			}
 			// cycleCount is nonzero only on a wrap, so the 3000 bonus is given only on a wrap once
 			// option 17 exceeds 25.
@@ -148,13 +148,13 @@ public partial class match3 : MonoBehaviour
 				allPointsCount += timeBonus;
 				pointsCount += timeBonus;
 			}
-			RuntimeServices.SetSlice(saveGame.PlayerOptions[7], string.Empty, (object)1, (object)allPointsCount);
-			RuntimeServices.SetSlice(saveGame.PlayerOptions[14], string.Empty, (object)1, (object)gemsLevel);
+			RuntimeServices.SetSlice(saveGame.PlayerOptions[7], string.Empty, 1, allPointsCount);
+			RuntimeServices.SetSlice(saveGame.PlayerOptions[14], string.Empty, 1, gemsLevel);
 			int counter = default(int);
 			// Option 19 cycles 2..5, then 1 (0 means unset).
-			if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[19], string.Empty, (object)1), (object)0))
+			if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[19], string.Empty, 1), 0))
 			{
-				counter = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[19], string.Empty, (object)1), (object)1));
+				counter = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[19], string.Empty, 1), 1));
 				if (counter > 5)
 				{
 					counter = 1;
@@ -164,46 +164,46 @@ public partial class match3 : MonoBehaviour
 			{
 				counter = 2;
 			}
-			RuntimeServices.SetSlice(saveGame.PlayerOptions[19], string.Empty, (object)1, (object)counter);
+			RuntimeServices.SetSlice(saveGame.PlayerOptions[19], string.Empty, 1, counter);
 			saveOnce = false;
-			counter = ((!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[10], string.Empty, (object)1), (object)0)) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[10], string.Empty, (object)1), (object)BrightGemsCount)) : BrightGemsCount);
-			RuntimeServices.SetSlice(saveGame.PlayerOptions[10], string.Empty, (object)1, (object)counter);
+			counter = ((!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[10], string.Empty, 1), 0)) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[10], string.Empty, 1), BrightGemsCount)) : BrightGemsCount);
+			RuntimeServices.SetSlice(saveGame.PlayerOptions[10], string.Empty, 1, counter);
 			int brightValue = default(int);
 			// Option 21 climbs by one per level until a bright-mode level ends at 4 or more, which
 			// resets it to 1. TheEnd starts bright mode when it is at least 4.
-			if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)0))
+			if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 0))
 			{
 				brightValue = default(int);
-				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)4)))
+				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 4)))
 				{
-					brightValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)1));
+					brightValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 1));
 				}
-				else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)4)) && !addModeBright)
+				else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 4)) && !addModeBright)
 				{
-					brightValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)1));
+					brightValue = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 1));
 				}
-				else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)4)) && addModeBright)
+				else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 4)) && addModeBright)
 				{
 					brightValue = 1;
 				}
-				RuntimeServices.SetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1, (object)brightValue);
+				RuntimeServices.SetSlice(saveGame.PlayerOptions[21], string.Empty, 1, brightValue);
 			}
 			else
 			{
-				RuntimeServices.SetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1, (object)2);
+				RuntimeServices.SetSlice(saveGame.PlayerOptions[21], string.Empty, 1, 2);
 			}
 			if (levels.Level >= 7)
 			{
 				// Option 23 stops growing at 13 with M3Chaine and at 3 without, because higher
 				// values are not stored.
-				int chainValue = ((!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1), (object)0)) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1), (object)1)) : 1);
+				int chainValue = ((!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[23], string.Empty, 1), 0)) ? RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(saveGame.PlayerOptions[23], string.Empty, 1), 1)) : 1);
 				if (M3Chaine && chainValue < 14)
 				{
-					RuntimeServices.SetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1, (object)chainValue);
+					RuntimeServices.SetSlice(saveGame.PlayerOptions[23], string.Empty, 1, chainValue);
 				}
 				else if (!M3Chaine && chainValue < 4)
 				{
-					RuntimeServices.SetSlice(saveGame.PlayerOptions[23], string.Empty, (object)1, (object)chainValue);
+					RuntimeServices.SetSlice(saveGame.PlayerOptions[23], string.Empty, 1, chainValue);
 				}
 			}
 			saveGame.mustSave = 4;
@@ -224,7 +224,7 @@ public partial class match3 : MonoBehaviour
 				cellList++;
 				studyOnce = 2;
 				studyCellFirst = 1;
-				RuntimeServices.SetSlice(saveGame.PlayerOptions[28], string.Empty, (object)1, (object)1);
+				RuntimeServices.SetSlice(saveGame.PlayerOptions[28], string.Empty, 1, 1);
 			}
 			if (studyOnce == 2)
 			{
@@ -286,7 +286,7 @@ public partial class match3 : MonoBehaviour
 				{
 					for (int j = 0; j < fieldRows; j++)
 					{
-						if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[i], string.Empty, (object)j), (object)1))
+						if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[i], string.Empty, j), 1))
 						{
 							checkCell++;
 						}
@@ -297,12 +297,12 @@ public partial class match3 : MonoBehaviour
 				{
 					// Option 16 is checked before option 21, so addMode wins when both apply.
 					// Otherwise allSymbols 16 ends the level in the next block.
-					if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, (object)1), (object)3))
+					if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(saveGame.PlayerOptions[16], string.Empty, 1), 3))
 					{
 						allSymbols = 0;
 						addMode = true;
 					}
-					else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, (object)1), (object)4)))
+					else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.GetSlice(saveGame.PlayerOptions[21], string.Empty, 1), 4)))
 					{
 						addModeBright = true;
 					}
@@ -348,26 +348,26 @@ public partial class match3 : MonoBehaviour
 		{
 			clicked = true;
 		}
-		if (((clicked) ? 1 : 0) == 1)
+		if (clicked)
 		{
 			Array errorList = new Array();
 			string message = null;
-			Debug.Log((object)"==========================================================");
+			Debug.Log("==========================================================");
 			for (int i = 0; i < fieldCols; i++)
 			{
 				for (int j = 0; j < fieldRows; j++)
 				{
 					// Unity appends "(Clone)" to instantiated object names, so a matching sprite
 					// is named grid value + "(Clone)".
-					object expected = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(grid[i], string.Empty, (object)j), (object)"(Clone)");
+					object expected = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetSlice(grid[i], string.Empty, j), "(Clone)");
 					if (!(expected is string))
 					{
 						expected = RuntimeServices.Coerce(expected, typeof(string));
 					}
 					string expectedName = (string)expected;
-					if (!RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[i], string.Empty, (object)j), "name"), (object)expectedName))
+					if (!RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[i], string.Empty, j), "name"), expectedName))
 					{
-						object line = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ind = ", i), j), "  "), UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[i], string.Empty, (object)j), "name")), " != "), RuntimeServices.GetSlice(grid[i], string.Empty, (object)j));
+						object line = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ind = ", i), j), "  "), UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[i], string.Empty, j), "name")), " != "), RuntimeServices.GetSlice(grid[i], string.Empty, j));
 						if (!(line is string))
 						{
 							line = RuntimeServices.Coerce(line, typeof(string));
@@ -377,7 +377,7 @@ public partial class match3 : MonoBehaviour
 					}
 				}
 			}
-			Debug.Log((object)RuntimeServices.op_Addition("ERROR LIST = ", errorList));
+			Debug.Log(RuntimeServices.op_Addition("ERROR LIST = ", errorList));
 		}
 	}
 }

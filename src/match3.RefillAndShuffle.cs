@@ -11,11 +11,11 @@ public partial class match3 : MonoBehaviour
 			isDropping = false ;
 			if ( maxAmpl > 5 )
 			{
-				maxAmpl = 5 ;;
+				maxAmpl = 5 ;
 			}
 			if ( ngAmplmax > 5 )
 			{
-				ngAmplmax = 5 ;;
+				ngAmplmax = 5 ;
 			}
 			float time = 0 ;
 			for ( int i = 0 ; i <= moveDownList.length - 1 ; i ++  )
@@ -23,7 +23,7 @@ public partial class match3 : MonoBehaviour
 				int ampl = RuntimeServices.UnboxInt32 ( moveDownAmplList[i] ) ;
 				if ( ampl > 5 )
 				{
-					ampl = 5 ;;
+					ampl = 5 ;
 				}
 				time = Time.timeSinceLevelLoad - MoveDownTime ;
 				if ( RuntimeServices.ToBool ( moveDownList[i] ) )
@@ -266,7 +266,7 @@ public partial class match3 : MonoBehaviour
 					}
 					if ( ampl > 5 )
 					{
-						ampl = 5 ;;
+						ampl = 5 ;
 					}
 					Transform gemSpr_tr = ( ( ( GameObject ) RuntimeServices.GetSlice ( spriteArray[i], string.Empty, new object[] {j} ) ).transform.Find ( "plane/gem" ) as Transform ) ;
 					gemSpr_tr.animation.Play ( "gem_FadeIn" ) ;
@@ -333,7 +333,7 @@ public partial class match3 : MonoBehaviour
 			ngAmplmax = RuntimeServices.UnboxInt32 ( tmpNA[tmpNA.length - 1] ) ;
 			if ( ngAmplmax > 5 )
 			{
-				ngAmplmax = 5 ;;
+				ngAmplmax = 5 ;
 			}
 		}
 		addNG = false ;
