@@ -86,14 +86,13 @@ public partial class match3 : MonoBehaviour
                 {
                     dontLookTime = 0;
 
-                    // Grid coordinates come from the index list, not from the stored gem. temp1 is
-                    // the column and temp2 the row.
-                    int temp1 = (int)((Vector2)((IList)matchGemIndList[i])[j]).x;
-                    int temp2 = (int)((Vector2)((IList)matchGemIndList[i])[j]).y;
+                    // Grid coordinates come from the index list, not from the stored gem.
+                    int col = (int)((Vector2)((IList)matchGemIndList[i])[j]).x;
+                    int row = (int)((Vector2)((IList)matchGemIndList[i])[j]).y;
 
                     // A gem is cleared only on a used cell with no block and no cloud. Otherwise
                     // the hit goes to the block or cloud below instead, and the gem stays.
-                    if (!Equals(((IList)TempList[i])[j], "null") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2}), "null") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "unUsed") && !RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2}), 0))
+                    if (!Equals(((IList)TempList[i])[j], "null") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(spriteArray[col], string.Empty, new object[] {row}), "null") && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, new object[] {row}), "unUsed") && !RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col], string.Empty, new object[] {row}), 0))
                     {
                         if (Sndm3b == 0)
                         {
@@ -104,9 +103,9 @@ public partial class match3 : MonoBehaviour
                         GameObject go = null;
                         // Bomb gems score by tier (5, 10, 20, 30) and each one also feeds the
                         // freeze and swap bonus counters.
-                        if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb01"))
+                        if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, new object[] {row}), "GemBomb01"))
                         {
-                            Instantiate((UnityEngine.Object)resourceAll[9], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
+                            Instantiate((UnityEngine.Object)resourceAll[9], new Vector3(col * spacing + offsetX, row * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
                             pointsCount += 5;
                             pointsStatistics[2] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[2], 1);
                             music_sounds_match3.numSoundM3b = 1;
@@ -117,12 +116,12 @@ public partial class match3 : MonoBehaviour
                             // below the menu's requirement and the bonus is unlocked.
                             if (bonusSwapCount < m3_menu.bonusSNeed && m3_menu.BonusHave >= 2 && m3_menu.studyBonusHave > 1)
                             {
-                                createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
+                                createSmth("particles/match3/p_bonusSFlow", col * spacing + offsetX, row * spacing + offsetY, 300);
                             }
                         }
-                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb02"))
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, new object[] {row}), "GemBomb02"))
                         {
-                            Instantiate((UnityEngine.Object)resourceAll[10], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
+                            Instantiate((UnityEngine.Object)resourceAll[10], new Vector3(col * spacing + offsetX, row * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
                             pointsCount += 10;
                             pointsStatistics[3] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[3], 1);
                             music_sounds_match3.numSoundM3b = 2;
@@ -131,10 +130,10 @@ public partial class match3 : MonoBehaviour
                             bonusSwapCount += 1;
                             if (bonusSwapCount < m3_menu.bonusSNeed && m3_menu.BonusHave >= 2 && m3_menu.studyBonusHave > 1)
                             {
-                                createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
+                                createSmth("particles/match3/p_bonusSFlow", col * spacing + offsetX, row * spacing + offsetY, 300);
                             }
                         }
-                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb03"))
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, new object[] {row}), "GemBomb03"))
                         {
                             pointsCount += 20;
                             pointsStatistics[4] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[4], 1);
@@ -144,10 +143,10 @@ public partial class match3 : MonoBehaviour
                             bonusSwapCount += 1;
                             if (bonusSwapCount < m3_menu.bonusSNeed && m3_menu.BonusHave >= 2 && m3_menu.studyBonusHave > 1)
                             {
-                                createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
+                                createSmth("particles/match3/p_bonusSFlow", col * spacing + offsetX, row * spacing + offsetY, 300);
                             }
                         }
-                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "GemBomb04"))
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, new object[] {row}), "GemBomb04"))
                         {
                             pointsCount += 30;
                             pointsStatistics[5] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[5], 1);
@@ -157,14 +156,14 @@ public partial class match3 : MonoBehaviour
                             bonusSwapCount += 1;
                             if (bonusSwapCount < m3_menu.bonusSNeed && m3_menu.BonusHave >= 2 && m3_menu.studyBonusHave > 1)
                             {
-                                createSmth("particles/match3/p_bonusSFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
+                                createSmth("particles/match3/p_bonusSFlow", col * spacing + offsetX, row * spacing + offsetY, 300);
                             }
                         }
 
                         C15chips += 1;
                         bonusLightningCount += 1;
 
-                        rememberStatistics(temp1, temp2);
+                        rememberStatistics(col, row);
                         saveAcheves();
 
                         Transform getTransform = null;
@@ -172,28 +171,28 @@ public partial class match3 : MonoBehaviour
 
                         // Ice absorbs the hit. With tIce set to 1, the gem is not destroyed this
                         // round and the cell below it is not touched.
-                        if (iceTrue && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(iceCellArray[temp1], string.Empty, new object[] {temp2}), 1))
+                        if (iceTrue && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(iceCellArray[col], string.Empty, new object[] {row}), 1))
                         {
-                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane/gem/cell_ice(Clone)");
+                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[col], string.Empty, new object[] {row})).transform.Find("plane/gem/cell_ice(Clone)");
                             iceCounter -= 1;
                             tIce = 1;
                             getTransform.GetComponent<Renderer>().enabled = false;
-                            RuntimeServices.SetSlice(iceCellArray[temp1], string.Empty, new object[] {temp2, 0});
-                            createSmth("particles/match3/p_cell_ice_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
+                            RuntimeServices.SetSlice(iceCellArray[col], string.Empty, new object[] {row, 0});
+                            createSmth("particles/match3/p_cell_ice_broke", col * spacing + offsetX, row * spacing + offsetY, 250);
                             music_sounds_match3.numSoundM3c = 3;
                         }
 
-                        if (!RuntimeServices.ToBool(RuntimeServices.GetSlice(cellDarkArray[temp1], string.Empty, new object[] {temp2})) && tIce == 0)
+                        if (!RuntimeServices.ToBool(RuntimeServices.GetSlice(cellDarkArray[col], string.Empty, new object[] {row})) && tIce == 0)
                         {
                             // A live cell under the gem is consumed once for 25 points, and
                             // cellList counts down the ones left.
-                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[temp1], string.Empty, new object[] {temp2}), 1))
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[col], string.Empty, new object[] {row}), 1))
                             {
-                                Instantiate((UnityEngine.Object)resourceAll[3], new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
+                                Instantiate((UnityEngine.Object)resourceAll[3], new Vector3(col * spacing + offsetX, row * spacing + offsetY, 400), Quaternion.Euler(0, 0, 0));
                                 pointsCount += 25;
                                 pointsStatistics[0] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[0], 1);
-                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
-                                RuntimeServices.SetSlice(cellAliveArray[temp1], string.Empty, new object[] {temp2, 0});
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellArray[col], string.Empty, new object[] {row}), typeof(UnityEngine.Object)));
+                                RuntimeServices.SetSlice(cellAliveArray[col], string.Empty, new object[] {row, 0});
 
                                 if (Sndm3 == 0)
                                 {
@@ -203,48 +202,48 @@ public partial class match3 : MonoBehaviour
 
                                 cellList -= 1;
                             }
-                            else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[temp1], string.Empty, new object[] {temp2}), 0))
+                            else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellAliveArray[col], string.Empty, new object[] {row}), 0))
                             {
-                                int getTCell = 0;
-                                GameObject creatCell = null;
+                                int byBomb = 0;
+                                GameObject breakEffect = null;
 
                                 // Checks whether this cell was cleared by a bomb, which picks
                                 // resourceAll[11] over resourceAll[5] for the effect.
                                 for (int n = 0; n < bombDelList.length; n++)
                                 {
-                                    if (((Vector2)bombDelListInd[n]).x == temp1 && ((Vector2)bombDelListInd[n]).y == temp2)
+                                    if (((Vector2)bombDelListInd[n]).x == col && ((Vector2)bombDelListInd[n]).y == row)
                                     {
-                                        getTCell = 1;
+                                        byBomb = 1;
                                     }
                                 }
 
-                                if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[temp1], string.Empty, new object[] {temp2}), "null"))
+                                if (!RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[col], string.Empty, new object[] {row}), "null"))
                                 {
-                                    if (getTCell == 1)
+                                    if (byBomb == 1)
                                     {
-                                        creatCell = (GameObject)resourceAll[11];
+                                        breakEffect = (GameObject)resourceAll[11];
                                     }
-                                    else if (getTCell == 0)
+                                    else if (byBomb == 0)
                                     {
-                                        creatCell = (GameObject)resourceAll[5];
+                                        breakEffect = (GameObject)resourceAll[5];
                                     }
 
-                                    Instantiate(creatCell, new Vector3(temp1 * spacing + offsetX, temp2 * spacing + offsetY, 390), Quaternion.Euler(180, 0, 0));
+                                    Instantiate(breakEffect, new Vector3(col * spacing + offsetX, row * spacing + offsetY, 390), Quaternion.Euler(180, 0, 0));
                                 }
                             }
                         }
-                        else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellDarkArray[temp1], string.Empty, new object[] {temp2})) && tIce == 0)
+                        else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellDarkArray[col], string.Empty, new object[] {row})) && tIce == 0)
                         {
                             // A dark cell breaks instead of the cell effect. The gem itself is
                             // still destroyed below when there is no ice.
-                            Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellDarkArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
-                            createSmth("particles/match3/p_cell3_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
+                            Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellDarkArray[col], string.Empty, new object[] {row}), typeof(UnityEngine.Object)));
+                            createSmth("particles/match3/p_cell3_broke", col * spacing + offsetX, row * spacing + offsetY, 250);
                             music_sounds_match3.numSoundM3c2 = 1;
                         }
 
                         if (MoveCountMode || addModeBright)
                         {
-                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane");
+                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[col], string.Empty, new object[] {row})).transform.Find("plane");
                             // More than one child under "plane" marks a bright gem, worth 100
                             // points.
                             if (getTransform.transform.childCount > 1)
@@ -254,7 +253,7 @@ public partial class match3 : MonoBehaviour
                                 pointsStatistics[6] = RuntimeServices.InvokeBinaryOperator("op_Addition", pointsStatistics[6], 1);
 
                                 brightCount -= 1;
-                                createSmth("particles/match3/p_brightGemBoom", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
+                                createSmth("particles/match3/p_brightGemBoom", col * spacing + offsetX, row * spacing + offsetY, 300);
                                 music_sounds_match3.numSoundM3 = 61;
                             }
                         }
@@ -263,10 +262,10 @@ public partial class match3 : MonoBehaviour
                         // is the column, so the gems above it drop.
                         if (tIce == 0)
                         {
-                            Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
-                            RuntimeServices.SetSlice(grid[temp1], string.Empty, new object[] {temp2, "null"});
+                            Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[col], string.Empty, new object[] {row}), typeof(UnityEngine.Object)));
+                            RuntimeServices.SetSlice(grid[col], string.Empty, new object[] {row, "null"});
                             affectAboveList.Add(((IList)TempList[i])[j]);
-                            affectAboveListInd.Add(temp1);
+                            affectAboveListInd.Add(col);
                         }
 
                         // Any clear resets the no-moves and bright-gem idle timers.
@@ -281,109 +280,109 @@ public partial class match3 : MonoBehaviour
                         // effect at the end of the frame, so the object can still be queried here.
                         if (m3_button_freeze.bonusFreeze == 10 && !MoveCountMode && !addModeBright)
                         {
-                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[temp1], string.Empty, new object[] {temp2})).transform.Find("plane");
+                            getTransform = ((GameObject)RuntimeServices.GetSlice(spriteArray[col], string.Empty, new object[] {row})).transform.Find("plane");
                             freezeGemPos = new Vector2(99, 99);
 
                             if (getTransform.transform.childCount > 1)
                             {
                                 m3_button_freeze.bonusFreeze = 1;
-                                createSmth("particles/match3/p_bonusFFlow", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 300);
+                                createSmth("particles/match3/p_bonusFFlow", col * spacing + offsetX, row * spacing + offsetY, 300);
                             }
                         }
 
                         // Each in-bounds orthogonal neighbour loses a cloud layer (1 becomes 2).
                         // If there is no cloud, a "cell1" block breaks. "cell2" blocks are
                         // untouched by adjacent clears and break only when hit directly.
-                        if (temp1 + 1 < fieldCols)
+                        if (col + 1 < fieldCols)
                         {
-                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1 + 1], string.Empty, new object[] {temp2}), 1))
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col + 1], string.Empty, new object[] {row}), 1))
                             {
-                                RuntimeServices.SetSlice(cellCloudArray[temp1 + 1], string.Empty, new object[] {temp2, 2});
+                                RuntimeServices.SetSlice(cellCloudArray[col + 1], string.Empty, new object[] {row, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1 + 1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1 + 1], string.Empty, new object[] {temp2}), "cell1"))
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[col + 1], string.Empty, new object[] {row})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[col + 1], string.Empty, new object[] {row}), "cell1"))
                             {
-                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1 + 1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[col + 1], string.Empty, new object[] {row}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
-                                createSmth("particles/match3/p_cell1_broke", (temp1 + 1) * spacing + offsetX, temp2 * spacing + offsetY, 250);
+                                createSmth("particles/match3/p_cell1_broke", (col + 1) * spacing + offsetX, row * spacing + offsetY, 250);
                             }
                         }
 
-                        if (temp1 - 1 >= 0)
+                        if (col - 1 >= 0)
                         {
-                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1 - 1], string.Empty, new object[] {temp2}), 1))
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col - 1], string.Empty, new object[] {row}), 1))
                             {
-                                RuntimeServices.SetSlice(cellCloudArray[temp1 - 1], string.Empty, new object[] {temp2, 2});
+                                RuntimeServices.SetSlice(cellCloudArray[col - 1], string.Empty, new object[] {row, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1 - 1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1 - 1], string.Empty, new object[] {temp2}), "cell1"))
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[col - 1], string.Empty, new object[] {row})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[col - 1], string.Empty, new object[] {row}), "cell1"))
                             {
-                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1 - 1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[col - 1], string.Empty, new object[] {row}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
-                                createSmth("particles/match3/p_cell1_broke", (temp1 - 1) * spacing + offsetX, temp2 * spacing + offsetY, 250);
+                                createSmth("particles/match3/p_cell1_broke", (col - 1) * spacing + offsetX, row * spacing + offsetY, 250);
                             }
                         }
 
-                        if (temp2 + 1 < fieldRows)
+                        if (row + 1 < fieldRows)
                         {
-                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 + 1}), 1))
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col], string.Empty, new object[] {row + 1}), 1))
                             {
-                                RuntimeServices.SetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 + 1, 2});
+                                RuntimeServices.SetSlice(cellCloudArray[col], string.Empty, new object[] {row + 1, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 + 1})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2 + 1}), "cell1"))
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row + 1})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[col], string.Empty, new object[] {row + 1}), "cell1"))
                             {
-                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 + 1}), typeof(UnityEngine.Object)));
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row + 1}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
-                                createSmth("particles/match3/p_cell1_broke", temp1 * spacing + offsetX, (temp2 + 1) * spacing + offsetY, 250);
+                                createSmth("particles/match3/p_cell1_broke", col * spacing + offsetX, (row + 1) * spacing + offsetY, 250);
                             }
                         }
 
-                        if (temp2 - 1 >= 0)
+                        if (row - 1 >= 0)
                         {
-                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 - 1}), 1))
+                            if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col], string.Empty, new object[] {row - 1}), 1))
                             {
-                                RuntimeServices.SetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2 - 1, 2});
+                                RuntimeServices.SetSlice(cellCloudArray[col], string.Empty, new object[] {row - 1, 2});
                                 cloudCount -= 1;
 
                                 music_sounds_match3.numSoundM3c = 4;
                             }
-                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 - 1})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2 - 1}), "cell1"))
+                            else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row - 1})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[col], string.Empty, new object[] {row - 1}), "cell1"))
                             {
-                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2 - 1}), typeof(UnityEngine.Object)));
+                                Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row - 1}), typeof(UnityEngine.Object)));
                                 music_sounds_match3.numSoundM3c = 1;
 
-                                createSmth("particles/match3/p_cell1_broke", temp1 * spacing + offsetX, (temp2 - 1) * spacing + offsetY, 250);
+                                createSmth("particles/match3/p_cell1_broke", col * spacing + offsetX, (row - 1) * spacing + offsetY, 250);
                             }
                         }
                     }
-                    else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2}), 0))
+                    else if (RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row})) && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col], string.Empty, new object[] {row}), 0))
                     {
-                        Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[temp1], string.Empty, new object[] {temp2}), typeof(UnityEngine.Object)));
+                        Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(cellBlocksArray[col], string.Empty, new object[] {row}), typeof(UnityEngine.Object)));
 
-                        if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2}), "cell2"))
+                        if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[col], string.Empty, new object[] {row}), "cell2"))
                         {
                             music_sounds_match3.numSoundM3c = 2;
-                            createSmth("particles/match3/p_cell2_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
+                            createSmth("particles/match3/p_cell2_broke", col * spacing + offsetX, row * spacing + offsetY, 250);
                         }
-                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[temp1], string.Empty, new object[] {temp2}), "cell1"))
+                        else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(levels.currentLevelcell[col], string.Empty, new object[] {row}), "cell1"))
                         {
                             music_sounds_match3.numSoundM3c = 1;
-                            createSmth("particles/match3/p_cell1_broke", temp1 * spacing + offsetX, temp2 * spacing + offsetY, 250);
+                            createSmth("particles/match3/p_cell1_broke", col * spacing + offsetX, row * spacing + offsetY, 250);
                         }
                     }
-                    else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2}), 1))
+                    else if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[col], string.Empty, new object[] {row}), 1))
                     {
-                        RuntimeServices.SetSlice(cellCloudArray[temp1], string.Empty, new object[] {temp2, 2});
+                        RuntimeServices.SetSlice(cellCloudArray[col], string.Empty, new object[] {row, 2});
                         cloudCount -= 1;
                         music_sounds_match3.numSoundM3c = 4;
                     }
