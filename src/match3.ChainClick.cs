@@ -321,15 +321,14 @@ public partial class match3 : MonoBehaviour
                     new UnityRuntimeServices.MemberValueTypeChange(props, "localPosition", xPos2),
                     new UnityRuntimeServices.MemberValueTypeChange(s, "transform", props)
                 });
-                // The z offset is computed here even though the variable is named yPos.
-                float yPos = speedAnim * Mathf.Sin(12.566371f * Time.timeSinceLevelLoad + i * 3.1415927f * 0.3f) * Mathf.Cos(47.12389f * Time.timeSinceLevelLoad);
+                float zPos = speedAnim * Mathf.Sin(12.566371f * Time.timeSinceLevelLoad + i * 3.1415927f * 0.3f) * Mathf.Cos(47.12389f * Time.timeSinceLevelLoad);
                 object s2 = chaineListAnim[i];
                 object props2 = UnityRuntimeServices.GetProperty(s2, "transform");
-                object yPos2 = UnityRuntimeServices.GetProperty(props2, "localPosition");
-                RuntimeServices.SetProperty(yPos2, "z", yPos);
+                object zPos2 = UnityRuntimeServices.GetProperty(props2, "localPosition");
+                RuntimeServices.SetProperty(zPos2, "z", zPos);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
                 {
-                    new UnityRuntimeServices.MemberValueTypeChange(props2, "localPosition", yPos2),
+                    new UnityRuntimeServices.MemberValueTypeChange(props2, "localPosition", zPos2),
                     new UnityRuntimeServices.MemberValueTypeChange(s2, "transform", props2)
                 });
             }

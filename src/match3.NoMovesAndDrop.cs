@@ -93,7 +93,6 @@ public void affectAbove() {
 	isDown = false;
 	
 	Array arr = affectAboveList;
-	Array arr2;
 	
 	if (arr.length > 0) {
 			
@@ -190,7 +189,7 @@ public void affectAbove() {
 				else if (Equals(((IList)grid[aboveInd])[j], "null") && !Equals(((IList)grid[aboveInd])[j+1], "null") && Equals(((IList)grid[aboveInd])[j+1], "unUsed") && j < (fieldRows-3) && j < System.Convert.ToInt32(HeightArray[aboveInd])) {
 						// The diagonal fill applies only when the cell above is unused, only below
 						// fieldRows-3, and only below this column's HeightArray value.
-						arr2 = diagonalAbove(aboveInd, j, i, arr);
+						diagonalAbove(aboveInd, j, i, arr);
 				}
 			}
 			

@@ -323,14 +323,12 @@ public partial class match3 : MonoBehaviour
 				newGemsMaxAmpl.Push ( new Vector2 ( i , maxAmplTmp ) ) ;
 			}
 		}
-		// tmpNA refers to the same Array as newGemsListAmpl, so Sort reorders that list in place.
-		// After the sort the last element is the largest.
-		Array tmpNA = newGemsListAmpl ;
-		if ( tmpNA.length > 0 )
+		// Sort reorders newGemsListAmpl in place, so its last element is the largest.
+		if ( newGemsListAmpl.length > 0 )
 		{
-			tmpNA.Sort (  ) ;
+			newGemsListAmpl.Sort (  ) ;
 			// Clamped to 5, so moveDown waits at most 5 * 0.11 + 0.14 = 0.69 s for new gems.
-			ngAmplmax = RuntimeServices.UnboxInt32 ( tmpNA[tmpNA.length - 1] ) ;
+			ngAmplmax = RuntimeServices.UnboxInt32 ( newGemsListAmpl[newGemsListAmpl.length - 1] ) ;
 			if ( ngAmplmax > 5 )
 			{
 				ngAmplmax = 5 ;

@@ -36,9 +36,7 @@ public partial class match3 : MonoBehaviour{
 							// same cell is destroyed before the new one replaces it.
 							RuntimeServices.SetSlice(grid[i], string.Empty, new object[] {j, "GemBomb01"});
 							UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[i], string.Empty, new object[] {j}), typeof(UnityEngine.Object)));
-							string spriteName;
-							spriteName = "match3/GemBomb01";
-							gameSprite = (GameObject)Resources.Load(spriteName);
+							gameSprite = (GameObject)Resources.Load("match3/GemBomb01");
 							// Bomb tiles are placed at z 480 while plain gems at the C and G keys
 							// use z 500, so the two kinds sit at different depths.
 							RuntimeServices.SetSlice(spriteArray[i], string.Empty, new object[] {j, (GameObject)UnityEngine.Object.Instantiate(gameSprite, new Vector3(i*spacing + offsetX, j*spacing + offsetY, 480), Quaternion.Euler(90, 180, 0))});
@@ -50,25 +48,23 @@ public partial class match3 : MonoBehaviour{
 		else{
 			if (Input.GetKeyDown(KeyCode.N))
 			{
-				Ray ray2;
-				ray2 = Camera.main.ScreenPointToRay(Input.mousePosition);
-				if (!(ray2.origin.x <= offsetX - 0.5f*spacing))
+				Ray ray;
+				ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+				if (!(ray.origin.x <= offsetX - 0.5f*spacing))
 				{
-					if (!(ray2.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
+					if (!(ray.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
 					{
-						if (!(ray2.origin.y <= offsetY - 0.5f*spacing))
+						if (!(ray.origin.y <= offsetY - 0.5f*spacing))
 						{
-							if (!(ray2.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
+							if (!(ray.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
 							{
 								int x;
 								int y;
-								x = (int)Mathf.Ceil((ray2.origin.x - offsetX - 0.5f*spacing)/spacing);
-								y = (int)Mathf.Ceil((ray2.origin.y - offsetY - 0.5f*spacing)/spacing);
+								x = (int)Mathf.Ceil((ray.origin.x - offsetX - 0.5f*spacing)/spacing);
+								y = (int)Mathf.Ceil((ray.origin.y - offsetY - 0.5f*spacing)/spacing);
 								RuntimeServices.SetSlice(grid[x], string.Empty, new object[] {y, "GemBomb02"});
 								UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[x], string.Empty, new object[] {y}), typeof(UnityEngine.Object)));
-								string sprName;
-								sprName = "match3/GemBomb02";
-								gameSprite = (GameObject)Resources.Load(sprName);
+								gameSprite = (GameObject)Resources.Load("match3/GemBomb02");
 								RuntimeServices.SetSlice(spriteArray[x], string.Empty, new object[] {y, (GameObject)UnityEngine.Object.Instantiate(gameSprite, new Vector3(x*spacing + offsetX, y*spacing + offsetY, 480), Quaternion.Euler(90, 180, 0))});
 							}
 						}
@@ -78,25 +74,23 @@ public partial class match3 : MonoBehaviour{
 			else{
 				if (Input.GetKeyDown(KeyCode.M))
 				{
-					Ray ray3;
-					ray3 = Camera.main.ScreenPointToRay(Input.mousePosition);
-					if (!(ray3.origin.x <= offsetX - 0.5f*spacing))
+					Ray ray;
+					ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+					if (!(ray.origin.x <= offsetX - 0.5f*spacing))
 					{
-						if (!(ray3.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
+						if (!(ray.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
 						{
-							if (!(ray3.origin.y <= offsetY - 0.5f*spacing))
+							if (!(ray.origin.y <= offsetY - 0.5f*spacing))
 							{
-								if (!(ray3.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
+								if (!(ray.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
 								{
 									int a;
 									int b;
-									a = (int)Mathf.Ceil((ray3.origin.x - offsetX - 0.5f*spacing)/spacing);
-									b = (int)Mathf.Ceil((ray3.origin.y - offsetY - 0.5f*spacing)/spacing);
+									a = (int)Mathf.Ceil((ray.origin.x - offsetX - 0.5f*spacing)/spacing);
+									b = (int)Mathf.Ceil((ray.origin.y - offsetY - 0.5f*spacing)/spacing);
 									RuntimeServices.SetSlice(grid[a], string.Empty, new object[] {b, "GemBomb03"});
 									UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[a], string.Empty, new object[] {b}), typeof(UnityEngine.Object)));
-									string spr;
-									spr = "match3/GemBomb03";
-									gameSprite = (GameObject)Resources.Load(spr);
+									gameSprite = (GameObject)Resources.Load("match3/GemBomb03");
 									RuntimeServices.SetSlice(spriteArray[a], string.Empty, new object[] {b, (GameObject)UnityEngine.Object.Instantiate(gameSprite, new Vector3(a*spacing + offsetX, b*spacing + offsetY, 480), Quaternion.Euler(90, 180, 0))});
 								}
 							}
@@ -106,25 +100,23 @@ public partial class match3 : MonoBehaviour{
 				else{
 					if (Input.GetKeyDown(KeyCode.V))
 					{
-						Ray ray4;
-						ray4 = Camera.main.ScreenPointToRay(Input.mousePosition);
-						if (!(ray4.origin.x <= offsetX - 0.5f*spacing))
+						Ray ray;
+						ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+						if (!(ray.origin.x <= offsetX - 0.5f*spacing))
 						{
-							if (!(ray4.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
+							if (!(ray.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
 							{
-								if (!(ray4.origin.y <= offsetY - 0.5f*spacing))
+								if (!(ray.origin.y <= offsetY - 0.5f*spacing))
 								{
-									if (!(ray4.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
+									if (!(ray.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
 									{
 										int x1;
 										int y1;
-										x1 = (int)Mathf.Ceil((ray4.origin.x - offsetX - 0.5f*spacing)/spacing);
-										y1 = (int)Mathf.Ceil((ray4.origin.y - offsetY - 0.5f*spacing)/spacing);
+										x1 = (int)Mathf.Ceil((ray.origin.x - offsetX - 0.5f*spacing)/spacing);
+										y1 = (int)Mathf.Ceil((ray.origin.y - offsetY - 0.5f*spacing)/spacing);
 										RuntimeServices.SetSlice(grid[x1], string.Empty, new object[] {y1, "GemBomb04"});
 										UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[x1], string.Empty, new object[] {y1}), typeof(UnityEngine.Object)));
-										string myName444;
-										myName444 = "match3/GemBomb04";
-										gameSprite = (GameObject)Resources.Load(myName444);
+										gameSprite = (GameObject)Resources.Load("match3/GemBomb04");
 										RuntimeServices.SetSlice(spriteArray[x1], string.Empty, new object[] {y1, (GameObject)UnityEngine.Object.Instantiate(gameSprite, new Vector3(x1*spacing + offsetX, y1*spacing + offsetY, 480), Quaternion.Euler(90, 180, 0))});
 									}
 								}
@@ -134,25 +126,23 @@ public partial class match3 : MonoBehaviour{
 					else{
 						if (Input.GetKeyDown(KeyCode.C))
 						{
-							Ray ray5;
-							ray5 = Camera.main.ScreenPointToRay(Input.mousePosition);
-							if (!(ray5.origin.x <= offsetX - 0.5f*spacing))
+							Ray ray;
+							ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+							if (!(ray.origin.x <= offsetX - 0.5f*spacing))
 							{
-								if (!(ray5.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
+								if (!(ray.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
 								{
-									if (!(ray5.origin.y <= offsetY - 0.5f*spacing))
+									if (!(ray.origin.y <= offsetY - 0.5f*spacing))
 									{
-										if (!(ray5.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
+										if (!(ray.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
 										{
 											int x2;
 											int y2;
-											x2 = (int)Mathf.Ceil((ray5.origin.x - offsetX - 0.5f*spacing)/spacing);
-											y2 = (int)Mathf.Ceil((ray5.origin.y - offsetY - 0.5f*spacing)/spacing);
+											x2 = (int)Mathf.Ceil((ray.origin.x - offsetX - 0.5f*spacing)/spacing);
+											y2 = (int)Mathf.Ceil((ray.origin.y - offsetY - 0.5f*spacing)/spacing);
 											RuntimeServices.SetSlice(grid[x2], string.Empty, new object[] {y2, "Gem03"});
 											UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[x2], string.Empty, new object[] {y2}), typeof(UnityEngine.Object)));
-											string myName555;
-											myName555 = "match3/Gem03";
-											gameSprite = (GameObject)Resources.Load(myName555);
+											gameSprite = (GameObject)Resources.Load("match3/Gem03");
 											RuntimeServices.SetSlice(spriteArray[x2], string.Empty, new object[] {y2, (GameObject)UnityEngine.Object.Instantiate(gameSprite, new Vector3(x2*spacing + offsetX, y2*spacing + offsetY, 500), Quaternion.Euler(90, 180, 0))});
 										}
 									}
@@ -162,25 +152,23 @@ public partial class match3 : MonoBehaviour{
 						else{
 							if (Input.GetKeyDown(KeyCode.G))
 							{
-								Ray ray6;
-								ray6 = Camera.main.ScreenPointToRay(Input.mousePosition);
-								if (!(ray6.origin.x <= offsetX - 0.5f*spacing))
+								Ray ray;
+								ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+								if (!(ray.origin.x <= offsetX - 0.5f*spacing))
 								{
-									if (!(ray6.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
+									if (!(ray.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
 									{
-										if (!(ray6.origin.y <= offsetY - 0.5f*spacing))
+										if (!(ray.origin.y <= offsetY - 0.5f*spacing))
 										{
-											if (!(ray6.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
+											if (!(ray.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
 											{
 												int x3;
 												int y3;
-												x3 = (int)Mathf.Ceil((ray6.origin.x - offsetX - 0.5f*spacing)/spacing);
-												y3 = (int)Mathf.Ceil((ray6.origin.y - offsetY - 0.5f*spacing)/spacing);
+												x3 = (int)Mathf.Ceil((ray.origin.x - offsetX - 0.5f*spacing)/spacing);
+												y3 = (int)Mathf.Ceil((ray.origin.y - offsetY - 0.5f*spacing)/spacing);
 												RuntimeServices.SetSlice(grid[x3], string.Empty, new object[] {y3, "Gem05"});
 												UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetSlice(spriteArray[x3], string.Empty, new object[] {y3}), typeof(UnityEngine.Object)));
-												string myName666;
-												myName666 = "match3/Gem05";
-												gameSprite = (GameObject)Resources.Load(myName666);
+												gameSprite = (GameObject)Resources.Load("match3/Gem05");
 												RuntimeServices.SetSlice(spriteArray[x3], string.Empty, new object[] {y3, (GameObject)UnityEngine.Object.Instantiate(gameSprite, new Vector3(x3*spacing + offsetX, y3*spacing + offsetY, 500), Quaternion.Euler(90, 180, 0))});
 											}
 										}
@@ -193,20 +181,20 @@ public partial class match3 : MonoBehaviour{
 							else{
 								if (Input.GetKeyDown(KeyCode.H))
 								{
-									Ray ray7;
-									ray7 = Camera.main.ScreenPointToRay(Input.mousePosition);
-									if (!(ray7.origin.x <= offsetX - 0.5f*spacing))
+									Ray ray;
+									ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+									if (!(ray.origin.x <= offsetX - 0.5f*spacing))
 									{
-										if (!(ray7.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
+										if (!(ray.origin.x >= offsetX + (fieldCols - 1)*spacing + 0.5f*spacing))
 										{
-											if (!(ray7.origin.y <= offsetY - 0.5f*spacing))
+											if (!(ray.origin.y <= offsetY - 0.5f*spacing))
 											{
-												if (!(ray7.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
+												if (!(ray.origin.y >= offsetY + (fieldRows - 1)*spacing + 0.5f*spacing))
 												{
 													int x4;
 													int y4;
-													x4 = (int)Mathf.Ceil((ray7.origin.x - offsetX - 0.5f*spacing)/spacing);
-													y4 = (int)Mathf.Ceil((ray7.origin.y - offsetY - 0.5f*spacing)/spacing);
+													x4 = (int)Mathf.Ceil((ray.origin.x - offsetX - 0.5f*spacing)/spacing);
+													y4 = (int)Mathf.Ceil((ray.origin.y - offsetY - 0.5f*spacing)/spacing);
 													Debug.Log("anim = " + RuntimeServices.GetSlice(animFieldArray[x4], string.Empty, new object[] {y4}) + "    t = " + Time.timeSinceLevelLoad);
 												}
 											}
