@@ -13,7 +13,7 @@ public partial class match3 : MonoBehaviour
         int xPos = default(int);
         int yPos = default(int);
         Transform anim = null;
-        string gemm;
+        string gemName;
         if (Input.GetMouseButtonDown(0))
         {
             // Converts the pointer to a grid cell. Cell k covers offsetX + (k - 0.5) * spacing up
@@ -43,8 +43,8 @@ public partial class match3 : MonoBehaviour
                     {
                         gemValue = RuntimeServices.Coerce(gemValue, typeof(string));
                     }
-                    gemm = (string)gemValue;
-                    chaineList.Push(new Array(gemm));
+                    gemName = (string)gemValue;
+                    chaineList.Push(new Array(gemName));
                     chaineListInd.Push(new Array(new object[1] { lastGemChaine }));
                     object gemNode = UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[xPos], string.Empty, new object[1] { yPos }), "transform"), "Find", new object[1] { "plane/gem" }, typeof(MonoBehaviour));
                     if (!(gemNode is Transform))
@@ -86,14 +86,14 @@ public partial class match3 : MonoBehaviour
                     && !RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[xPos], string.Empty, new object[1] { yPos }))
                     && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[xPos], string.Empty, new object[1] { yPos }), 0))
                 {
-                    int xH = (int)(xPos - lastGemChaine.x);
-                    int yH = (int)(yPos - lastGemChaine.y);
+                    int dx = (int)(xPos - lastGemChaine.x);
+                    int dy = (int)(yPos - lastGemChaine.y);
                     if (xPos != lastGemChaine.x || yPos != lastGemChaine.y)
                     {
                         // Only one orthogonal step from the chain's end is accepted, never a
                         // diagonal. If the pointer skips a cell in one frame, that cell is not
                         // added.
-                        if (Mathf.Abs(xH) == 1 && Mathf.Abs(yH) == 0 || Mathf.Abs(xH) == 0 && Mathf.Abs(yH) == 1)
+                        if (Mathf.Abs(dx) == 1 && Mathf.Abs(dy) == 0 || Mathf.Abs(dx) == 0 && Mathf.Abs(dy) == 1)
                         {
                             if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[(int)lastGemChaine.x], string.Empty, new object[1] { lastGemChaine.y }), RuntimeServices.GetSlice(grid[xPos], string.Empty, new object[1] { yPos })))
                             {

@@ -141,10 +141,10 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 		
 		// Pads every column's blocked list with 99 up to seven entries, so readers can index slots
 		// 0 to 6 without a length check; lists already at seven or more are left as they are.
-		for(var iwk2 =0 ;iwk2<BlockedArray.length;iwk2++){
-			for(var sp2 =0 ;sp2<7 ;sp2++){
-				if(((UnityScript.Lang.Array)BlockedArray[iwk2]).length<7){
-					((UnityScript.Lang.Array)BlockedArray[iwk2]).Push(99);
+		for(var col =0 ;col<BlockedArray.length;col++){
+			for(var pad =0 ;pad<7 ;pad++){
+				if(((UnityScript.Lang.Array)BlockedArray[col]).length<7){
+					((UnityScript.Lang.Array)BlockedArray[col]).Push(99);
 				}
 				
 			}
@@ -252,11 +252,11 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 					if(levelCellName(jX,jY)=="cell31" || levelCellName(jX,jY)=="cell11" || levelCellName(jX,jY)=="cell01" ){
 						// The ice overlay is parented under the gem's "plane/gem" child so it
 						// moves with the gem; its local x and z are then zeroed to centre it.
-						var Gems = ((GameObject)((UnityScript.Lang.Array)spriteArray[jX])[jY]).transform.Find("plane/gem") ;
-						var iceGems = Instantiate((UnityEngine.Object)resourceAll[6],new UnityEngine.Vector3(0f, 0f,480f),UnityEngine.Quaternion.Euler(90, 180, 0)) as UnityEngine.GameObject;
-						iceGems.transform.parent = Gems.transform;
-						var newLocaLPosition = iceGems.transform.localPosition; newLocaLPosition.x = 0f; iceGems.transform.localPosition=newLocaLPosition; 
-						newLocaLPosition = iceGems.transform.localPosition; newLocaLPosition.z = 0f;  iceGems.transform.localPosition=newLocaLPosition; 
+						var gemNode = ((GameObject)((UnityScript.Lang.Array)spriteArray[jX])[jY]).transform.Find("plane/gem") ;
+						var ice = Instantiate((UnityEngine.Object)resourceAll[6],new UnityEngine.Vector3(0f, 0f,480f),UnityEngine.Quaternion.Euler(90, 180, 0)) as UnityEngine.GameObject;
+						ice.transform.parent = gemNode.transform;
+						var localPos = ice.transform.localPosition; localPos.x = 0f; ice.transform.localPosition=localPos; 
+						localPos = ice.transform.localPosition; localPos.z = 0f;  ice.transform.localPosition=localPos; 
 						
 						
 						// iceTrue and iceCounter are only ever raised here, so callers must reset
@@ -344,7 +344,7 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 
 	public virtual void   addSymbols ( int n ,int  m ){
 		if(symbolCan) {
-			var iva = 0 ;
+			var symbolGem = 0 ;
 			// Picks which gem counts as the target symbol from how many symbols are already
 			// collected; for example with 5 collected and gemsLevel 3, a normal level uses index 5
 			// and a chaine level index 4.
@@ -352,39 +352,39 @@ public partial class match3  : UnityEngine.MonoBehaviour{
 				
 				// Both branches give the same offset in this first band.
 				if(M3Chaine==false){//add in other levels in general
-					iva = gemsLevel+0 ;
+					symbolGem = gemsLevel+0 ;
 				}else{//for the chaine level only 
-					iva = gemsLevel+0 ;
+					symbolGem = gemsLevel+0 ;
 				}
 				
 			}else if(match3.allSymbols>=4 && match3.allSymbols<8){
 				
 				if(M3Chaine==false){//add in other levels in general
-					iva = gemsLevel+2 ;
+					symbolGem = gemsLevel+2 ;
 				}else{//for the chaine level only 
-					iva = gemsLevel+1 ;
+					symbolGem = gemsLevel+1 ;
 				}
 				
 			}else if(match3.allSymbols>=8 && match3.allSymbols<12){
 				
 				if(M3Chaine==false){//add in other levels in general
-					iva = gemsLevel+4 ;
+					symbolGem = gemsLevel+4 ;
 				}else{//for the chaine level only 
-					iva = gemsLevel+2 ;
+					symbolGem = gemsLevel+2 ;
 				}
 			}else if(match3.allSymbols>=12 && match3.allSymbols<17){
 				
 				if(M3Chaine==false){//add in other levels in general
-					iva = gemsLevel+5 ;
+					symbolGem = gemsLevel+5 ;
 				}else{//for the chaine level only 
-					iva = gemsLevel+3 ;
+					symbolGem = gemsLevel+3 ;
 				}
 			}
 			
 			// A symbol counts only when no alive cells remain and the gem at n, m equals the
-			// chosen target gem; at 17 or more collected iva stays 0 and the first gem is
+			// chosen target gem; at 17 or more collected symbolGem stays 0 and the first gem is
 			// compared.
-			if(cellList == 0 && object.Equals(allGems[iva], ((UnityScript.Lang.Array)grid[n])[m]) ){
+			if(cellList == 0 && object.Equals(allGems[symbolGem], ((UnityScript.Lang.Array)grid[n])[m]) ){
 				
 				match3.allSymbols ++ ;
 				

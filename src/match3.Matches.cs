@@ -11,7 +11,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
         UnityScript.Lang.Array matches = new UnityScript.Lang.Array();
         matchGemIndList = new UnityScript.Lang.Array();
         BombList = new UnityScript.Lang.Array();
-        UnityScript.Lang.Array Vector2BombList = new UnityScript.Lang.Array();
+        UnityScript.Lang.Array bomb = new UnityScript.Lang.Array();
         // Clamp the window to the board. The maxima are exclusive, since the loops test with <.
         if ((colmin < 0))
         {
@@ -153,7 +153,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                             || (secondSelected.x == secondInRun.x)
                                             || (secondSelected.x == thirdInRun.x)))
                                 {
-                                    Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                    bomb = new UnityScript.Lang.Array(new System.Object[]
                                             {
                                                 firstSelected.x
                                                 , thirdInRun.y
@@ -170,7 +170,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     // This is the same rule for a shared row. The marker is again
                                     // fieldCols + 1, because the selection below resets both
                                     // coordinates to it.
-                                    Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                    bomb = new UnityScript.Lang.Array(new System.Object[]
                                             {
                                                 thirdInRun.x
                                                 , firstSelected.y
@@ -181,25 +181,25 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                 {
                                     // With no matching swap, the bomb falls on the third cell of
                                     // the run.
-                                    Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                    bomb = new UnityScript.Lang.Array(new System.Object[]
                                             {
                                                 thirdInRun.x
                                                 , thirdInRun.y
                                                 , "GemBomb01"
                                             });
                                 }
-                                BombList.Push(Vector2BombList);
+                                BombList.Push(bomb);
                             }
                             else
                             {
                                 Vector2 thirdInRun = matchPoint(i, 2);
-                                Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                bomb = new UnityScript.Lang.Array(new System.Object[]
                                         {
                                             thirdInRun.x
                                             , thirdInRun.y
                                             , bombNameForLength(runLength)
                                         });
-                                BombList.Push(Vector2BombList);
+                                BombList.Push(bomb);
                             }
                         }
                     }
@@ -218,7 +218,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
 
     public virtual System.Boolean checkSame(Int32 i, Int32 j, Int32 a)
     {
-        UnityScript.Lang.Array Vector2BombList = null;
+        UnityScript.Lang.Array bomb = null;
         System.Boolean noPile = false;
         {
             Int32 k = 0;
@@ -235,13 +235,13 @@ public partial class match3 : UnityEngine.MonoBehaviour
                     System.String bombName = bombNameForLength(combinedLength);
                     if (bombName != null)
                     {
-                        Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                        bomb = new UnityScript.Lang.Array(new System.Object[]
                                 {
                                     point.x
                                     , point.y
                                     , bombName
                                 });
-                        BombList.Push(Vector2BombList);
+                        BombList.Push(bomb);
                         // Setting k past any run length ends the loop, so each pair of runs adds
                         // at most one bomb. This relies on runs being shorter than 99 cells.
                         k = 99;
