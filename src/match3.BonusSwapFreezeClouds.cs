@@ -115,11 +115,11 @@ public partial class match3 : MonoBehaviour
                 // This runs once on entering state 2. It groups every pickable cell by gem name
                 // and snapshots the grid, so previews can be applied and undone per colour.
                 gridRemember = new Array();
-                gridOldversus = new Array();
+                gridBeforePreview = new Array();
 
                 for (i = 0; i < fieldCols; i++)
                 {
-                    gridOldversus.Push(new Array());
+                    gridBeforePreview.Push(new Array());
 
                     for (int j = 0; j < fieldRows; j++)
                     {
@@ -179,7 +179,7 @@ public partial class match3 : MonoBehaviour
                             }
                         }
 
-                        ((Array)gridOldversus[i])[j] = ((Array)grid[i])[j];
+                        ((Array)gridBeforePreview[i])[j] = ((Array)grid[i])[j];
                     }
                 }
             }
@@ -200,7 +200,7 @@ public partial class match3 : MonoBehaviour
                     hoverName = RuntimeServices.Coerce(hoverName, typeof(string));
                 }
 
-                gNameSwap1 = (string)hoverName;
+                hoverGemName = (string)hoverName;
                 // The hover target follows the same pickability rules as the source cell.
                 if (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "unUsed") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb01") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb02") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb03") && (!RuntimeServices.EqualityOperator(((Array)grid[xs])[ys], "GemBomb04") && (!RuntimeServices.ToBool(((Array)cellBlocksArray[xs])[ys]) && RuntimeServices.EqualityOperator(((Array)cellCloudArray[xs])[ys], 0)))))))
                 {
@@ -208,16 +208,16 @@ public partial class match3 : MonoBehaviour
                     {
                         // Recolouring only happens when the hovered colour changes and differs
                         // from the source colour. This avoids re-texturing every frame.
-                        if (gNameSwap2 != gNameSwap1 && gNameSwap1 != BonusSwapName)
+                        if (previewedGemName != hoverGemName && hoverGemName != BonusSwapName)
                         {
                             // Paint the hovered colour's group with the source colour. Then
-                            // restore the previously hovered group (gNameSwap2) to its own name
+                            // restore the previously hovered group (previewedGemName) to its own name
                             // and texture, so only one colour is previewed at a time.
                             for (i = 0; i < gridRemember.length; i++)
                             {
                                 string spriteName = null;
 
-                                if (RuntimeServices.EqualityOperator(gNameSwap1, ((Array)((Array)gridRemember[i])[0])[2]))
+                                if (RuntimeServices.EqualityOperator(hoverGemName, ((Array)((Array)gridRemember[i])[0])[2]))
                                 {
                                     for (int k = 0; k < ((Array)gridRemember[i]).length; k++)
                                     {
@@ -235,17 +235,17 @@ public partial class match3 : MonoBehaviour
                                     }
                                 }
 
-                                if (RuntimeServices.EqualityOperator(gNameSwap2, ((Array)((Array)gridRemember[i])[0])[2]))
+                                if (RuntimeServices.EqualityOperator(previewedGemName, ((Array)((Array)gridRemember[i])[0])[2]))
                                 {
                                     for (int k = 0; k < ((Array)gridRemember[i]).length; k++)
                                     {
-                                        ((Array)grid[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[0])])[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[1])] = gNameSwap2;
+                                        ((Array)grid[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[0])])[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[1])] = previewedGemName;
                                         Transform t0 = (Transform)UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(((Array)spriteArray[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[0])])[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[1])], "transform"), "Find", new object[]
                                         {
                                             "plane/gem"
                                         }, typeof(MonoBehaviour));
 
-                                        spriteName = "match3/textures/" + gNameSwap2;
+                                        spriteName = "match3/textures/" + previewedGemName;
                                         ((Component)t0).renderer.material.mainTexture = (Texture)Resources.Load(spriteName);
                                     }
                                 }
@@ -253,7 +253,7 @@ public partial class match3 : MonoBehaviour
 
                             // Remember which colour is now previewed, so the next change or a
                             // cancel can undo it.
-                            gNameSwap2 = gNameSwap1;
+                            previewedGemName = hoverGemName;
                             music_sounds_match3.numSoundM3bb = 60;
                         }
 
@@ -261,7 +261,7 @@ public partial class match3 : MonoBehaviour
                         // cell already holds BonusSwapName after the preview, but the snapshot
                         // shows the gem's real colour. Clicking a gem of the source colour does
                         // nothing.
-                        if (Input.GetMouseButtonUp(0) && !RuntimeServices.EqualityOperator(((Array)gridOldversus[xs])[ys], BonusSwapName))
+                        if (Input.GetMouseButtonUp(0) && !RuntimeServices.EqualityOperator(((Array)gridBeforePreview[xs])[ys], BonusSwapName))
                         {
                             // Once confirmed, the previewed recolouring stays in the grid. State 0
                             // ends the bonus, and m3Mech 2 and isSwapping hand control back to the
@@ -291,17 +291,17 @@ public partial class match3 : MonoBehaviour
 
                 for (i = 0; i < gridRemember.length; i++)
                 {
-                    if (RuntimeServices.EqualityOperator(gNameSwap2, ((Array)((Array)gridRemember[i])[0])[2]))
+                    if (RuntimeServices.EqualityOperator(previewedGemName, ((Array)((Array)gridRemember[i])[0])[2]))
                     {
                         for (int k = 0; k < ((Array)gridRemember[i]).length; k++)
                         {
-                            ((Array)grid[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[0])])[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[1])] = gNameSwap2;
+                            ((Array)grid[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[0])])[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[1])] = previewedGemName;
                             Transform t0 = (Transform)UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(((Array)spriteArray[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[0])])[RuntimeServices.UnboxInt32(((Array)((Array)gridRemember[i])[k])[1])], "transform"), "Find", new object[]
                             {
                                 "plane/gem"
                             }, typeof(MonoBehaviour));
 
-                            string spriteName = "match3/textures/" + gNameSwap2;
+                            string spriteName = "match3/textures/" + previewedGemName;
                             ((Component)t0).renderer.material.mainTexture = (Texture)Resources.Load(spriteName);
                         }
                     }

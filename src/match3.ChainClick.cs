@@ -222,7 +222,7 @@ public partial class match3 : MonoBehaviour
                 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(chaineList[0], "length"), 2)))
                 {
                     MoveCount--;
-                    unFortGemMode++;
+                    movesSinceMark++;
                     // World position of the chain's last cell, centred the same way as the cell
                     // mapping at the top. Bonus particles spawn here.
                     int xFly = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(chaineListInd[0], string.Empty, new object[1] { RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(chaineListInd[0], "length"), 1) }), "x"), spacing), offsetX));

@@ -117,7 +117,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                         Bomb01(Boo.Lang.Runtime.RuntimeServices.UnboxUInt32(selectGem01[0]), Boo.Lang.Runtime.RuntimeServices.UnboxUInt32(selectGem01[1]));
                                         // Each bomb set off by a double tap costs one move.
                                         MoveCount--;
-                                        unFortGemMode++;
+                                        movesSinceMark++;
                                         a1 = 1;
                                     }
                                     else
@@ -128,7 +128,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                             // passed for both extra arguments.
                                             Bomb02(Boo.Lang.Runtime.RuntimeServices.UnboxUInt32(selectGem01[0]), Boo.Lang.Runtime.RuntimeServices.UnboxUInt32(selectGem01[1]), (System.UInt32)(fieldCols + 1), (System.UInt32)(fieldCols + 1));
                                             MoveCount--;
-                                            unFortGemMode++;
+                                            movesSinceMark++;
                                             a1 = 1;
                                         }
                                         else
@@ -137,7 +137,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                             {
                                                 Bomb04(Boo.Lang.Runtime.RuntimeServices.UnboxUInt32(selectGem01[0]), Boo.Lang.Runtime.RuntimeServices.UnboxUInt32(selectGem01[1]), (System.UInt32)(fieldCols + 1), (System.UInt32)(fieldCols + 1));
                                                 MoveCount--;
-                                                unFortGemMode++;
+                                                movesSinceMark++;
                                                 a1 = 1;
                                             }
                                         }

@@ -6,7 +6,7 @@ public partial class match3 : MonoBehaviour
 {
 	/// <summary>
 	/// Runs each frame. It marks one gem with the move-mode particle once the timer passes 0.24 s.
-	/// After that it marks again only when unFortGemMode reaches 3.
+	/// After that it marks again only when movesSinceMark reaches 3.
 	/// </summary>
 	public virtual void MoveCountModeFunc()
 	{
@@ -18,7 +18,7 @@ public partial class match3 : MonoBehaviour
 			BrightGemMode = 0;
 			brightCheck = 1;
 		}
-		if (BrightGemMode == 0 || unFortGemMode >= 3)
+		if (BrightGemMode == 0 || movesSinceMark >= 3)
 		{
 			if (!(BrightGemsTime <= 0.24f))
 			{
@@ -75,7 +75,7 @@ public partial class match3 : MonoBehaviour
 					}
 				}
 				BrightGemMode = 1;
-				unFortGemMode = 0;
+				movesSinceMark = 0;
 			}
 		}
 	}

@@ -67,13 +67,13 @@ public partial class match3 : MonoBehaviour
 		int j ;
 		// lockDelete stays true for the whole reshuffle and sprite rebuild.
 		lockDelete = true ;
-		Array grTmp = new Array (  ) ;
+		Array gridCopy = new Array (  ) ;
 		for ( i = 0 ; i < fieldCols ; i ++  )
 		{
-			grTmp.Push ( new Array (  ) ) ;
+			gridCopy.Push ( new Array (  ) ) ;
 			for ( j = 0 ; j < fieldRows ; j ++  )
 			{
-				RuntimeServices.SetSlice ( grTmp[i], string.Empty, new object[] {j, RuntimeServices.GetSlice ( grid[i], string.Empty, new object[] {j} )} ) ;
+				RuntimeServices.SetSlice ( gridCopy[i], string.Empty, new object[] {j, RuntimeServices.GetSlice ( grid[i], string.Empty, new object[] {j} )} ) ;
 			}
 		}
 		// The loop ends only on a layout with no ready match and at least one possible move, or,
@@ -81,17 +81,17 @@ public partial class match3 : MonoBehaviour
 		while ( true )
 		{
 			OldIndGrid.Clear (  ) ;
-			Array EmptyGrTmp = new Array (  ) ;
+			Array openCells = new Array (  ) ;
 			for ( i = 0 ; i < fieldCols ; i ++  )
 			{
 				for ( j = 0 ; j < fieldRows ; j ++  )
 				{
 					if ( !( RuntimeServices.EqualityOperator ( RuntimeServices.GetSlice ( grid[i], string.Empty, new object[] {j} ), "unUsed" ) || RuntimeServices.ToBool ( RuntimeServices.GetSlice ( cellBlocksArray[i], string.Empty, new object[] {j} ) ) ) )
 					{
-						// Values come from grTmp, the snapshot taken before the loop, so every
+						// Values come from gridCopy, the snapshot taken before the loop, so every
 						// retry shuffles the original layout rather than the previous rejected
 						// one.
-						EmptyGrTmp.Push ( new Array ( new object[] {i, j, RuntimeServices.GetSlice ( grTmp[i], string.Empty, new object[] {j} )} ) ) ;
+						openCells.Push ( new Array ( new object[] {i, j, RuntimeServices.GetSlice ( gridCopy[i], string.Empty, new object[] {j} )} ) ) ;
 					}
 				}
 			}
@@ -101,17 +101,17 @@ public partial class match3 : MonoBehaviour
 				for ( j = 0 ; j < fieldRows ; j ++  )
 				{
 					// This test must pick exactly the cells counted above. Only values from such
-					// cells are written back, so no cell turns "unUsed" mid-pass and EmptyGrTmp
+					// cells are written back, so no cell turns "unUsed" mid-pass and openCells
 					// runs out exactly at the last cell. A mismatch would leave Random.Range with
 					// an empty range.
 					if ( !( RuntimeServices.EqualityOperator ( RuntimeServices.GetSlice ( grid[i], string.Empty, new object[] {j} ), "unUsed" ) || RuntimeServices.ToBool ( RuntimeServices.GetSlice ( cellBlocksArray[i], string.Empty, new object[] {j} ) ) ) )
 					{
-						int ind = UnityEngine.Random.Range ( 0 , EmptyGrTmp.length ) ;
+						int ind = UnityEngine.Random.Range ( 0 , openCells.length ) ;
 						// OldIndGrid records the cell each gem came from, so the rebuild below can
 						// start each sprite at its source cell.
-						RuntimeServices.SetSlice ( OldIndGrid[i], string.Empty, new object[] {j, new Vector2 ( RuntimeServices.UnboxSingle ( RuntimeServices.GetSlice ( EmptyGrTmp[ind], string.Empty, new object[] {0} ) ) , RuntimeServices.UnboxSingle ( RuntimeServices.GetSlice ( EmptyGrTmp[ind], string.Empty, new object[] {1} ) ) )} ) ;
-						RuntimeServices.SetSlice ( grid[i], string.Empty, new object[] {j, RuntimeServices.GetSlice ( EmptyGrTmp[ind], string.Empty, new object[] {2} )} ) ;
-						EmptyGrTmp.RemoveAt ( ind ) ;
+						RuntimeServices.SetSlice ( OldIndGrid[i], string.Empty, new object[] {j, new Vector2 ( RuntimeServices.UnboxSingle ( RuntimeServices.GetSlice ( openCells[ind], string.Empty, new object[] {0} ) ) , RuntimeServices.UnboxSingle ( RuntimeServices.GetSlice ( openCells[ind], string.Empty, new object[] {1} ) ) )} ) ;
+						RuntimeServices.SetSlice ( grid[i], string.Empty, new object[] {j, RuntimeServices.GetSlice ( openCells[ind], string.Empty, new object[] {2} )} ) ;
+						openCells.RemoveAt ( ind ) ;
 					}
 				}
 			}
@@ -221,12 +221,12 @@ public partial class match3 : MonoBehaviour
 						noClickGems.Push ( i ) ;
 						noClickGemsOnce = i ;
 					}
-					// With int arguments Random.Range excludes the upper bound, so tp lies from
+					// With int arguments Random.Range excludes the upper bound, so gemIndex lies from
 					// gemsLevel to gemsLevel + numGems - 1. allGems needs at least that many
 					// entries.
-					int tp = UnityEngine.Random.Range ( 0 + gemsLevel , numGems + gemsLevel ) ;
-					string valueTmp = ( allGems[tp] as string ) ;
-					RuntimeServices.SetSlice ( grid[i], string.Empty, new object[] {j, valueTmp} ) ;
+					int gemIndex = UnityEngine.Random.Range ( 0 + gemsLevel , numGems + gemsLevel ) ;
+					string gemName = ( allGems[gemIndex] as string ) ;
+					RuntimeServices.SetSlice ( grid[i], string.Empty, new object[] {j, gemName} ) ;
 					string sptName = "match3/" + RuntimeServices.GetSlice ( grid[i], string.Empty, new object[] {j} ) ;
 					gameSprite = ( UnityEngine.Resources.Load ( sptName ) as GameObject ) ;
 					RuntimeServices.SetSlice ( spriteArray[i], string.Empty, new object[] {j, ( UnityEngine.Object.Instantiate ( gameSprite, new Vector3 ( i * spacing + offsetX , j * spacing + offsetY , 500 ) , Quaternion.Euler ( 90 , 180 , 0 ) ) as GameObject )} ) ;
@@ -345,8 +345,8 @@ public partial class match3 : MonoBehaviour
 		// below m3_menu.bonusBNeed and both bonus counts allow it.
 		if ( bonusBreakCount < m3_menu.bonusBNeed && m3_menu.BonusHave >= 1 && m3_menu.studyBonusHave > 0 )
 		{
-			UnityEngine.Object tp = ( resourceAll[17] as UnityEngine.Object ) ;
-			UnityEngine.Object.Instantiate ( tp, new Vector3 ( col * spacing + offsetX , row * spacing + offsetY , 300 ) , Quaternion.Euler ( 0 , 0 , 0 ) ) ;
+			UnityEngine.Object bonusFlow = ( resourceAll[17] as UnityEngine.Object ) ;
+			UnityEngine.Object.Instantiate ( bonusFlow, new Vector3 ( col * spacing + offsetX , row * spacing + offsetY , 300 ) , Quaternion.Euler ( 0 , 0 , 0 ) ) ;
 		}
 	}
 

@@ -180,7 +180,7 @@ public partial class match3 : MonoBehaviour
                 // Runs once per swap because moveFindGems is cleared here. Rejected swaps are
                 // counted as well.
                 MoveCount--;
-                unFortGemMode++;
+                movesSinceMark++;
                 BrightGemsTime = 0;
                 dontLookTime = 0;
                 // Sound 14 is for a bomb or lucky swap. The two rejected-swap branches replace it

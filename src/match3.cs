@@ -203,10 +203,10 @@ public partial class match3 : MonoBehaviour
     private GameObject bonusSwapCursor1;
     private GameObject bonusSwapCursor2;
     private UnityScript.Lang.Array gridRemember;
-    private UnityScript.Lang.Array gridOldversus;
+    private UnityScript.Lang.Array gridBeforePreview;
     private string BonusSwapName;
-    private string gNameSwap1 = "gem";
-    private string gNameSwap2 = "gem";
+    private string hoverGemName = "gem";
+    private string previewedGemName = "gem";
     private Transform studyFrObj;
     private float cloudTimePeriod = 0.0f;
     private int cloudNew = 0;
@@ -214,7 +214,7 @@ public partial class match3 : MonoBehaviour
     private int cloudCount = 0;
     [NonSerialized] public static int BrightGemMode = 0;
     [NonSerialized] public static int BrightGemsCount = 0;
-    private int unFortGemMode = 0;
+    private int movesSinceMark = 0;
     private float BrightGemsTime = 0.0f;
     private int brightCheck = 0;
     private bool saveOnce = true;
