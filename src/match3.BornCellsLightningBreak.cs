@@ -121,7 +121,7 @@ public partial class match3 : MonoBehaviour
 				
 				oncePlus = 1;
 				cellList = aliveCount;
-				h_studying.studyPos = new Vector2((float)(col * spacing + offsetX), (float)(row * spacing + offsetY));
+				h_studying.studyPos = new Vector2(col * spacing + offsetX, row * spacing + offsetY);
 			}
 		}
 		else
@@ -137,11 +137,11 @@ public partial class match3 : MonoBehaviour
 	{
 		// The cell sits at z 550 and its spawn effect at z 530, both behind bonus effects at z
 		// 300.
-		setSlot(cellArray[col], row, UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[(0)], new Vector3((float)(col * spacing + offsetX), (float)(row * spacing + offsetY), (float)550), Quaternion.Euler((float)90, (float)180, (float)0)));
+		setSlot(cellArray[col], row, UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[0], new Vector3(col * spacing + offsetX, row * spacing + offsetY, 550), Quaternion.Euler(90, 180, 0)));
 		
 		UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(slotAt(cellArray[col], row), "animation"), "Play", new object[]{("cell_born")}, typeof(MonoBehaviour));
 		setSlot(cellAliveArray[col], row, 1);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[(2)], new Vector3((float)(col * spacing + offsetX), (float)(row * spacing + offsetY), (float)530), Quaternion.Euler((float)180, (float)0, (float)0));
+		UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[2], new Vector3(col * spacing + offsetX, row * spacing + offsetY, 530), Quaternion.Euler(180, 0, 0));
 	}
 	
 	public virtual void bonusFXCreate(string path, int x, int y, int mode)
@@ -150,13 +150,13 @@ public partial class match3 : MonoBehaviour
 		
 		if (mode == 0)
 		{
-			UnityEngine.Object.Instantiate(effect, new Vector3((float)(x * spacing + offsetX), (float)(y * spacing + offsetY), (float)300), Quaternion.Euler((float)0, (float)0, (float)0));
+			UnityEngine.Object.Instantiate(effect, new Vector3(x * spacing + offsetX, y * spacing + offsetY, 300), Quaternion.Euler(0, 0, 0));
 		}
 		else
 		{
 			if (mode == 1)
 			{
-				UnityEngine.Object.Instantiate(effect, new Vector3(x, y, (float)300), Quaternion.Euler((float)0, (float)0, (float)0));
+				UnityEngine.Object.Instantiate(effect, new Vector3(x, y, 300), Quaternion.Euler(0, 0, 0));
 			}
 		}
 	}
@@ -202,10 +202,10 @@ public partial class match3 : MonoBehaviour
 					if (duplicates == 0)
 					{
 						gemName = (string)slotAt(grid[col], row);
-						cellPos = new Vector2((float)col, (float)row);
-						bombDelList.Push((gemName));
-						bombDelListInd.Push((cellPos));
-						struck.Push((cellPos));
+						cellPos = new Vector2(col, row);
+						bombDelList.Push(gemName);
+						bombDelListInd.Push(cellPos);
+						struck.Push(cellPos);
 						bonusFXCreate("particles/match3/bonusLightning", col, row, 0);
 					}
 				}
@@ -239,8 +239,8 @@ public partial class match3 : MonoBehaviour
 				}
 			}
 			
-			sorted.Push((struck[minIndex]));
-			(struck).RemoveAt(minIndex);
+			sorted.Push(struck[minIndex]);
+			struck.RemoveAt(minIndex);
 		}
 		
 		step = 0;
@@ -253,8 +253,8 @@ public partial class match3 : MonoBehaviour
 			int toX = (int)((((Vector2)sorted[step + 1]).x * spacing) + offsetX);
 			int toY = (int)((((Vector2)sorted[step + 1]).y * spacing) + offsetY);
 			
-			GameObject bolt = ((GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[(22)], new Vector3((float)fromX, (float)fromY, (float)200), Quaternion.Euler((float)0, (float)0, (float)0))));
-			float length = Mathf.Sqrt(Mathf.Pow((float)(toX - fromX), (float)2) + Mathf.Pow((float)(toY - fromY), (float)2));
+			GameObject bolt = ((GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[22], new Vector3(fromX, fromY, 200), Quaternion.Euler(0, 0, 0))));
+			float length = Mathf.Sqrt(Mathf.Pow(toX - fromX, 2) + Mathf.Pow(toY - fromY, 2));
 			// 57.295776 converts radians to degrees. Acos only covers 0 to 180, so a downward
 			// segment is mirrored as 360 minus the angle; a segment of 3 right and 4 down gives
 			// length 5, about 53.1 degrees, then 306.9.
@@ -265,7 +265,7 @@ public partial class match3 : MonoBehaviour
 			{
 				upAngle = angle;
 				
-				bolt.transform.eulerAngles = new Vector3((float)bolt.transform.eulerAngles.x, (float)bolt.transform.eulerAngles.y, (float)(upAngle));
+				bolt.transform.eulerAngles = new Vector3(bolt.transform.eulerAngles.x, bolt.transform.eulerAngles.y, upAngle);
 			}
 			else
 			{
@@ -273,7 +273,7 @@ public partial class match3 : MonoBehaviour
 				{
 					float downAngle = 360 - angle;
 					
-					bolt.transform.eulerAngles = new Vector3((float)bolt.transform.eulerAngles.x, (float)bolt.transform.eulerAngles.y, (float)(downAngle));
+					bolt.transform.eulerAngles = new Vector3(bolt.transform.eulerAngles.x, bolt.transform.eulerAngles.y, downAngle);
 					
 				}
 			}
@@ -282,18 +282,18 @@ public partial class match3 : MonoBehaviour
 			// unit long.
 			float scaleX = length;
 			
-			bolt.transform.localScale = new Vector3((float)(scaleX), (float)bolt.transform.localScale.y, (float)bolt.transform.localScale.z);
+			bolt.transform.localScale = new Vector3(scaleX, bolt.transform.localScale.y, bolt.transform.localScale.z);
 		}
 		
-		isSwapping = (true);
-		music_sounds_match3.numSoundM3bb = (64);
+		isSwapping = true;
+		music_sounds_match3.numSoundM3bb = 64;
 		
 		if (M3Chaine)
 		{
 			findAndRemoveMatches();
 		}
 		
-		dontLookTime = (0);
+		dontLookTime = 0;
 	}
 	
 	public virtual void BonusBreakFunc()
@@ -306,7 +306,7 @@ public partial class match3 : MonoBehaviour
 			
 			if (bonusBcursorOnce == 0)
 			{
-              	bonusBreakCursor = ((GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[(23)], new Vector3((float)(0), (float)(999), (float)(200)), Quaternion.Euler((float)(0), (float)(0), (float)(0)))));
+              	bonusBreakCursor = ((GameObject)(UnityEngine.Object.Instantiate((UnityEngine.Object)resourceAll[23], new Vector3(0, 999, 200), Quaternion.Euler(0, 0, 0))));
 				bonusBcursorOnce = 1;
 			}
 			
@@ -330,20 +330,20 @@ public partial class match3 : MonoBehaviour
 					if (!(addMode && col > fieldLockedCmin - 1 && col < fieldLockedCmax + 1 && row > fieldLockedRmin - 1 && row < fieldLockedRmax + 1))
 					{
 		              	gemName = (string)slotAt(grid[col], row);
-						cellPos = new Vector2((float)col, (float)row);
+						cellPos = new Vector2(col, row);
 						
-						bombDelList.Push((gemName));
-						bombDelListInd.Push((cellPos));
+						bombDelList.Push(gemName);
+						bombDelListInd.Push(cellPos);
 						
 						m3_button_break.bonusBreak = 0;
 						UnityEngine.Object.Destroy(bonusBreakCursor);
 						m3_menu.m3Mech = 4;
 						bonusBcursorOnce = 0;
 						bonusBreakCount = 0;
-						isSwapping = (true);
-						music_sounds_match3.numSoundM3bb = (56);
-						checkBreakOnce = (1);
-						timeBreakDelay = (0);
+						isSwapping = true;
+						music_sounds_match3.numSoundM3bb = 56;
+						checkBreakOnce = 1;
+						timeBreakDelay = 0;
 					}
 				}
 			}
@@ -364,7 +364,7 @@ public partial class match3 : MonoBehaviour
 		if (M3Chaine && timeBreakDelay > 0.1f && checkBreakOnce == 1)
 		{
 			findAndRemoveMatches();
-			checkBreakOnce = (0);
+			checkBreakOnce = 0;
 		}
 	}
 }
