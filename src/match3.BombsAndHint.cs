@@ -26,8 +26,8 @@ public partial class match3 : MonoBehaviour {
 	public virtual void Hint () {
 		float timeStamp = Time.timeSinceLevelLoad;
 		int hintIndex;
-		GameObject particleBonus;
-		GameObject particleBonusObj;
+		GameObject hintPrefab;
+		GameObject hintParticle;
 		// The automatic hint needs three things: more than 7 seconds since the last hint, hints
 		// switched on in options, and the one-shot flag armed. Example: a hint at t=10 blocks the
 		// next one until t>17.
@@ -44,38 +44,38 @@ public partial class match3 : MonoBehaviour {
 				Vector3 hintGem = HintGemVector(hintGemsList[hintIndex]);
 				if(!M3Chaine)
 				{
-					particleBonusObj = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintParticle = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 				}
 				else
 				{
-					particleBonus = (GameObject)Resources.Load("particles/match3/p_hintChaine");
-					particleBonusObj = (GameObject)Instantiate(particleBonus, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintPrefab = (GameObject)Resources.Load("particles/match3/p_hintChaine");
+					hintParticle = (GameObject)Instantiate(hintPrefab, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 					// In chain mode, z carries the swap direction of the hint. 1, -1, 2 and -2
 					// turn the particle to 90, 270, 180 and 0 degrees about z. Any other value
 					// keeps the prefab's own rotation.
 					if(hintGem.z == 1)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 90;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -1)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 270;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == 2)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 180;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -2)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 0;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 				}
 			}
@@ -99,35 +99,35 @@ public partial class match3 : MonoBehaviour {
 				Vector3 hintGem = HintGemVector(hintGemsList[hintIndex]);
 				if(!M3Chaine)
 				{
-					particleBonusObj = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintParticle = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 				}
 				else
 				{
-					particleBonus = (GameObject)Resources.Load("particles/match3/p_hintChaine");
-					particleBonusObj = (GameObject)Instantiate(particleBonus, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintPrefab = (GameObject)Resources.Load("particles/match3/p_hintChaine");
+					hintParticle = (GameObject)Instantiate(hintPrefab, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 					if(hintGem.z == 1)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 90;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -1)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 270;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == 2)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 180;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -2)
 					{
-						Vector3 angles = particleBonusObj.transform.eulerAngles;
+						Vector3 angles = hintParticle.transform.eulerAngles;
 						angles.z = 0;
-						particleBonusObj.transform.eulerAngles = angles;
+						hintParticle.transform.eulerAngles = angles;
 					}
 				}
 			}

@@ -76,8 +76,7 @@ public void addModeBombs () {
 		// the scene with nothing pointing to it.
 		Destroy((Object)((IList)spriteArray[(int)pos.x])[(int)pos.y]);
 		
-		string res1 = "match3/GemBomb01";
-		gameSprite = (GameObject)Resources.Load(res1);
+		gameSprite = (GameObject)Resources.Load("match3/GemBomb01");
 		((IList)spriteArray[(int)pos.x])[(int)pos.y] = (GameObject)Instantiate(gameSprite,new Vector3((pos.x*spacing)+offsetX,(pos.y*spacing)+offsetY,480),Quaternion.Euler(90,180,0));	
 	}	
 }

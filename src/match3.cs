@@ -334,8 +334,8 @@ public partial class match3 : MonoBehaviour
         addMode = false;
         
         resourceAll = new UnityScript.Lang.Array();
-        GameObject t = null;
-        UnityScript.Lang.Array allTextures = new UnityScript.Lang.Array(new object[]
+        GameObject prefab = null;
+        UnityScript.Lang.Array resourcePaths = new UnityScript.Lang.Array(new object[]
         {
             "match3/cell", "match3/cellDark", "particles/match3/p_cell_born", "particles/match3/p_cell_broke", "particles/match3/p_cell3_broke",
             "particles/match3/p_gem_broke", "match3/cell_ice", "particles/match3/p_cell_ice_broke", "particles/match3/bombsCreate", "particles/match3/p_bomb01",
@@ -345,12 +345,12 @@ public partial class match3 : MonoBehaviour
             "particles/match3/bonusLightning", "particles/match3/p_bonusSwapCursor1"
         });
 
-        // resourceAll keeps the same order as allTextures, one entry per path, so position i
+        // resourceAll keeps the same order as resourcePaths, one entry per path, so position i
         // always matches path i. Inserting or removing a path shifts every later position.
-        for (int i = 0; i < allTextures.length; i++)
+        for (int i = 0; i < resourcePaths.length; i++)
         {
-            t = (GameObject)Resources.Load((string)allTextures[i]);
-            resourceAll.Push(t);
+            prefab = (GameObject)Resources.Load((string)resourcePaths[i]);
+            resourceAll.Push(prefab);
         }
         // Scans each column from the top row down and stops at the first cell not marked
         // "blocked", so HeightArray[c] holds the highest open row. With 8 rows where rows 7 and 6
@@ -472,9 +472,9 @@ public partial class match3 : MonoBehaviour
             h_menu_shop.newAcheve = true;
         }
         //сохранение общих очков      
-        int ppp = (int)(FWpointsCount * 0.1f);
+        int storedPoints = (int)(FWpointsCount * 0.1f);
         // Ten counted cells make one stored point and the remainder is dropped. A count of 1297
         // stores 129.
-        SetOptionValue(saveGame.PlayerOptions[9], ppp);
+        SetOptionValue(saveGame.PlayerOptions[9], storedPoints);
     }
 }
