@@ -203,10 +203,10 @@ public partial class match3 : MonoBehaviour
     private GameObject bonusSwapCursor1;
     private GameObject bonusSwapCursor2;
     private UnityScript.Lang.Array gridRemember;
-    private UnityScript.Lang.Array gridOldversus;
+    private UnityScript.Lang.Array gridBeforePreview;
     private string BonusSwapName;
-    private string gNameSwap1 = "gem";
-    private string gNameSwap2 = "gem";
+    private string hoverGemName = "gem";
+    private string previewedGemName = "gem";
     private Transform studyFrObj;
     private float cloudTimePeriod = 0.0f;
     private int cloudNew = 0;
@@ -214,7 +214,7 @@ public partial class match3 : MonoBehaviour
     private int cloudCount = 0;
     [NonSerialized] public static int BrightGemMode = 0;
     [NonSerialized] public static int BrightGemsCount = 0;
-    private int unFortGemMode = 0;
+    private int movesSinceMark = 0;
     private float BrightGemsTime = 0.0f;
     private int brightCheck = 0;
     private bool saveOnce = true;
@@ -275,7 +275,6 @@ public partial class match3 : MonoBehaviour
 
     public void Start()
     {
-        bool tr = true;
         h_menu_shop.menuShopLock = false;
         // Column fieldCols + 1 and the "unselect" tag mark both selection slots as empty at round
         // start.
@@ -335,8 +334,8 @@ public partial class match3 : MonoBehaviour
         addMode = false;
         
         resourceAll = new UnityScript.Lang.Array();
-        GameObject t = null;
-        UnityScript.Lang.Array allTextures = new UnityScript.Lang.Array(new object[]
+        GameObject prefab = null;
+        UnityScript.Lang.Array resourcePaths = new UnityScript.Lang.Array(new object[]
         {
             "match3/cell", "match3/cellDark", "particles/match3/p_cell_born", "particles/match3/p_cell_broke", "particles/match3/p_cell3_broke",
             "particles/match3/p_gem_broke", "match3/cell_ice", "particles/match3/p_cell_ice_broke", "particles/match3/bombsCreate", "particles/match3/p_bomb01",
@@ -346,12 +345,12 @@ public partial class match3 : MonoBehaviour
             "particles/match3/bonusLightning", "particles/match3/p_bonusSwapCursor1"
         });
 
-        // resourceAll keeps the same order as allTextures, one entry per path, so position i
+        // resourceAll keeps the same order as resourcePaths, one entry per path, so position i
         // always matches path i. Inserting or removing a path shifts every later position.
-        for (int i = 0; i < allTextures.length; i++)
+        for (int i = 0; i < resourcePaths.length; i++)
         {
-            t = (GameObject)Resources.Load((string)allTextures[i]);
-            resourceAll.Push(t);
+            prefab = (GameObject)Resources.Load((string)resourcePaths[i]);
+            resourceAll.Push(prefab);
         }
         // Scans each column from the top row down and stops at the first cell not marked
         // "blocked", so HeightArray[c] holds the highest open row. With 8 rows where rows 7 and 6
@@ -367,7 +366,7 @@ public partial class match3 : MonoBehaviour
         }
         this.setupCellsGrid();
         if (!M3Chaine) setupGrid();
-        else if (M3Chaine == tr)
+        else if (M3Chaine)
         {
             // Chain mode uses four gem kinds instead of six.
             numGems = 4;
@@ -445,17 +444,16 @@ public partial class match3 : MonoBehaviour
     }
     public void saveAcheves()
     {//сохранить цели достижений
-        bool tr = true;
         // Clearing the flag after writing makes each achievement fire newAcheve at most once per
         // round.
-        if (CbombsLevel >= 25 && CbombsLevelNon == tr)
+        if (CbombsLevel >= 25 && CbombsLevelNon)
         {
             SetOptionValue(saveGame.achOptions[8], 1);   
             CbombsLevelNon = false;
             h_menu_shop.newAcheve = true;
         }
         // This goal is granted only on levels above 0.
-        if (C15chips >= 35 && C15chipsNon == tr && levels.Level > 0)
+        if (C15chips >= 35 && C15chipsNon && levels.Level > 0)
         {
             SetOptionValue(saveGame.achOptions[10], 1);  
             C15chipsNon = false;
@@ -464,20 +462,19 @@ public partial class match3 : MonoBehaviour
     }
     public void saveStatistics()
     {//сохранить статистику целиком
-        bool tr = true;
         //сохранение бомб
         SetOptionValue(saveGame.achOptions[12], Cbombs);
         // Cbombs is written back first, so the lifetime bomb count is saved even when the
         // threshold is not reached.
-        if (Cbombs >= 350 && CbombsNon == tr)
+        if (Cbombs >= 350 && CbombsNon)
         {
             SetOptionValue(saveGame.achOptions[2], 1);    
             h_menu_shop.newAcheve = true;
         }
         //сохранение общих очков      
-        int ppp = (int)(FWpointsCount * 0.1f);
+        int storedPoints = (int)(FWpointsCount * 0.1f);
         // Ten counted cells make one stored point and the remainder is dropped. A count of 1297
         // stores 129.
-        SetOptionValue(saveGame.PlayerOptions[9], ppp);
+        SetOptionValue(saveGame.PlayerOptions[9], storedPoints);
     }
 }

@@ -10,12 +10,10 @@ public partial class match3 : MonoBehaviour
     /// </summary>
     public virtual void clickGemChaine()
     {
-        // oo is always true, so comparing to oo tests that a flag is true.
-        bool oo = true;
         int xPos = default(int);
         int yPos = default(int);
         Transform anim = null;
-        string gemm;
+        string gemName;
         if (Input.GetMouseButtonDown(0))
         {
             // Converts the pointer to a grid cell. Cell k covers offsetX + (k - 0.5) * spacing up
@@ -27,7 +25,7 @@ public partial class match3 : MonoBehaviour
             {
                 // The locked rectangle is inclusive: Cmin..Cmax by Rmin..Rmax. It only blocks
                 // cells while addMode is true.
-                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode == oo;
+                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode;
                 // A cell can start or join a chain only if it is in use, has a sprite, has no
                 // block, and has a cloud value of 0. The same test is repeated while dragging.
                 if (!locked
@@ -45,8 +43,8 @@ public partial class match3 : MonoBehaviour
                     {
                         gemValue = RuntimeServices.Coerce(gemValue, typeof(string));
                     }
-                    gemm = (string)gemValue;
-                    chaineList.Push(new Array(gemm));
+                    gemName = (string)gemValue;
+                    chaineList.Push(new Array(gemName));
                     chaineListInd.Push(new Array(new object[1] { lastGemChaine }));
                     object gemNode = UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(spriteArray[xPos], string.Empty, new object[1] { yPos }), "transform"), "Find", new object[1] { "plane/gem" }, typeof(MonoBehaviour));
                     if (!(gemNode is Transform))
@@ -81,21 +79,21 @@ public partial class match3 : MonoBehaviour
             yPos = (int)Mathf.Ceil((ray2.origin.y - offsetY - 0.5f * spacing) / spacing);
             if (xPos >= 0 && xPos < fieldCols && yPos >= 0 && yPos < fieldRows)
             {
-                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode == oo;
+                bool locked = xPos > fieldLockedCmin - 1 && xPos < fieldLockedCmax + 1 && yPos > fieldLockedRmin - 1 && yPos < fieldLockedRmax + 1 && addMode;
                 if (!locked
                     && !RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[xPos], string.Empty, new object[1] { yPos }), "unUsed")
                     && RuntimeServices.ToBool(RuntimeServices.GetSlice(spriteArray[xPos], string.Empty, new object[1] { yPos }))
                     && !RuntimeServices.ToBool(RuntimeServices.GetSlice(cellBlocksArray[xPos], string.Empty, new object[1] { yPos }))
                     && RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(cellCloudArray[xPos], string.Empty, new object[1] { yPos }), 0))
                 {
-                    int xH = (int)(xPos - lastGemChaine.x);
-                    int yH = (int)(yPos - lastGemChaine.y);
+                    int dx = (int)(xPos - lastGemChaine.x);
+                    int dy = (int)(yPos - lastGemChaine.y);
                     if (xPos != lastGemChaine.x || yPos != lastGemChaine.y)
                     {
                         // Only one orthogonal step from the chain's end is accepted, never a
                         // diagonal. If the pointer skips a cell in one frame, that cell is not
                         // added.
-                        if (Mathf.Abs(xH) == 1 && Mathf.Abs(yH) == 0 || Mathf.Abs(xH) == 0 && Mathf.Abs(yH) == 1)
+                        if (Mathf.Abs(dx) == 1 && Mathf.Abs(dy) == 0 || Mathf.Abs(dx) == 0 && Mathf.Abs(dy) == 1)
                         {
                             if (RuntimeServices.EqualityOperator(RuntimeServices.GetSlice(grid[(int)lastGemChaine.x], string.Empty, new object[1] { lastGemChaine.y }), RuntimeServices.GetSlice(grid[xPos], string.Empty, new object[1] { yPos })))
                             {
@@ -224,7 +222,7 @@ public partial class match3 : MonoBehaviour
                 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(chaineList[0], "length"), 2)))
                 {
                     MoveCount--;
-                    unFortGemMode++;
+                    movesSinceMark++;
                     // World position of the chain's last cell, centred the same way as the cell
                     // mapping at the top. Bonus particles spawn here.
                     int xFly = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(chaineListInd[0], string.Empty, new object[1] { RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(chaineListInd[0], "length"), 1) }), "x"), spacing), offsetX));
@@ -236,7 +234,7 @@ public partial class match3 : MonoBehaviour
                         bonusBreakCount++;
                         // An extra move is granted only when MoveCountMode or addModeBright is
                         // true.
-                        if (MoveCountMode == oo || addModeBright == oo)
+                        if (MoveCountMode || addModeBright)
                         {
                             MoveCountAdd++;
                             m3_timeLine.delayMovesView = 0;
@@ -323,15 +321,14 @@ public partial class match3 : MonoBehaviour
                     new UnityRuntimeServices.MemberValueTypeChange(props, "localPosition", xPos2),
                     new UnityRuntimeServices.MemberValueTypeChange(s, "transform", props)
                 });
-                // The z offset is computed here even though the variable is named yPos.
-                float yPos = speedAnim * Mathf.Sin(12.566371f * Time.timeSinceLevelLoad + i * 3.1415927f * 0.3f) * Mathf.Cos(47.12389f * Time.timeSinceLevelLoad);
+                float zPos = speedAnim * Mathf.Sin(12.566371f * Time.timeSinceLevelLoad + i * 3.1415927f * 0.3f) * Mathf.Cos(47.12389f * Time.timeSinceLevelLoad);
                 object s2 = chaineListAnim[i];
                 object props2 = UnityRuntimeServices.GetProperty(s2, "transform");
-                object yPos2 = UnityRuntimeServices.GetProperty(props2, "localPosition");
-                RuntimeServices.SetProperty(yPos2, "z", yPos);
+                object zPos2 = UnityRuntimeServices.GetProperty(props2, "localPosition");
+                RuntimeServices.SetProperty(zPos2, "z", zPos);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
                 {
-                    new UnityRuntimeServices.MemberValueTypeChange(props2, "localPosition", yPos2),
+                    new UnityRuntimeServices.MemberValueTypeChange(props2, "localPosition", zPos2),
                     new UnityRuntimeServices.MemberValueTypeChange(s2, "transform", props2)
                 });
             }

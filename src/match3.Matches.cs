@@ -8,11 +8,10 @@ public partial class match3 : UnityEngine.MonoBehaviour
 {
     public virtual UnityScript.Lang.Array lookForMatches(Int32 colmin, Int32 colmax, Int32 rowmin, Int32 rowmax)
     {
-        System.Boolean NormalBool = System.Convert.ToBoolean(1);
         UnityScript.Lang.Array matches = new UnityScript.Lang.Array();
         matchGemIndList = new UnityScript.Lang.Array();
         BombList = new UnityScript.Lang.Array();
-        UnityScript.Lang.Array Vector2BombList = new UnityScript.Lang.Array();
+        UnityScript.Lang.Array bomb = new UnityScript.Lang.Array();
         // Clamp the window to the board. The maxima are exclusive, since the loops test with <.
         if ((colmin < 0))
         {
@@ -47,7 +46,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     && ((col < (fieldLockedCmax + 1))
                                     && ((row > (fieldLockedRmin - 1))
                                     && ((row < (fieldLockedRmax + 1))
-                                    && (addMode == NormalBool))))))
+                                    && addMode)))))
                         {
                             continue;
                         }
@@ -82,7 +81,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     && ((col < (fieldLockedCmax + 1))
                                     && ((row > (fieldLockedRmin - 3))
                                     && ((row < (fieldLockedRmax + 1))
-                                    && (addMode == NormalBool))))))
+                                    && addMode)))))
                         {
                             continue;
                         }
@@ -127,13 +126,13 @@ public partial class match3 : UnityEngine.MonoBehaviour
                         {
                             if ((BombList.length == 0))
                             {
-                                noPile = NormalBool;
+                                noPile = true;
                             }
                         }
                         Int32 runLength = matchIndices(i).length;
                         // Testing j against the last index places a run's own bomb once per run,
                         // not once per cell.
-                        if (((noPile == NormalBool)
+                        if (((noPile)
                                     && ((runLength >= 4)
                                     && (j == (runLength - 1)))))
                         {
@@ -154,7 +153,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                             || (secondSelected.x == secondInRun.x)
                                             || (secondSelected.x == thirdInRun.x)))
                                 {
-                                    Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                    bomb = new UnityScript.Lang.Array(new System.Object[]
                                             {
                                                 firstSelected.x
                                                 , thirdInRun.y
@@ -171,7 +170,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                     // This is the same rule for a shared row. The marker is again
                                     // fieldCols + 1, because the selection below resets both
                                     // coordinates to it.
-                                    Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                    bomb = new UnityScript.Lang.Array(new System.Object[]
                                             {
                                                 thirdInRun.x
                                                 , firstSelected.y
@@ -182,25 +181,25 @@ public partial class match3 : UnityEngine.MonoBehaviour
                                 {
                                     // With no matching swap, the bomb falls on the third cell of
                                     // the run.
-                                    Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                    bomb = new UnityScript.Lang.Array(new System.Object[]
                                             {
                                                 thirdInRun.x
                                                 , thirdInRun.y
                                                 , "GemBomb01"
                                             });
                                 }
-                                BombList.Push(Vector2BombList);
+                                BombList.Push(bomb);
                             }
                             else
                             {
                                 Vector2 thirdInRun = matchPoint(i, 2);
-                                Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                                bomb = new UnityScript.Lang.Array(new System.Object[]
                                         {
                                             thirdInRun.x
                                             , thirdInRun.y
                                             , bombNameForLength(runLength)
                                         });
-                                BombList.Push(Vector2BombList);
+                                BombList.Push(bomb);
                             }
                         }
                     }
@@ -219,8 +218,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
 
     public virtual System.Boolean checkSame(Int32 i, Int32 j, Int32 a)
     {
-        System.Boolean NormalBool = System.Convert.ToBoolean(1);
-        UnityScript.Lang.Array Vector2BombList = null;
+        UnityScript.Lang.Array bomb = null;
         System.Boolean noPile = false;
         {
             Int32 k = 0;
@@ -237,13 +235,13 @@ public partial class match3 : UnityEngine.MonoBehaviour
                     System.String bombName = bombNameForLength(combinedLength);
                     if (bombName != null)
                     {
-                        Vector2BombList = new UnityScript.Lang.Array(new System.Object[]
+                        bomb = new UnityScript.Lang.Array(new System.Object[]
                                 {
                                     point.x
                                     , point.y
                                     , bombName
                                 });
-                        BombList.Push(Vector2BombList);
+                        BombList.Push(bomb);
                         // Setting k past any run length ends the loop, so each pair of runs adds
                         // at most one bomb. This relies on runs being shorter than 99 cells.
                         k = 99;
@@ -256,7 +254,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                     // pass.
                     if ((BombList.length == 0))
                     {
-                        noPile = NormalBool;
+                        noPile = true;
                     }
                 }
             }
@@ -266,7 +264,6 @@ public partial class match3 : UnityEngine.MonoBehaviour
 
     public virtual UnityScript.Lang.Array getMatchHoriz(System.Object col, System.Object row)
     {
-        System.Boolean NormalBool = System.Convert.ToBoolean(1);
         Int32 column = RuntimeServices.UnboxInt32(col);
         Single rowValue = RuntimeServices.UnboxSingle(row);
         System.Object startCell = fieldCell(grid, column, row);
@@ -310,7 +307,7 @@ public partial class match3 : UnityEngine.MonoBehaviour
                             && ((column + i) < (fieldLockedCmax + 1))
                             && (rowValue > (fieldLockedRmin - 1))
                             && (rowValue < (fieldLockedRmax + 1))
-                            && (addMode == NormalBool)))
+                            && addMode))
                 {
                     break;
                 }

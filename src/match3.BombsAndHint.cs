@@ -24,15 +24,14 @@ public partial class match3 : MonoBehaviour {
 	}
 
 	public virtual void Hint () {
-		bool hintVariable = true;
 		float timeStamp = Time.timeSinceLevelLoad;
-		int quickMath;
-		GameObject particleBonus;
-		GameObject particleBonusObj;
+		int hintIndex;
+		GameObject hintPrefab;
+		GameObject hintParticle;
 		// The automatic hint needs three things: more than 7 seconds since the last hint, hints
 		// switched on in options, and the one-shot flag armed. Example: a hint at t=10 blocks the
 		// next one until t>17.
-		if(timeStamp > (hintlastTime + 7) && window_options.optionsHints == 1 && hintOnlyOne == hintVariable)
+		if(timeStamp > (hintlastTime + 7) && window_options.optionsHints == 1 && hintOnlyOne)
 		{
 			hintDelete = false;
 			if(!M3Chaine)
@@ -41,46 +40,42 @@ public partial class match3 : MonoBehaviour {
 				HintPossiblesChaine();
 			if(hintGemsList.length > 0)
 			{
-				quickMath = Random.Range(0, hintGemsList.length);
-				Vector3 hintGem = HintGemVector(hintGemsList[quickMath]);
+				hintIndex = Random.Range(0, hintGemsList.length);
+				Vector3 hintGem = HintGemVector(hintGemsList[hintIndex]);
 				if(!M3Chaine)
 				{
-					particleBonusObj = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintParticle = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 				}
 				else
 				{
-					particleBonus = (GameObject)Resources.Load("particles/match3/p_hintChaine");
-					particleBonusObj = (GameObject)Instantiate(particleBonus, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintPrefab = (GameObject)Resources.Load("particles/match3/p_hintChaine");
+					hintParticle = (GameObject)Instantiate(hintPrefab, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 					// In chain mode, z carries the swap direction of the hint. 1, -1, 2 and -2
 					// turn the particle to 90, 270, 180 and 0 degrees about z. Any other value
 					// keeps the prefab's own rotation.
 					if(hintGem.z == 1)
 					{
-						int zeroVar = 90;
-						Vector3 zeroVec = particleBonusObj.transform.eulerAngles;
-						zeroVec.z = zeroVar;
-						particleBonusObj.transform.eulerAngles = zeroVec;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 90;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -1)
 					{
-						int zeroVar1 = 270;
-						Vector3 zeroVec1 = particleBonusObj.transform.eulerAngles;
-						zeroVec1.z = zeroVar1;
-						particleBonusObj.transform.eulerAngles = zeroVec1;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 270;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == 2)
 					{
-						int zeroVar2 = 180;
-						Vector3 zeroVec2 = particleBonusObj.transform.eulerAngles;
-						zeroVec2.z = zeroVar2;
-						particleBonusObj.transform.eulerAngles = zeroVec2;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 180;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -2)
 					{
-						int zeroVar3 = 0;
-						Vector3 zeroVec3 = particleBonusObj.transform.eulerAngles;
-						zeroVec3.z = zeroVar3;
-						particleBonusObj.transform.eulerAngles = zeroVec3;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 0;
+						hintParticle.transform.eulerAngles = angles;
 					}
 				}
 			}
@@ -100,43 +95,39 @@ public partial class match3 : MonoBehaviour {
 			if(hintGemsList.length > 0)
 			{
 				hintDelete = false;
-				quickMath = Random.Range(0, hintGemsList.length);
-				Vector3 hintGem = HintGemVector(hintGemsList[quickMath]);
+				hintIndex = Random.Range(0, hintGemsList.length);
+				Vector3 hintGem = HintGemVector(hintGemsList[hintIndex]);
 				if(!M3Chaine)
 				{
-					particleBonusObj = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintParticle = (GameObject)Instantiate((UnityEngine.Object)resourceAll[21], new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 				}
 				else
 				{
-					particleBonus = (GameObject)Resources.Load("particles/match3/p_hintChaine");
-					particleBonusObj = (GameObject)Instantiate(particleBonus, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
+					hintPrefab = (GameObject)Resources.Load("particles/match3/p_hintChaine");
+					hintParticle = (GameObject)Instantiate(hintPrefab, new Vector3((hintGem.x * spacing) + offsetX, (hintGem.y * spacing) + offsetY, 400), Quaternion.Euler(0, 0, 0));
 					if(hintGem.z == 1)
 					{
-						int zeroVar4 = 90;
-						Vector3 zeroVec4 = particleBonusObj.transform.eulerAngles;
-						zeroVec4.z = zeroVar4;
-						particleBonusObj.transform.eulerAngles = zeroVec4;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 90;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -1)
 					{
-						int zeroVar5 = 270;
-						Vector3 zeroVec5 = particleBonusObj.transform.eulerAngles;
-						zeroVec5.z = zeroVar5;
-						particleBonusObj.transform.eulerAngles = zeroVec5;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 270;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == 2)
 					{
-						int zeroVar6 = 180;
-						Vector3 zeroVec6 = particleBonusObj.transform.eulerAngles;
-						zeroVec6.z = zeroVar6;
-						particleBonusObj.transform.eulerAngles = zeroVec6;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 180;
+						hintParticle.transform.eulerAngles = angles;
 					}
 					else if(hintGem.z == -2)
 					{
-						int zeroVar7 = 0;
-						Vector3 zeroVec7 = particleBonusObj.transform.eulerAngles;
-						zeroVec7.z = zeroVar7;
-						particleBonusObj.transform.eulerAngles = zeroVec7;
+						Vector3 angles = hintParticle.transform.eulerAngles;
+						angles.z = 0;
+						hintParticle.transform.eulerAngles = angles;
 					}
 				}
 			}
@@ -151,7 +142,6 @@ public partial class match3 : MonoBehaviour {
 
 	public virtual void HintPossibles () {
 		Vector2 hintGems;
-		bool bHasLocked = true;
 		// The list is rebuilt from scratch on every call. The same cell can be pushed by several
 		// patterns and appear more than once.
 		hintGemsList = new Array();
@@ -164,7 +154,7 @@ public partial class match3 : MonoBehaviour {
 			{
 				// Cells inside the locked rectangle are skipped while addMode is true. The bounds
 				// are inclusive, so a runs from fieldLockedCmin to fieldLockedCmax.
-				if(a > fieldLockedCmin - 1 && a < fieldLockedCmax + 1 && b > fieldLockedRmin - 1 && b < fieldLockedRmax + 1 && addMode == bHasLocked)
+				if(a > fieldLockedCmin - 1 && a < fieldLockedCmax + 1 && b > fieldLockedRmin - 1 && b < fieldLockedRmax + 1 && addMode)
 				{
 					continue;
 				}
@@ -178,19 +168,19 @@ public partial class match3 : MonoBehaviour {
 					Array hintGemsV = new Array(new object[] { new Vector2(0, -2), new Vector2(-1, -1), new Vector2(1, -1), new Vector2(-1, 2), new Vector2(1, 2), new Vector2(0, 3) });
 					// If the far end a+2 lies in the locked columns, only the left-side candidates
 					// remain. If a-1 is locked instead, only the right-side candidates remain.
-					if(a + 2 > fieldLockedCmin -1 && a + 2 < fieldLockedCmax + 1 && addMode == bHasLocked)
+					if(a + 2 > fieldLockedCmin -1 && a + 2 < fieldLockedCmax + 1 && addMode)
 					{
 						hintGemsH = new Array(new object[] { new Vector2(-2, 0), new Vector2(-1, -1), new Vector2(-1, 1) });
 					}
-					else if(a - 1 > fieldLockedCmin - 1 && a - 1 < fieldLockedCmax + 1 && addMode == bHasLocked)
+					else if(a - 1 > fieldLockedCmin - 1 && a - 1 < fieldLockedCmax + 1 && addMode)
 					{
 						hintGemsH = new Array(new object[] { new Vector2(2, -1), new Vector2(2, 1), new Vector2(3, 0) });
 					}
-					if(b + 2 > fieldLockedRmin -1 && b + 2 < fieldLockedRmax + 1 && addMode == bHasLocked)
+					if(b + 2 > fieldLockedRmin -1 && b + 2 < fieldLockedRmax + 1 && addMode)
 					{
 						hintGemsV = new Array(new object[] { new Vector2(0, -2), new Vector2(-1, -1), new Vector2(1, -1) });
 					}
-					else if(b - 1 > fieldLockedRmin - 1 && b - 1 < fieldLockedRmax + 1 && addMode == bHasLocked)
+					else if(b - 1 > fieldLockedRmin - 1 && b - 1 < fieldLockedRmax + 1 && addMode)
 					{
 						hintGemsV = new Array(new object[] { new Vector2(-1, 2), new Vector2(1, 2), new Vector2(0, 3) });
 					}
